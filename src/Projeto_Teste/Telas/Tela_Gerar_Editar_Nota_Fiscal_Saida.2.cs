@@ -1,0 +1,487 @@
+#pragma warning disable
+using DAO_SQLite.Nota_XML;
+using DLL_Geradora_NF_e;
+using DLL_Geradora_NF_e.Base;
+using DLL_Geradora_NF_e_NFC_e;
+using DLL_Telas_Comuns;
+using Ionic.Zip;
+using MetroFramework.Forms;
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Diagnostics.Eventing.Reader;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.Remoting;
+using System.Windows.Forms;
+using Projeto_Teste.Properties;
+
+namespace Projeto_Teste.Telas
+{
+    public partial class Tela_Gerar_Editar_Nota_Fiscal_Saida : MetroForm
+    {
+        #region UTILIDADES
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string GetCleanedComplement()
+        {
+            string o = additionalInfoBox.Text;
+            // Each entry removes or replaces a character only when a ';' follows it. A character
+            // without the ';' is left as it is.
+            o = o.Replace("\a;", "");
+            o = o.Replace("a;", "");
+            o = o.Replace("b;", "");
+            o = o.Replace("f;", "");
+            o = o.Replace("ì;", "i");
+            o = o.Replace("í;", "i");
+            o = o.Replace("î;", "i");
+            o = o.Replace("n;", "");
+            o = o.Replace("ò;", "o");
+            o = o.Replace("ó;", "o");
+            o = o.Replace("ô;", "o");
+            o = o.Replace("õ;", "o");
+            o = o.Replace("ù;", "u");
+            o = o.Replace("ú;", "u");
+            o = o.Replace("û;", "u");
+            o = o.Replace("ũ;", "");
+            o = o.Replace("ç;", "c");
+            o = o.Replace("Ç;", "c");
+            o = o.Replace("ñ;", "n");
+            o = o.Replace("²;", "");
+            o = o.Replace("°;", "");
+            o = o.Replace("³;", "");
+            o = o.Replace("à;", "a");
+            o = o.Replace("ã;", "a");
+            o = o.Replace("â;", "a");
+            o = o.Replace("á;", "a");
+            o = o.Replace("ª;", "a");
+            o = o.Replace("é;", "e");
+            o = o.Replace("è;", "e");
+            o = o.Replace("ê;", "e");
+            o = o.Replace("ë;", "e");
+            o = o.Replace("º;", "o");
+            // Line breaks become four spaces so the text stays on one line, and Trim then drops
+            // outer spaces. For example, "Pedido 12\r\nEntrega" becomes "Pedido 12    Entrega". On
+            // Windows, Environment.NewLine is "\r\n", so a lone "\n" is kept.
+            o = o.Replace(Environment.NewLine, "    ");
+            return o.Trim();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void KillAndRelaunch(string o, string s)
+        {
+            string v = o;
+            var w = Process.GetProcesses();
+            Process[] x = w;
+            foreach (var z in x)
+            {
+                // The match is exact and case-sensitive against ProcessName, which has no ".exe"
+                // extension. Every process that matches is killed.
+                if (z.ProcessName.Equals(v))
+                {
+                    z.Kill();
+                }
+            }
+
+            // The start runs whether or not any process was found and killed.
+            Process.Start(s);
+        }
+        #endregion
+        #region CLIENTE
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SelectRecipient()
+        {
+            // Clearing the form first means a cancelled or empty selection leaves no earlier
+            // recipient on screen.
+            ResetForm();
+            Tela_Pesquisa_Pessoa o = new Tela_Pesquisa_Pessoa();
+            o.ShowDialog();
+            if (o.CadastroSelecionado.Codigo_Pessoa != "")
+            {
+                recipientData = o.CadastroSelecionado;
+                recipientCodeBox.Text = recipientData.Codigo_Pessoa;
+                headerLabel.Text = recipientData.xNome;
+                // A null Codigo_Pessoa passes the != "" test above, so this second test sends that
+                // case to ResetForm.
+                if (recipientData != null && !String.IsNullOrEmpty(recipientData.Codigo_Pessoa))
+                    ValidateRecipient();
+                else
+                    ResetForm();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowWarning(string o)
+        {
+            Caixa_de_Mensagem.Atencao(this, o);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ValidateRecipient()
+        {
+            bool o = false;
+            string s = "Impossível prosseguir, faltam informações obrigatórias para a Nota Fiscal!" + System.Environment.NewLine;
+            bool v = String.IsNullOrEmpty(recipientData.CPF);
+            bool w = String.IsNullOrEmpty(recipientData.CNPJ);
+            bool y = String.IsNullOrEmpty(recipientData.CEP);
+            // The || stops before .Length when CEP is null, so a missing CEP is reported as a
+            // message and does not throw. Only the minimum length is checked: a 9-character CEP
+            // passes.
+            y = y || recipientData.CEP.Length < 8;
+            bool z = String.IsNullOrEmpty(recipientData.xLgr);
+            bool aa = String.IsNullOrEmpty(recipientData.nro);
+            bool ab = String.IsNullOrEmpty(recipientData.xBairro);
+            // Every check adds its line to the message instead of stopping at the first failure,
+            // so the user sees all missing fields at once.
+            if (w & v)
+            {
+                o = true;
+                s = s + "CNPJ ou CPF não preenchido." + System.Environment.NewLine;
+            }
+
+            // Exactly one of CPF or CNPJ must be filled. Both empty and both filled are each
+            // rejected.
+            if (!w && !v)
+            {
+                o = true;
+                s = s + "Tanto o CNPJ quanto o CPF estão preenchidos, o cliente deve ter apenas um dos dois preenchidos." + System.Environment.NewLine;
+            }
+
+            if (z)
+            {
+                o = true;
+                s = s + "Logradouro não preenchido." + System.Environment.NewLine;
+            }
+
+            if (aa)
+            {
+                o = true;
+                s = s + "Número do endereço não preenchido." + System.Environment.NewLine;
+            }
+
+            if (ab)
+            {
+                o = true;
+                s = s + "Bairro do endereço não preenchido." + System.Environment.NewLine;
+            }
+
+            if (y)
+            {
+                o = true;
+                s = s + "O CEP não está preenchido ou não possui 8 dígitos." + System.Environment.NewLine;
+            }
+
+            if (o)
+            {
+                ShowWarning(s);
+                ResetForm();
+            }
+            else
+            {
+                headerLabel.Text = recipientData.xNome;
+                // The recipient's UF is compared with the issuer's UF. Equal values mean an
+                // internal operation, different ones an interstate operation.
+                if (recipientData.UF == Issuer.UF)
+                {
+                    DestinationIndicatorBox.Text = "OPERAÇÃO INTERNA";
+                }
+                else
+                {
+                    DestinationIndicatorBox.Text = "OPERAÇÃO INTERESTADUAL";
+                }
+
+                clearRecipientMenuItem.Visible = true;
+                recipientCodeBox.Enabled = false;
+                addTaxButton.Visible = false;
+                detailsPanel.Enabled = true;
+                if (DAO_SQLite.Sessao.Controlar_Numero_Serie_NFe)
+                {
+                    try
+                    {
+                        int u = Convert.ToInt32(invoicePersistence.Proximo_Numero_NFe());
+                        // The count is read as text and raised by one here. 2147483647 + 1 wraps
+                        // to -2147483648 because the arithmetic is unchecked, so the test below
+                        // catches that overflow. Text that is not a number, or is too large for an
+                        // int, throws instead and ends in the catch.
+                        u = u + 1;
+                        if (u > 0)
+                        {
+                            InvoiceNumberBox.Text = u.ToString();
+                        }
+                        else
+                        {
+                            Caixa_de_Mensagem.Aviso(this, "Limite de 999999999 Notas Fiscais Emitidas atingida, consulte o sistema!");
+                            ResetForm();
+                            return;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Caixa_de_Mensagem.Aviso(this, "Impossível gerar o próximo número de Nota - " + ex.Message);
+                        ResetForm();
+                        return;
+                    }
+                }
+                else
+                {
+                    // Without series control the stored value is shown without adding one, and
+                    // ResetForm leaves this box editable so the user can change it.
+                    InvoiceNumberBox.Text = invoicePersistence.Proximo_Numero_NFe();
+                }
+
+                // Edit, delete and duplicate stay hidden while a new invoice is being filled.
+                // ResetForm shows them again.
+                editMenuItem2.Visible = false;
+                deleteMenuItem.Visible = false;
+                duplicateMenuItem.Visible = false;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadRecipientByCode()
+        {
+            // A blank code returns without resetting, so the form shown stays as it is.
+            if (recipientCodeBox.Text.Trim() == "")
+                return;
+
+            DAO_SQLite.Persistencia.Persistencia_Pessoa o = new DAO_SQLite.Persistencia.Persistencia_Pessoa();
+            recipientData = o.Obter_Pessoa_Codigo(recipientCodeBox.Text.Trim());
+            if (recipientData != null && !string.IsNullOrEmpty(recipientData.Codigo_Pessoa))
+            {
+                ValidateRecipient();
+            }
+            else if (recipientData == null || string.IsNullOrEmpty(recipientData.Codigo_Pessoa))
+            {
+                Caixa_de_Mensagem.Atencao(this, "Impossível achar o destinatário com o código informado!");
+                ResetForm();
+            }
+        }
+
+        #endregion 
+        #region LIMPAR
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ResetForm()
+        {
+            // Company restrictions are applied before the defaults below, so later lines can
+            // override what it sets.
+            ApplyCompanyRestrictions();
+            editMenuItem2.Visible = true;
+            deleteMenuItem.Visible = true;
+            duplicateMenuItem.Visible = true;
+            MainTabs.SelectedIndex = 0;
+            MainTabs.Controls[2].Visible = false;
+            // Tax rates go back to zero so that nothing is carried over from the previous
+            // recipient.
+            pisRate = 0m;
+            cofinsRate = 0m;
+            StateTaxRate = 0m;
+            FederalTaxRate = 0m;
+            headerLabel.Text = "[Clique (Enter) para escolher o destinatário.]";
+            addTaxButton.Visible = true;
+            DestinationIndicatorBox.Text = "OPERAÇÃO INTERNA";
+            DescriptionBox.Text = "1.00";
+            OperationBox.Text = "81.00";
+            PresenceIndicatorBox.Text = "OPERAÇÃO INTERNA";
+            XmlVersionBox.Text = DAO_SQLite.Sessao.Versao_XML_Gerar;
+            FinalConsumerBox.Text = "OPERAÇÃO INTERNA";
+            FreightModeBox.Text = "UTILIZADO O ECF PARA ACOBERTAR TODA E QUALQUER CIRCULAÇÃO DAS MERCADORIAS.";
+            recipientCodeBox.Text = "";
+            customerLabel.Text = "SETTLE FECHAMENTO DE VENDA";
+            discountLabel.Text = "SETTLE FECHAMENTO DE VENDA";
+            TotalLabel.Text = "SETTLE FECHAMENTO DE VENDA";
+            emissionDateLabel.Text = "SETTLE FECHAMENTO DE VENDA";
+            additionalInfoBox.Text = Issuer.Complemento_Padrao;
+            // The counter starts from the default complement's length. For example, a
+            // 120-character default shows "120 de 2000 caracteres."
+            complementCountLabel.Text = Issuer.Complemento_Padrao.Length + " de 2000 caracteres.";
+            issueDatePicker2.Value = DateTime.Now;
+            exitDatePicker.Value = DateTime.Now;
+            EcfItemsList.Items.Clear();
+            HEYnCHCA1Y.Items.Clear();
+            itemsListView.Items.Clear();
+            recipientData = null;
+            ActionButton.Visible = false;
+            ActionButton.Text = "VALORES DO ISSQN PARA NFS-e";
+            detailsPanel.Enabled = false;
+            couponCodeTextBox.Text = "";
+            clearRecipientMenuItem.Visible = false;
+            recipientCodeBox.Visible = true;
+            recipientCodeBox.Enabled = true;
+            DocumentTypeBox.Text = "OPERAÇÃO INTERNA";
+            CheckIcmsBase.Checked = false;
+            ApproximateTaxCheck.Checked = false;
+            SetEditingEnabled(false);
+            ClearForm();
+            HasRemovedItems = false;
+            if (Products != null)
+                Products.Clear();
+            ButtonConfirm.Text = "Calcular cálculo do ISSQN";
+            ButtonConfirm.ForeColor = Color.Blue;
+            mainTabControl.SelectedIndex = 0;
+            mainTabs.SelectedIndex = 0;
+            ReferenceKeyBox.Text = "";
+            ReferenceKeyBox.Enabled = false;
+            issueDatePicker.Value = DateTime.Now;
+            issueDatePicker.Enabled = false;
+            ExtraLabel.Visible = false;
+            AccessKeyBox.Visible = false;
+            AccessKeyBox.Text = "";
+            CancelButton.Visible = false;
+            StatusLabel.Visible = false;
+            CheckDigitBox.Visible = false;
+            CheckDigitBox.Text = "";
+            if (DAO_SQLite.Sessao.Controlar_Numero_Serie_NFe)
+            {
+                InvoiceNumberBox.ReadOnly = true;
+                InvoiceNumberBox.BackColor = Color.Gainsboro;
+            }
+            else
+            {
+                InvoiceNumberBox.ReadOnly = false;
+                InvoiceNumberBox.BackColor = Color.FromArgb(255, 255, 192);
+            }
+
+            InvoiceNumberBox.Text = "";
+            SeriesBox.ReadOnly = true;
+            SeriesBox.BackColor = Color.Gainsboro;
+            try
+            {
+                // If reading the series number fails, the box gets fallback text instead of
+                // staying empty.
+                SeriesBox.Text = DAO_SQLite.Sessao.Numero_Serie_NFe.ToString();
+            }
+            catch
+            {
+                SeriesBox.Text = "OPERAÇÃO INTERNA";
+            }
+
+            PurposeCombo.SelectedIndex = 0;
+            if (String.IsNullOrEmpty(DAO_SQLite.Sessao.Natureza_Operacao))
+                OperationNatureBox.Text = "SIMPLES REMESSA COMISSIONADA";
+            else
+                OperationNatureBox.Text = DAO_SQLite.Sessao.Natureza_Operacao;
+            IssuedNfBox.Text = "0";
+            deniedNoteTextBox.Text = "0";
+            CancelledNfBox.Text = "0";
+            supplierDocumentTextBox.Text = "";
+            carrierNameTextBox.Text = "";
+            carrierDocumentTextBox.Text = "";
+            try
+            {
+                // Zero or a negative number hides the ECF panel. If the conversion throws, the
+                // empty catch leaves the panel as it was.
+                int u = Convert.ToInt32(Issuer.Numero_ECF);
+                if (u > 0)
+                {
+                    ecfNumberInput.Value = u;
+                    ecfPanel.Visible = true;
+                }
+                else
+                {
+                    ecfPanel.Visible = false;
+                }
+            }
+            catch
+            {
+            }
+
+            if (DAO_SQLite.Sessao.Informar_Data_Ref_Cupom)
+            {
+                couponDateLabel.Visible = true;
+                couponDatePicker.Visible = true;
+                couponDatePicker.Value = DateTime.Now.Date;
+                // Capping MaxDate at today keeps future dates out of the coupon reference date.
+                couponDatePicker.MaxDate = DateTime.Now.Date;
+                couponDateColumn.Text = "*";
+            }
+            else
+            {
+                couponDateLabel.Visible = false;
+                couponDatePicker.Visible = false;
+                couponDateColumn.Text = "";
+            }
+
+            CarrierId = 0;
+            CarrierNameBox.Text = "";
+            CarrierCnpjBox.Text = "";
+            CarrierStateRegistrationBox.Text = "";
+            CarrierCityBox.Text = "";
+            CarrierStateBox.Text = "";
+            CarrierAddressBox.Text = "";
+            fi5wjIkid9.Text = "";
+            CarrierUfCombo.Text = "";
+            VolumeBox.Text = "";
+            NetWeightBox.Text = "";
+            SojwgOrocv.Text = "";
+            // This block has to stay after the lines that show addTaxButton, recipientCodeBox and
+            // ecfPanel, because it hides them again when manual invoices are blocked.
+            if (DAO_SQLite.Sessao.Bloqueio_Gerar_Notas_Manuais)
+            {
+                addTaxButton.Visible = false;
+                recipientCodeBox.Visible = false;
+                headerLabel.Text = "";
+                ecfPanel.Visible = false;
+                PurposeCombo.Enabled = false;
+                OperationNatureBox.Enabled = false;
+            }
+
+            // Focus is skipped when the box cannot take it, such as when it is hidden because
+            // manual invoices are blocked.
+            if (recipientCodeBox.CanFocus)
+                recipientCodeBox.Focus();
+        }
+        #endregion 
+
+        #region PRODUTO
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UpdateConfirmButton()
+        {
+            if (Products.Count > 0)
+            {
+                bool s = false;
+                foreach (XMLProdutoTO w in Products)
+                {
+                    // If any product has CFOP 6999 or 5307, the button needs at least one item in
+                    // either ECF list. Otherwise any product at all shows it.
+                    if (w.CFOP == "6999" | w.CFOP == "5307")
+                    {
+                        s = true;
+                        break;
+                    }
+                }
+
+                if (s)
+                {
+                    if (EcfItemsList.Items.Count > 0 || HEYnCHCA1Y.Items.Count > 0)
+                    {
+                        ActionButton.Visible = true;
+                    }
+                    else
+                    {
+                        ActionButton.Visible = false;
+                    }
+                }
+                else
+                {
+                    ActionButton.Visible = true;
+                }
+            }
+            else
+            {
+                ActionButton.Visible = false;
+            }
+        }
+        #endregion 
+        #region CLIENTE TOOL
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RecalculateTotals()
+        {
+            RefreshTotals();
+        }
+        #endregion 
+    }
+}

@@ -1,0 +1,660 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using MetroFramework.Forms;
+using System.Drawing;
+using System.Windows.Forms;
+using DAO_SQLite.Nota_XML;
+using DLL_Telas_Comuns;
+
+namespace Projeto_Teste.Telas
+{
+    public partial class Tela_Gerar_Editar_Nota_Fiscal_Saida : MetroForm
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CalculatePisCofins()
+        {
+            decimal Valor_Base_Calculo;
+            decimal Valor_Imposto;
+            decimal Aliquota_PIS_COFINS;
+            decimal Aliquota_COFINS;
+            decimal Valor_Produto;
+            decimal Valor_Desconto;
+            Valor_Base_Calculo = default;
+            Valor_Imposto = default;
+            Aliquota_PIS_COFINS = default;
+            Aliquota_COFINS = default;
+            Valor_Produto = default;
+            Valor_Desconto = default;
+            try
+            {
+                Valor_Produto = Convert.ToDecimal(TaxLabel.Text);
+            }
+            catch (Exception ex)
+            {
+            }
+            try
+            {
+                Valor_Desconto = Convert.ToDecimal(IcmsStValueBox.Text);
+            }
+            catch (Exception ex)
+            {
+            }
+
+            // Only CSTs outside these seven table entries are charged a rate. All comparisons use
+            // non-short-circuit &, so every entry is compared.
+            if ((CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(13044) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15072) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15080) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15088) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15096) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15104) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(10736)))
+            {
+                try
+                {
+                    Aliquota_PIS_COFINS = Convert.ToDecimal(PisRateBox.Text);
+                }
+                catch (Exception ex)
+                {
+                }
+                // Example: product 100.00 and discount 10.00 give a base of 90.00. At a rate of
+                // 1.65 the amount is 90 × 0.0165 = 1.485 before formatting. A discount above the
+                // product value gives a negative base.
+                Valor_Base_Calculo = Valor_Produto - Valor_Desconto;
+                PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                // A typed rate of zero, or text that failed to parse, falls back to the issuer's
+                // PIS rate when that is positive. Otherwise the rate kept in pisRate from an
+                // earlier call is used. The rate is written back to the box, so the next call
+                // reads it from there.
+                if ((Aliquota_PIS_COFINS == decimal.Zero))
+                {
+                    if ((Issuer.Aliquota_PIS > decimal.Zero))
+                        pisRate = Issuer.Aliquota_PIS;
+                    PisRateBox.Text = pisRate.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                    Aliquota_PIS_COFINS = pisRate;
+                }
+                CityNameBox.Text = (Valor_Base_Calculo * (Aliquota_PIS_COFINS / new decimal(100))).ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+            }
+            else if (CstPisBox.Text == AppResources.StringTable.SIbnXuGOnO(15072))
+            {
+                Valor_Base_Calculo = Valor_Produto - Valor_Desconto;
+                PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                PisRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CityNameBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            }
+            else
+            {
+                PisBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                PisRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CityNameBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            }
+
+            if ((CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(13044) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15072) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15080) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15088) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15096) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15104) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(10736)))
+            {
+                try
+                {
+                    Aliquota_COFINS = Convert.ToDecimal(CofinsRateBox.Text);
+                }
+                catch (Exception ex)
+                {
+                }
+                Valor_Imposto = Valor_Produto - Valor_Desconto;
+                CofinsBaseBox.Text = Valor_Imposto.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                // This mirrors the PIS fallback, using the issuer's COFINS rate and the value kept
+                // in cofinsRate.
+                if ((Aliquota_COFINS == decimal.Zero))
+                {
+                    if ((Issuer.Aliquota_COFINS > decimal.Zero))
+                        cofinsRate = Issuer.Aliquota_COFINS;
+                    CofinsRateBox.Text = cofinsRate.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                    Aliquota_COFINS = cofinsRate;
+                }
+                CofinsValueBox.Text = (Valor_Imposto * (Aliquota_COFINS / new decimal(100))).ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+            }
+            else if (CstCofinsBox.Text == AppResources.StringTable.SIbnXuGOnO(15072))
+            {
+                Valor_Imposto = Valor_Produto - Valor_Desconto;
+                CofinsBaseBox.Text = Valor_Imposto.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                CofinsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CofinsValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            }
+            else
+            {
+                CofinsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CofinsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CofinsValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AddProductItem(XMLProdutoTO Produto)
+        {
+            // Column order must match the list view's columns. The first column is parsed back as
+            // the item number on double-click.
+            var linha = new ListViewItem();
+
+            linha.Text = Produto.nItem.ToString();
+            linha.SubItems.Add(Produto.cProd);
+            linha.SubItems.Add(Produto.xProd);
+            linha.SubItems.Add(string.Format(AppResources.StringTable.SIbnXuGOnO(15112), Produto.qCom));
+            linha.SubItems.Add(string.Format(AppResources.StringTable.SIbnXuGOnO(15140), Produto.vUnCom));
+            linha.SubItems.Add(string.Format(AppResources.StringTable.SIbnXuGOnO(15172), Produto.AcresDesc));
+            linha.SubItems.Add(string.Format(AppResources.StringTable.SIbnXuGOnO(13238), Produto.vProd));
+
+            itemsListView.Items.Add(linha);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCalculateClick(object o, EventArgs s)
+        {
+            SearchAndSelectProduct();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnClearClick(object o, EventArgs s)
+        {
+            SaveInvoice();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnItemsListMouseClick(object o, MouseEventArgs s)
+        {
+            RemovePendingItem();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCancelClick(object o, EventArgs s)
+        {
+            ValidateDateRange();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnRefreshClick(object o, EventArgs s)
+        {
+            ValidateDateRange();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCloseClick(object o, EventArgs s)
+        {
+            // The first process named by entry 8630 is stopped only outside homologation mode. The
+            // loop stops after the first match.
+            if ((DAO_SQLite.Sessao.Modo_Homologacao == false))
+            {
+                {
+                    var withBlock = Process.GetProcesses();
+                    foreach (var p in withBlock)
+                    {
+                        if (p.ProcessName.Equals(AppResources.StringTable.SIbnXuGOnO(8630)))
+                        {
+                            p.Kill();
+                            break;
+                        }
+                    }
+                }
+            }
+
+            this.Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnItemDoubleClick(object o, MouseEventArgs s)
+        {
+            // The form is cleared and locked before the lookup, so a failed lookup never leaves
+            // the previous item's values showing.
+            ClearForm();
+            SetEditingEnabled(false);
+            ButtonGenerate.Visible = false;
+            int bProdId;
+            ListViewItem linha;
+            bProdId = 0;
+            try
+            {
+                // The first column holds nItem as written by AddProductItem. With no selection,
+                // SelectedItems[0] throws and the handler returns quietly, leaving the form
+                // cleared and locked by the calls above.
+                bProdId = Convert.ToInt32(itemsListView.SelectedItems[0].Text);
+            }
+            catch (Exception ex)
+            {
+                return;
+            }
+            
+            linha = new ListViewItem();
+            try
+            {
+                // Item numbers are 1-based and used directly as list positions, so this only finds
+                // the right product while Products stays in nItem order with no gaps.
+                XMLProdutoTO xmlProduto = Products[bProdId - 1];
+                LoadProductIntoForm(xmlProduto);
+                SetEditingEnabled(true);
+                // Switching to edit mode happens only from the idle caption, so an edit already in
+                // progress keeps its caption.
+                if (ButtonConfirm.Text == AppResources.StringTable.SIbnXuGOnO(10844))
+                {
+                    ButtonConfirm.Text = AppResources.StringTable.SIbnXuGOnO(15192);
+                    ButtonConfirm.ForeColor = Color.Red;
+                }
+                if (CfopBox.CanFocus)
+                {
+                    CfopBox.Focus();
+                }
+            }
+
+            catch (Exception ex)
+            {
+                Caixa_de_Mensagem.Erro(this, AppResources.StringTable.SIbnXuGOnO(15210) + ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnRemoveItemClick(object o, EventArgs s)
+        {
+            int Indice;
+
+            try
+            {
+                Indice = Convert.ToInt32(ItemCode.Text);
+
+                // ItemCode holds the 1-based item number, and the decrement turns it into the list
+                // index. If parsing or removal throws, none of the later state changes run.
+                Products.RemoveAt(Indice -= 1);
+                RefreshTotals();
+                ClearForm();
+                SetEditingEnabled(false);
+                UpdateConfirmButton();
+
+                HasRemovedItems = true;
+                ButtonConfirm.Text = AppResources.StringTable.SIbnXuGOnO(10844);
+                ButtonConfirm.ForeColor = Color.Blue;
+            }
+            catch (Exception ex)
+            {
+                Caixa_de_Mensagem.Erro(this, AppResources.StringTable.SIbnXuGOnO(15302) + ex.Message);
+            }
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnEditModeToggle(object o, EventArgs s)
+        {
+            // The button caption doubles as the mode flag: the caption from entry 10844 means
+            // idle, and any other caption means an item is being edited. OnItemDoubleClick and
+            // OnRemoveItemClick depend on the same caption test.
+            if (ButtonConfirm.Text == AppResources.StringTable.SIbnXuGOnO(10844))
+            {
+                SetEditingEnabled(true);
+                ClearForm();
+                ProductCode.Enabled = true;
+                ButtonLookup.Enabled = true;
+                AddItemButton.Visible = false;
+                // A new item gets the next number after the current count, e.g. 3 items give item
+                // 4.
+                ItemCode.Text = (Products.Count + 1).ToString();
+                ButtonConfirm.Text = AppResources.StringTable.SIbnXuGOnO(15192);
+                ButtonConfirm.ForeColor = Color.Red;
+                if (ProductCode.CanFocus)
+                    ProductCode.Focus();
+            }
+            else
+            {
+                ButtonConfirm.Text = AppResources.StringTable.SIbnXuGOnO(10844);
+                ButtonConfirm.ForeColor = Color.Blue;
+                ClearForm();
+                ProductCode.Enabled = false;
+                ButtonLookup.Enabled = false;
+                AddItemButton.Visible = false;
+                SetEditingEnabled(false);
+                ItemCode.Text = "";
+                ButtonGenerate.Visible = false;
+                ButtonGenerate.Enabled = false;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnRecalculateClick(object o, EventArgs s)
+        {
+            ValidateAndSave();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnFilterKeyDown(object o, KeyEventArgs s)
+        {
+            RecalculateTotals(o);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnOperationSelectedChanged(object o, EventArgs s)
+        {
+            // While FieldsEnabled is set, any tab other than 0 is refused and the first tab is
+            // selected again.
+            if ((FieldsEnabled & mainTabControl.SelectedIndex != 0))
+            {
+                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.SIbnXuGOnO(15386));
+                mainTabControl.SelectedIndex = 0;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnRefreshTotals(object o, EventArgs s)
+        {
+            ResetForm();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnPisCheckedChanged(object o, EventArgs s)
+        {
+            // Unchecking disables the group and resets its fields. Checking seeds the base from
+            // TotalValueBox. Both paths end by recalculating totals so the totals match the new
+            // state.
+            if ((CheckIcmsBase.Checked == false))
+            {
+                companyGroup.Enabled = false;
+                IcmsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                ReductionBaseRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                ClientNameBox.Text = "";
+            }
+            else
+            {
+                companyGroup.Enabled = true;
+                try
+                {
+                    IcmsBaseBox.Text = TotalValueBox.Text;
+                }
+                catch (Exception ex3)
+                {
+                }
+                IcmsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                ReductionBaseRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                ClientNameBox.Text = AppResources.StringTable.SIbnXuGOnO(14648);
+            }
+
+            RecalculateTotals(null);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCofinsCheckedChanged(object o, EventArgs s)
+        {
+            // The field resets are the same in both branches. Only the group's enabled state and
+            // ClientCodeBox differ.
+            if ((ApproximateTaxCheck.Checked == false))
+            {
+                paymentGroup.Enabled = false;
+                IpiValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CofinsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsStRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsStValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                ClientCodeBox.Text = "";
+            }
+            else
+            {
+                paymentGroup.Enabled = true;
+                IpiValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CofinsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsStRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsStValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                ClientCodeBox.Text = AppResources.StringTable.SIbnXuGOnO(12130);
+            }
+
+            RecalculateTotals(null);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnOperationTypeChanged(object o, EventArgs s)
+        {
+            // Purposes 1 and 3 need a referenced key and date. Every purpose resets the key and
+            // sets the date to now.
+            if (PurposeCombo.SelectedIndex == 3 || PurposeCombo.SelectedIndex == 1)
+            {
+                ReferenceKeyBox.Enabled = true;
+                issueDatePicker.Value = DateTime.Now;
+                issueDatePicker.Enabled = true;
+                ReferenceKeyBox.Text = "";
+            }
+            else
+            {
+                ReferenceKeyBox.Enabled = false;
+                issueDatePicker.Value = DateTime.Now;
+                issueDatePicker.Enabled = false;
+                ReferenceKeyBox.Text = "";
+            }
+
+            if (PurposeCombo.SelectedIndex == 1)
+            {
+                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.SIbnXuGOnO(15732));
+            }
+
+            // Indexes other than 0–3 leave the nature and operation fields as they were.
+            switch (PurposeCombo.SelectedIndex)
+            {
+                case 0:
+                    {
+                        if (string.IsNullOrEmpty(DAO_SQLite.Sessao.Natureza_Operacao))
+                            OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(10866);
+                        else
+                            OperationNatureBox.Text = DAO_SQLite.Sessao.Natureza_Operacao;
+                        OperationNatureBox.Enabled = true;
+                        ibptLookupButton.Enabled = true;
+                        OperationBox.Enabled = true;
+                        break;
+                    }
+
+                case 1:
+                    {
+                        OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16030);
+                        OperationNatureBox.Enabled = false;
+                        ibptLookupButton.Enabled = true;
+                        OperationBox.Enabled = true;
+                        break;
+                    }
+
+                // Purposes 2 and 3 lock OperationBox to a fixed entry and disable the IBPT lookup.
+                case 2:
+                    {
+                        OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16058);
+                        OperationNatureBox.Enabled = false;
+                        DescriptionBox.Text = AppResources.StringTable.SIbnXuGOnO(13260);
+                        ibptLookupButton.Enabled = false;
+                        OperationBox.Text = AppResources.StringTable.SIbnXuGOnO(10744);
+                        OperationBox.Enabled = false;
+                        break;
+                    }
+
+                case 3:
+                    {
+                        OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16074);
+                        OperationNatureBox.Enabled = true;
+                        DescriptionBox.Text = AppResources.StringTable.SIbnXuGOnO(13260);
+                        ibptLookupButton.Enabled = false;
+                        OperationBox.Text = AppResources.StringTable.SIbnXuGOnO(10744);
+                        OperationBox.Enabled = false;
+                        break;
+                    }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnKeyAccessLeave(object o, EventArgs s)
+        {
+            // Only the length is checked, not the characters. Leaving the box empty also fails,
+            // clears it and moves focus to the date picker.
+            if (!(ReferenceKeyBox.Text.Length == 44))
+            {
+                ShowWarning(AppResources.StringTable.SIbnXuGOnO(16096));
+                ReferenceKeyBox.Text = "";
+                if (issueDatePicker.CanFocus)
+                    issueDatePicker.Focus();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSearchKeyPress(object o, KeyPressEventArgs s)
+        {
+            if ((s.KeyChar == '\r'))
+            {
+                // A blank or whitespace-only code does not trigger a lookup on Enter.
+                if ((!(recipientCodeBox.Text.Trim() == string.Empty)))
+                    LoadRecipientByCode();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSearchClick(object o, EventArgs s)
+        {
+            LoadRecipientByCode();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnTotalsButtonClick(object o, EventArgs s)
+        {
+            ResetForm();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSearchValueChanged(object o, EventArgs s)
+        {
+            // Unlike the Enter handler, this lookup runs on every change, including an empty
+            // value.
+            LoadRecipientByCode();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnProductCodeKeyDown(object o, KeyEventArgs s)
+        {
+            // KeyValue 13 is the Enter key.
+            if ((s.KeyValue == 13))
+            {
+                if (!(ProductCode.Text.Trim() == string.Empty))
+                    LoadProductByCode();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnNumericKeyPress(object o, KeyPressEventArgs s)
+        {
+            var p1goBt6coI = (TextBox)o;
+            // Only digits, backspace and comma pass. char.IsNumber also admits non-ASCII numeric
+            // characters. Pasted text does not raise KeyPress, so it is not filtered.
+            if (!char.IsNumber(s.KeyChar) & !(s.KeyChar == '\b') & !(s.KeyChar == ','))       // (char)44
+            {
+                s.Handled = true;
+            }
+            else if (p1goBt6coI.Text.Contains(AppResources.StringTable.SIbnXuGOnO(16230)) & s.KeyChar == ',')
+                s.Handled = true;
+            else if ((p1goBt6coI.Text.Length == p1goBt6coI.MaxLength - 1 & s.KeyChar == ','))                          // (char)44
+            {
+                s.Handled = true;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDecimalKeyPress(object o, KeyPressEventArgs s)
+        {
+            var p1goBt6coI = (TextBox)o;
+            if (!char.IsNumber(s.KeyChar) & !(s.KeyChar == '\b') & !(s.KeyChar == ','))       // (char)44
+            {
+                s.Handled = true;
+            }
+            else if (p1goBt6coI.Text.Contains(AppResources.StringTable.SIbnXuGOnO(16230)) & s.KeyChar == ',')
+                s.Handled = true;
+            else if ((p1goBt6coI.Text.Length == p1goBt6coI.MaxLength - 1 & s.KeyChar == ','))                          // (char)44
+            {
+                s.Handled = true;
+            }
+
+            p1goBt6coI.Leave += FormatAmountOnLeave;
+
+            // Enter in the box named by entry 16236 saves the item. Any exception from the save is
+            // swallowed here.
+            if ((s.KeyChar == '\r' & p1goBt6coI.Name == AppResources.StringTable.SIbnXuGOnO(16236)))
+            {
+                try
+                {
+                    if ((TaxLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13018) | TaxLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13032)))
+                        ValidateAndSave();
+                }
+                catch (Exception ex)
+                {
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSelectAllOnEnter(object o, EventArgs s)
+        {
+            var p1goBt6coI = (TextBox)o;
+            p1goBt6coI.SelectAll();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnQuantityValidating(object o, EventArgs s)
+        {
+            if (string.IsNullOrEmpty(CfopBox.Text))
+                return;
+            try
+            {
+                // Parsing comes before the colour change, so non-numeric text throws and keeps the
+                // previous colour. Empty text returns earlier.
+                int bProdId = Convert.ToInt32(CfopBox.Text);
+                CfopBox.BackColor = Color.FromArgb(255, 255, 192);
+                if (DocumentTypeBox.Text == AppResources.StringTable.SIbnXuGOnO(10318))
+                {
+                    if (DestinationIndicatorBox.Text == AppResources.StringTable.SIbnXuGOnO(10318))
+                    {
+                        // The range check runs only when both boxes match the same table entry.
+                        // The limits are inclusive, so 7000 passes in the other branch.
+                        if (bProdId < 5000 | bProdId > 5999)
+                        {
+                            CfopBox.BackColor = Color.FromArgb(255, 128, 128);
+                        }
+                    }
+                    else if (bProdId < 6000 | bProdId > 7000)
+                    {
+                        CfopBox.BackColor = Color.FromArgb(255, 128, 128);
+                    }
+                }
+                else if (DestinationIndicatorBox.Text == AppResources.StringTable.SIbnXuGOnO(10318))
+                {
+                    // In this branch only values above 1999 are flagged, so zero and negative
+                    // numbers pass.
+                    if (bProdId > 1999)
+                    {
+                        CfopBox.BackColor = Color.FromArgb(255, 128, 128);
+                    }
+                }
+                else if (bProdId < 2000 | bProdId > 2999)
+                {
+                    CfopBox.BackColor = Color.FromArgb(255, 128, 128);
+                }
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnLettersKeyPress(object o, KeyPressEventArgs s)
+        {
+            // Letters, symbols, whitespace and punctuation are all suppressed. Digits and control
+            // keys such as backspace and Enter get through.
+            if (!(!char.IsLetter(s.KeyChar) && !char.IsSymbol(s.KeyChar) && !char.IsWhiteSpace(s.KeyChar)) || char.IsPunctuation(s.KeyChar))
+                s.Handled = true;
+            // Enter clears couponCodeTextBox whichever box raised the event.
+            if ((s.KeyChar == '\r'))
+            {
+                if ((!(couponCodeTextBox.Text == string.Empty)))
+                {
+                    couponCodeTextBox.Text = "";
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnIntegerKeyPress(object o, KeyPressEventArgs s)
+        {
+            // Only digits and backspace pass, and pasted text is not filtered.
+            if (!char.IsNumber(s.KeyChar) & !(s.KeyChar == '\b'))
+            {
+                s.Handled = true;
+            }
+        }
+    }
+}

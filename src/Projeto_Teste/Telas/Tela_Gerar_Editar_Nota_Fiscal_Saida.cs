@@ -1,0 +1,885 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+using DAO_SQLite.Nota_XML;
+using DAO_SQLite.Persistencia;
+using MetroFramework;
+using MetroFramework.Forms;
+
+namespace Projeto_Teste.Telas
+{
+	public partial class Tela_Gerar_Editar_Nota_Fiscal_Saida : MetroForm
+	{
+		private XMLDestinatarioTO recipientData;
+
+		private XMLEmitenteTO Issuer;
+
+		private List<XMLProdutoTO> Products;
+
+		private bool FieldsEnabled;
+
+		private bool HasRemovedItems;
+
+		private bool IbptUpdateRequested;
+
+		private Persistencia_IBPT ibptPersistence;
+
+		private Persistencia_Nota_Fiscal_Saida invoicePersistence;
+
+		private decimal pisRate;
+
+		private decimal cofinsRate;
+
+		private decimal FederalTaxRate;
+
+		private decimal StateTaxRate;
+
+		private int CarrierId;
+
+		private IContainer ComponentContainer;
+
+		private Label headerLabel;
+
+		private Panel detailsPanel;
+
+		private Label issuerLabel;
+
+		private Label dateLabel;
+
+		private DateTimePicker issueDatePicker2;
+
+		private DateTimePicker exitDatePicker;
+
+		private TabControl mainTabControl;
+
+		private TabPage generalTabPage;
+
+		private Label noteTypeLabel;
+
+		private ToolStripMenuItem fileMenuItem;
+
+		private ToolStripMenuItem newNoteMenuItem;
+
+		private ToolStripMenuItem saveMenuItem;
+
+		private ToolStripMenuItem printMenuItem;
+
+		private ToolStripMenuItem exitMenuItem;
+
+		private ToolStripMenuItem helpMenuItem;
+
+		private TextBox additionalInfoBox;
+
+		private Label TotalLabel;
+
+		private Label emissionDateLabel;
+
+		private Label discountLabel;
+
+		private Label customerLabel;
+
+		private Label addressLabel;
+
+		private Label phoneLabel;
+
+		private Label emailLabel;
+
+		private Label documentLabel;
+
+		private ToolStripMenuItem editMenuItem;
+
+		private ToolStripMenuItem deleteMenuItem2;
+
+		private ToolStripMenuItem cancelMenuItem;
+
+		private TabPage itemsTabPage;
+
+		private Label itemsLabel;
+
+		private ListView itemsListView;
+
+		private ColumnHeader itemCodeHeader;
+
+		private ColumnHeader itemDescriptionHeader;
+
+		private ColumnHeader itemQuantityHeader;
+
+		private ColumnHeader itemUnitPriceHeader;
+
+		private ColumnHeader itemTotalHeader;
+
+		private ColumnHeader itemTaxHeader;
+
+		private MenuStrip itemsMenuStrip;
+
+		private ToolStripMenuItem editMenuItem2;
+
+		private TextBox recipientCodeBox;
+
+		private Label complementCountLabel;
+
+		private Button searchButton;
+
+		private GroupBox companyGroup;
+
+		private Label companyNameLabel;
+
+		private Label companyIdLabel;
+
+		private TextBox IcmsValue;
+
+		private TextBox IcmsBaseBox;
+
+		private Button ButtonLookup;
+
+		private TextBox ProductCode;
+
+		private TextBox TotalValueBox;
+
+		private TextBox unitPriceTextBox;
+
+		private TextBox FreightValueBox;
+
+		private TextBox Discount;
+
+		private TextBox ItemCount;
+
+		private TextBox IcmsCstBox;
+
+		private TextBox CfopBox;
+
+		private TextBox ItemCode;
+
+		private Label ItemTotalLabel;
+
+		private Label numberLabel;
+
+		private Label complementLabel;
+
+		private Label districtLabel;
+
+		private Label cityLabel;
+
+		private Label stateLabel;
+
+		private Label zipCodeLabel;
+
+		private Label stateRegistrationLabel;
+
+		private Label emailLabelField;
+
+		private Label taxRegimeLabel;
+
+		private Label cityCodeLabel;
+
+		private Button AddItemButton;
+
+		private Button ButtonConfirm;
+
+		private Button ButtonGenerate;
+
+		private GroupBox paymentGroup;
+
+		private Label paymentMethodLabel;
+
+		private Label paymentAmountLabel;
+
+		private Label paymentDueLabel;
+
+		private TextBox IcmsStValueBox;
+
+		private TextBox CofinsValue;
+
+		private TextBox IpiValue;
+
+		private Label paymentNotesLabel;
+
+		private TextBox IcmsStRateBox;
+
+		private Label paymentReferenceLabel;
+
+		private TextBox IcmsRateBox;
+
+		private TextBox NcmBox;
+
+		private ColumnHeader paymentDateHeader;
+
+		private Label TaxLabel;
+
+		private Label paymentStatusLabel;
+
+		private ToolStripMenuItem clearRecipientMenuItem;
+
+		private CheckBox ApproximateTaxCheck;
+
+		private CheckBox CheckIcmsBase;
+
+		private ComboBox PurposeCombo;
+
+		private Label issueDateLabel;
+
+		private DateTimePicker issueDatePicker;
+
+		private TextBox ReferenceKeyBox;
+
+		private Label operationNatureLabel;
+
+		private ToolStripMenuItem reportMenuItem;
+
+		private Label ExtraLabel;
+
+		private TextBox AccessKeyBox;
+
+		private Label totalsLabel;
+
+		private ToolTip helpToolTip;
+
+		private Button recalculateButton;
+
+		private System.Windows.Forms.Timer clockTimer;
+
+		private Button closeButton;
+
+		private Panel footerPanel;
+
+		private Label footerLabel;
+
+		private Button saveButton;
+
+		private TextBox couponCodeTextBox;
+
+		private Label notesLabel;
+
+		private ListView EcfItemsList;
+
+		private ColumnHeader taxNameHeader;
+
+		private ColumnHeader taxValueHeader;
+
+		private NumericUpDown ecfNumberInput;
+
+		private Label quantityLabel;
+
+		private Button addTaxButton;
+
+		private Label taxAmountLabel;
+
+		private TextBox InvoiceNumberBox;
+
+		private TextBox SeriesBox;
+
+		private ToolStripMenuItem taxMenuItem;
+
+		private ToolStripMenuItem taxSettingsMenuItem;
+
+		private ToolStripMenuItem taxReportMenuItem;
+
+		private ToolStripMenuItem taxImportMenuItem;
+
+		private Label companyNameDisplayLabel;
+
+		private ToolStripMenuItem exportMenuItem;
+
+		private TabControl MainTabs;
+
+		private TabPage detailsTabPage;
+
+		private TabPage paymentsTabPage;
+
+		private TabControl mainTabs;
+
+		private TabPage icmsTabPage;
+
+		private TabPage pisCofinsTabPage;
+
+		private TextBox OperationBox;
+
+		private Label operationLabel;
+
+		private Label cstLabel;
+
+		private Label ncmLabel;
+
+		private Label ncmTextBox;
+
+		private Label ibptLabel;
+
+		private Label ibptTextBox;
+
+		private TextBox DescriptionBox;
+
+		private Button ibptLookupButton;
+
+		private Button cstLookupButton;
+
+		private TextBox PresenceIndicatorBox;
+
+		private Button icmsRateButton;
+
+		private TextBox XmlVersionBox;
+
+		private Button pisRateButton;
+
+		private TextBox FinalConsumerBox;
+
+		private Button cofinsRateButton;
+
+		private TextBox FreightModeBox;
+
+		private TextBox OperationNatureBox;
+
+		private Label icmsLabel;
+
+		private Label pisLabel;
+
+		private Button cofinsRateLookupButton;
+
+		private TextBox DestinationIndicatorBox;
+
+		private GroupBox ipiGroup;
+
+		private TextBox CstCofinsBox;
+
+		private Button ipiLookupButton;
+
+		private Label ipiLabel;
+
+		private TextBox CofinsBaseBox;
+
+		private Label issLabel;
+
+		private TextBox CofinsValueBox;
+
+		private Label cofinsLabel;
+
+		private TextBox CofinsRateBox;
+
+		private Label icmsValueLabel;
+
+		private GroupBox pisCofinsGroup;
+
+		private TextBox CstPisBox;
+
+		private Button pisCofinsLookupButton;
+
+		private Label pisCofinsCodeLabel;
+
+		private TextBox PisBaseBox;
+
+		private Label pisCofinsRateLabel;
+
+		private TextBox CityNameBox;
+
+		private Label pisCofinsBaseLabel;
+
+		private TextBox PisRateBox;
+
+		private Label pisCofinsValueLabel;
+
+		private TextBox DocumentBox;
+
+		private Button cstTaxLookupButton;
+
+		private Label cstTaxLabel;
+
+		private TextBox EanBox;
+
+		private TextBox EmailBox;
+
+		private TextBox CestBox;
+
+		private TextBox StateRegistrationBox;
+
+		private Label cstTaxNotesLabel;
+
+		private Label cstTaxBaseLabel;
+
+		private Label cstTaxRateLabel;
+
+		private Label cestLabel;
+
+		private TextBox CompanyNameBox;
+
+		private Label extraInfoLabel;
+
+		private ToolStripMenuItem exportXmlMenuItem;
+
+		private Button ActionButton;
+
+		private Label supplierLabel;
+
+		private Label supplierCodeLabel;
+
+		private TextBox ClientCodeBox;
+
+		private TextBox ClientNameBox;
+
+		private Button supplierLookupButton;
+
+		private Button supplierClearButton;
+
+		private Label supplierDocumentLabel;
+
+		private Label supplierPhoneLabel;
+
+		private Label supplierEmailLabel;
+
+		private Label supplierAddressLabel;
+
+		private TextBox supplierDocumentTextBox;
+
+		private TextBox deniedNoteTextBox;
+
+		private TextBox CancelledNfBox;
+
+		private TextBox IssuedNfBox;
+
+		private Label carrierLabel;
+
+		private Label carrierNameLabel;
+
+		private TextBox carrierNameTextBox;
+
+		private TextBox carrierDocumentTextBox;
+
+		private Label StatusLabel;
+
+		private TextBox CheckDigitBox;
+
+		private GroupBox transportGroup;
+
+		private TextBox AddressBox;
+
+		private Label transportPlateLabel;
+
+		private TextBox DistrictBox;
+
+		private Label transportStateLabel;
+
+		private Label transportRntrcLabel;
+
+		private ToolStripSeparator fileMenuSeparator;
+
+		private ToolStripMenuItem closeMenuItem;
+
+		private ToolStripSeparator toolsMenuSeparator;
+
+		private ToolStripMenuItem optionsMenuItem;
+
+		private ToolStripSeparator helpMenuSeparator;
+
+		private ToolStripMenuItem aboutMenuItem;
+
+		private DateTimePicker couponDatePicker;
+
+		private Label couponDateLabel;
+
+		private ColumnHeader couponDateColumn;
+
+		private Label installmentLabel;
+
+		private Button installmentButton;
+
+		private TextBox DocumentTypeBox;
+
+		private Label installmentCountLabel;
+
+		private TabPage summaryTabPage;
+
+		private Button summaryButton;
+
+		private Label summaryLabel;
+
+		private TextBox summaryNotesTextBox;
+
+		private Label summaryTotalLabel;
+
+		private TextBox NetWeightBox;
+
+		private Label summaryTaxLabel;
+
+		private Label summaryDiscountLabel;
+
+		private TextBox CarrierNameBox;
+
+		private Label summaryTaxTextBox;
+
+		private TextBox CarrierAddressBox;
+
+		private Label summaryNetLabel;
+
+		private TextBox CarrierStateRegistrationBox;
+
+		private Label summaryPaidLabel;
+
+		private TextBox CarrierStateBox;
+
+		private Label summaryChangeLabel;
+
+		private TextBox CarrierCityBox;
+
+		private Label summaryDueLabel;
+
+		private TextBox CarrierCnpjBox;
+
+		private Label summaryNotesLabel;
+
+		private TextBox VolumeBox;
+
+		private Label summaryReferenceLabel;
+
+		private ComboBox CarrierUfCombo;
+
+		private MaskedTextBox plateMaskedTextBox;
+
+		private ToolStripMenuItem summaryMenuItem;
+
+		private Button CancelButton;
+
+		private ToolStripMenuItem summaryPrintMenuItem;
+
+		private TextBox ContactBox;
+
+		private Label summaryCodeLabel;
+
+		private TabPage transportTabPage;
+
+		private Panel OptionsPanel;
+
+		private CheckBox CheckIcmsStRetention;
+
+		private TextBox IcmsStDestBaseBox;
+
+		private Label transportNotesLabel;
+
+		private TextBox IcmsStRetBaseBox;
+
+		private TextBox IcmsStRetValueBox;
+
+		private Label transportWeightLabel;
+
+		private Label transportVolumeLabel;
+
+		private Label transportQuantityLabel;
+
+		private TextBox IcmsStDestValueBox;
+
+		private Button copyVolumeButton;
+
+		private ContextMenuStrip itemContextMenu;
+
+		private ToolStripMenuItem contextEditMenuItem;
+
+		private ToolStripMenuItem contextDeleteMenuItem;
+
+		private Label expiredNoticeLabel;
+
+		private Panel ecfPanel;
+
+		private Panel lowerPanel;
+
+		private ListView logListView;
+
+		private ColumnHeader logMessageHeader;
+
+		private TextBox AccessKeyBox2;
+
+		private Label logLabel;
+
+		private Button logClearButton;
+
+		private Label logCountLabel;
+
+		private TextBox ReductionBaseRateBox;
+
+		private ToolStripMenuItem deleteMenuItem;
+
+		private ToolStripMenuItem duplicateMenuItem;
+
+		private ToolStripMenuItem logSettingsMenuItem;
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public Tela_Gerar_Editar_Nota_Fiscal_Saida()
+		{
+			FieldsEnabled = false;
+			HasRemovedItems = false;
+			IbptUpdateRequested = false;
+			ComponentContainer = null;
+			InitializeComponent();
+			invoicePersistence = new Persistencia_Nota_Fiscal_Saida();
+			ibptPersistence = new Persistencia_IBPT();
+			recipientData = new XMLDestinatarioTO();
+			Issuer = new XMLEmitenteTO();
+			Products = new List<XMLProdutoTO>();
+			try
+			{
+				// Failures in either table check are swallowed so the screen still opens; the
+				// tables are simply left as they are.
+				CheckIbptTable();
+			}
+			catch
+			{
+			}
+			try
+			{
+				// The municipality check runs only while IbptUpdateRequested is still false. The
+				// constructor clears that flag first, so only something done during CheckIbptTable
+				// can make this step skip.
+				if (!IbptUpdateRequested)
+				{
+					CheckMunicipalityTable();
+				}
+			}
+			catch
+			{
+			}
+			// The company is loaded before ResetForm and before the session flags below. This sets
+			// Bloqueio_Gerar_Notas_Manuais, which the last step of the constructor reads.
+			LoadCompanyData();
+			try
+			{
+				DAO_SQLite.Persistencia.Persistencia_Configuracoes persistencia_Configuracoes = new DAO_SQLite.Persistencia.Persistencia_Configuracoes();
+				persistencia_Configuracoes.Obter_Configuracao_Global();
+			}
+			catch (Exception ex)
+			{
+				// A failure to load the global configuration is shown to the user, but
+				// construction carries on.
+				DLL_Telas_Comuns.Caixa_de_Mensagem.Erro(this, "Falha na configuração → " + ex.Message);
+			}
+			ResetForm();
+			if (DateTime.Now > new DateTime(2019, 2, 16))
+			{
+				expiredNoticeLabel.Visible = false;
+				DAO_SQLite.Sessao.String_Data_Hora = "skIufCVAPmC";
+			}
+			Refresh();
+			try
+			{
+				// The process name is compared without the ".exe" extension, and the match is
+				// case-sensitive. An exception from any process, or from starting the executable,
+				// lands in the catch below.
+				System.Diagnostics.Process[] array = System.Diagnostics.Process.GetProcesses();
+				bool flag = false;
+				System.Diagnostics.Process[] array2 = array;
+				foreach (System.Diagnostics.Process process in array2)
+				{
+					if (process.ProcessName.Equals("Emissor_NFe"))
+					{
+						flag = true;
+						break;
+					}
+				}
+				if (!flag)
+				{
+					// This is a relative path, so it resolves against the current working
+					// directory and not the application folder.
+					System.Diagnostics.Process.Start("Emissor_NFe.exe");
+				}
+			}
+			catch
+			{
+				// The download notice appears only when the executable is missing. Any other start
+				// failure passes silently.
+				if (!File.Exists("Emissor_NFe.exe"))
+				{
+					MessageBox.Show("Para emitir uma nota fiscal eletrônica, baixe o software 'Emissor de NFe' e deixe na mesma pasta do sistema do ERP_CAJU, após baixar esse software, reinicie o ERP_CAJU e ele será aberto automaticamente.", "Atenção!: Problema na DLL 'Emissor_NFe.dll'.");
+				}
+			}
+			// These session values are reset each time this screen is constructed, so state from
+			// an earlier screen does not carry over.
+			DAO_SQLite.Sessao.Servico_NFe_Operacao = false;
+			DAO_SQLite.Sessao.Notas_Emitidas_sem_consultar_servico = 0;
+			// ApplyCompanyRestrictions set this flag inside LoadCompanyData. A blocked company
+			// therefore leads to SelectCompany here, even after it was loaded successfully.
+			if (DAO_SQLite.Sessao.Bloqueio_Gerar_Notas_Manuais)
+			{
+				SelectCompany();
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void LoadCompanyData()
+		{
+			int value = 0;
+			// The session file in the temp folder holds the company id on its first line, as
+			// written by SaveSessionId. If the file is missing, empty or not numeric, value stays
+			// 0. For example, " 12 " is trimmed and read as 12.
+			string path = Path.Combine(Path.GetTempPath(), "NFE_ID_EMPRESA.TXT");
+			if (File.Exists(path))
+			{
+				try
+				{
+					string[] array = File.ReadAllLines(path);
+					if (array.Length != 0)
+					{
+						value = Convert.ToInt32(array[0].Trim());
+					}
+				}
+				catch
+				{
+				}
+			}
+			try
+			{
+				// With id 0 the lookup still runs, and the result decides whether the company
+				// prompt appears.
+				Issuer = new DAO_SQLite.Persistencia.Persistencia_Empresa().Obter_Cadastro_Empresa_Id(value);
+				// The non-short-circuit & evaluates both sides. If the lookup returned null, the
+				// exception goes to the catch, which shows the error and the prompt. A zero id or
+				// an empty xNome opens SelectCompany with no message.
+				if (Issuer.Id_Empresa > 0 & !string.IsNullOrEmpty(Issuer.xNome))
+				{
+					// The trade name is preferred over the legal name. Empty_Logada copies
+					// whichever one was shown.
+					if (!string.IsNullOrEmpty(Issuer.xFant))
+					{
+						companyNameDisplayLabel.Text = Issuer.xFant;
+					}
+					else
+					{
+						companyNameDisplayLabel.Text = Issuer.xNome;
+					}
+					DAO_SQLite.Sessao.Id_Empresa_Logada = Issuer.Id_Empresa;
+					DAO_SQLite.Sessao.Empresa_Logada = companyNameDisplayLabel.Text;
+					ApplyCompanyRestrictions();
+				}
+				else
+				{
+					SelectCompany();
+				}
+			}
+			catch
+			{
+				DLL_Telas_Comuns.Caixa_de_Mensagem.Erro(this, "Dados da empresa não encontrados. ID: " + value);
+				SelectCompany();
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void ApplyCompanyRestrictions()
+		{
+			// The CNPJ is compared as an exact string. A value stored with dots, slash or dash
+			// will not match any entry.
+			bool flag = false;
+			if (Issuer.CNPJ == "17052376000140")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "14965458000133")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "06085650000146")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "13338178000166")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "29052519000112")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "06079260000157")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "22964353000190")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "33043354000187")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "44049553000108")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "02786820000152")
+			{
+				flag = true;
+			}
+			if (Issuer.CNPJ == "06079340000182")
+			{
+				flag = true;
+			}
+			// Both blocks are always written together, set on a match and cleared otherwise. This
+			// stops a previously selected company's block from surviving a change of company.
+			if (flag)
+			{
+				DAO_SQLite.Sessao.Bloqueio_Gerar_Notas_Manuais = true;
+				DAO_SQLite.Sessao.Bloqueio_Permitir_Alterar_Valor_Acima_200_reais = true;
+			}
+			else
+			{
+				DAO_SQLite.Sessao.Bloqueio_Gerar_Notas_Manuais = false;
+				DAO_SQLite.Sessao.Bloqueio_Permitir_Alterar_Valor_Acima_200_reais = false;
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void SaveSessionId(int companyId)
+		{
+			try
+			{
+				// This overwrites the whole file with only the id, which is the single line
+				// LoadCompanyData reads back. Write errors are ignored, so the next opening may
+				// load an older id.
+				string path = Path.Combine(Path.GetTempPath(), "NFE_ID_EMPRESA.TXT");
+				File.WriteAllText(path, companyId.ToString());
+			}
+			catch
+			{
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void OnManualClick(object sender, EventArgs e)
+		{
+			// The relative file name is handed to the shell, which opens it with the default PDF
+			// handler from the working directory.
+			string fileName = "HELP_NOTA_FISCAL.pdf";
+			System.Diagnostics.Process.Start(fileName);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void OnVideoClick(object sender, EventArgs e)
+		{
+			string fileName = "MANUAL_DO_ANZOL_WIN_ERP.pdf";
+			System.Diagnostics.Process.Start(fileName);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private bool ValidateDateRange()
+		{
+			bool result = true;
+			// The time of day counts in this comparison. A picker set even a few seconds ahead of
+			// the clock is rejected.
+			int num = issueDatePicker2.Value.CompareTo(DateTime.Now);
+			if (num > 0)
+			{
+				DLL_Telas_Comuns.Caixa_de_Mensagem.Atencao(this, "Não pode ser emitida NFe nem NFCe a frente da data atual, acerte a data e tente novamente!");
+				result = false;
+			}
+			bool result2 = true;
+			// Equal values pass, and only an issue moment later than the exit moment fails. For
+			// example, issue at 10:00 and exit at 09:59 on the same day is rejected.
+			num = issueDatePicker2.Value.CompareTo(exitDatePicker.Value);
+			if (num > 0)
+			{
+				DLL_Telas_Comuns.Caixa_de_Mensagem.Atencao(this, "Não pode ser emitida NFe com data de emissão a frente da data de saída!");
+				result2 = false;
+			}
+			if (result2 & result)
+			{
+				return true;
+			}
+			return false;
+		}
+	}
+}
