@@ -299,7 +299,7 @@ namespace Projeto_Teste.Telas
             issueDatePicker2.Value = DateTime.Now;
             exitDatePicker.Value = DateTime.Now;
             EcfItemsList.Items.Clear();
-            HEYnCHCA1Y.Items.Clear();
+            referenceKeysListView.Items.Clear();
             itemsListView.Items.Clear();
             recipientData = null;
             ActionButton.Visible = false;
@@ -410,11 +410,11 @@ namespace Projeto_Teste.Telas
             CarrierCityBox.Text = "";
             CarrierStateBox.Text = "";
             CarrierAddressBox.Text = "";
-            fi5wjIkid9.Text = "";
+            VehiclePlateBox.Text = "";
             CarrierUfCombo.Text = "";
             VolumeBox.Text = "";
             NetWeightBox.Text = "";
-            SojwgOrocv.Text = "";
+            GrossWeightBox.Text = "";
             // This block has to stay after the lines that show addTaxButton, recipientCodeBox and
             // ecfPanel, because it hides them again when manual invoices are blocked.
             if (DAO_SQLite.Sessao.Bloqueio_Gerar_Notas_Manuais)
@@ -455,7 +455,7 @@ namespace Projeto_Teste.Telas
 
                 if (s)
                 {
-                    if (EcfItemsList.Items.Count > 0 || HEYnCHCA1Y.Items.Count > 0)
+                    if (EcfItemsList.Items.Count > 0 || referenceKeysListView.Items.Count > 0)
                     {
                         ActionButton.Visible = true;
                     }

@@ -128,9 +128,9 @@ namespace Projeto_Teste.Telas
                     documento.Cidade_Transportadora = CarrierCityBox.Text;
                     documento.Estado_Transportadora = CarrierStateBox.Text;
 
-                    if (!string.IsNullOrEmpty(fi5wjIkid9.Text.Trim()))
+                    if (!string.IsNullOrEmpty(VehiclePlateBox.Text.Trim()))
                     {
-                        documento.Placa_Veiculo_Transporte = fi5wjIkid9.Text.Trim().ToUpper();
+                        documento.Placa_Veiculo_Transporte = VehiclePlateBox.Text.Trim().ToUpper();
                     }
                     else
                     {
@@ -153,7 +153,7 @@ namespace Projeto_Teste.Telas
                     // a message.
                     try { documento.Volume_Transporte = Convert.ToDecimal(VolumeBox.Text.Trim()); } catch { }
                     try { documento.Peso_Liquido_Transporte = Convert.ToDecimal(NetWeightBox.Text.Trim()); } catch { }
-                    try { documento.Peso_Bruto_Transporte = Convert.ToDecimal(SojwgOrocv.Text.Trim()); } catch { }
+                    try { documento.Peso_Bruto_Transporte = Convert.ToDecimal(GrossWeightBox.Text.Trim()); } catch { }
                 }
                 else if (documento.modFrete != "9" & CarrierId == 0)
                 {
@@ -266,10 +266,10 @@ namespace Projeto_Teste.Telas
                 #region Referenciar Nota NFe
 
                 //COLOCAR AS REFERENCIAS DO ITEM NA OBSERVAÇÂO!
-                if (HEYnCHCA1Y != null && HEYnCHCA1Y.Items.Count > 0)
+                if (referenceKeysListView != null && referenceKeysListView.Items.Count > 0)
                 {
 
-                    foreach (ListViewItem item in HEYnCHCA1Y.Items)
+                    foreach (ListViewItem item in referenceKeysListView.Items)
                     {
                         XMLReferenciaTO ref_ = new XMLReferenciaTO();
                         // Positions 21 and 22 of the item text are taken as the model. Text

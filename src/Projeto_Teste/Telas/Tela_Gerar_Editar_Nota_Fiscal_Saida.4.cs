@@ -279,10 +279,10 @@ namespace Projeto_Teste.Telas
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RemoveImportedItem()
         {
-            if (this.HEYnCHCA1Y.SelectedItems.Count > 0)
+            if (this.referenceKeysListView.SelectedItems.Count > 0)
             {
-                var i = this.HEYnCHCA1Y.SelectedIndices[0];
-                this.HEYnCHCA1Y.Items.RemoveAt(i);
+                var i = this.referenceKeysListView.SelectedIndices[0];
+                this.referenceKeysListView.Items.RemoveAt(i);
             }
 
             this.UpdateConfirmButton();

@@ -822,7 +822,7 @@ namespace Projeto_Teste.Telas
             // stValue is 0 when ST is not enabled, so the total is then just the subtotal, which
             // already includes others and freight less discount.
             TaxLabel.Text = (subtotal + stValue).ToString(AppResources.StringTable.Get(1992));
-            UpdateSummary();
+            CalculatePisCofins();
 
             // Habilita o botão apenas quando houver valor
             if (subtotal > 0 || PurposeCombo.SelectedIndex == 1)

@@ -266,7 +266,7 @@ namespace Projeto_Teste.Telas
             {
               ListViewItem listViewItem = new ListViewItem();
               listViewItem.Text = xmlReferenciaTo.refNFe;
-              this.ReferencedNotesList.Items.Add(listViewItem);
+              this.referenceKeysListView.Items.Add(listViewItem);
             }
           }
         }

@@ -206,7 +206,7 @@ namespace Projeto_Teste.Telas
 
                 // Called only in the PIS and COFINS branches, and only after the chosen code has
                 // been written to its field and the dialog disposed.
-                janelatrancada();
+                CalculatePisCofins();
             }
             else if (nome == AppResources.StringTable.GetString(17414))
             {
@@ -234,7 +234,7 @@ namespace Projeto_Teste.Telas
                 }
 
                 // Same call and order as in the PIS branch.
-                janelatrancada();
+                CalculatePisCofins();
             }
             else if (nome == AppResources.StringTable.GetString(17464))
             {

@@ -492,7 +492,7 @@ namespace Projeto_Teste.Telas
 
 		private Label summaryLabel;
 
-		private TextBox summaryNotesTextBox;
+		private TextBox GrossWeightBox;
 
 		private Label summaryTotalLabel;
 
@@ -532,7 +532,7 @@ namespace Projeto_Teste.Telas
 
 		private ComboBox CarrierUfCombo;
 
-		private MaskedTextBox plateMaskedTextBox;
+		private MaskedTextBox VehiclePlateBox;
 
 		private ToolStripMenuItem summaryMenuItem;
 
@@ -580,7 +580,7 @@ namespace Projeto_Teste.Telas
 
 		private Panel lowerPanel;
 
-		private ListView logListView;
+		private ListView referenceKeysListView;
 
 		private ColumnHeader logMessageHeader;
 

@@ -1,0 +1,11 @@
+namespace StartupLauncher
+{
+    internal static class Program
+    {
+        [System.STAThread]
+        static void Main()
+        {
+            AppLauncher.StartApplication();
+        }
+    }
+}

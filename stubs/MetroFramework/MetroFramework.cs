@@ -1,0 +1,37 @@
+// Stand-in for MetroFramework (not served by NuGet): only the members the program calls.
+// MetroForm is a plain Form; MetroGrid is a plain DataGridView.
+using System.Windows.Forms;
+
+namespace MetroFramework
+{
+    /// <summary>Root namespace of the stand-in; the program imports it.</summary>
+    internal static class MetroDefaults
+    {
+    }
+}
+
+namespace MetroFramework.Forms
+{
+    public class MetroForm : Form
+    {
+        private bool resizable = true;
+
+        /// <summary>Whether the person may resize the window; false fixes its border.</summary>
+        public bool Resizable
+        {
+            get { return resizable; }
+            set
+            {
+                resizable = value;
+                FormBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle;
+            }
+        }
+    }
+}
+
+namespace MetroFramework.Controls
+{
+    public class MetroGrid : DataGridView
+    {
+    }
+}
