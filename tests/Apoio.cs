@@ -66,7 +66,12 @@ namespace Tests
                 tratados.Add(tela);
                 fila.Remove(passo);
                 Vistos.Add(tela.Text + ": " + Texto(tela));
-                passo.Value(tela);
+                // Run after this tick, so a dialog that the action opens gets its own ticks.
+                tela.BeginInvoke(new Action(() =>
+                {
+                    try { passo.Value(tela); }
+                    catch (Exception ex) { Vistos.Add("erro: " + ex); }
+                }));
             }
             else if (++espera > 50)
             {

@@ -9,45 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-    public class Teste_Tela_Principal : Teste_Base
+    public class Teste_Tela_Principal : Teste_Nota
     {
-        Tela_Gerar_Editar_Nota_Fiscal_Saida tela;
-
-        Tela_Gerar_Editar_Nota_Fiscal_Saida Abrir()
-        {
-            Empresa();
-            Pessoa("1");
-            Pessoa("2", "RJ");
-            Item("P1");
-            tela = Tela_Principal();
-            return tela;
-        }
-
-        T C<T>(string nome) => Controle<T>(tela, nome);
-
-        decimal Valor(string nome) => decimal.Parse(Controle<Control>(tela, nome).Text);
-
-        void Destinatario(string codigo)
-        {
-            Digitar(C<TextBox>("recipientCodeBox"), codigo);
-            Enter(C<TextBox>("recipientCodeBox"));
-        }
-
-        /// <summary>Starts a new item (the button's caption is a hidden string, so the first click only resets it).</summary>
-        void Novo_Item(string codigo)
-        {
-            Clicar(tela, "ButtonConfirm");
-            if (!C<TextBox>("ProductCode").Enabled) Clicar(tela, "ButtonConfirm");
-            Digitar(C<TextBox>("ProductCode"), codigo);
-            Evento(C<TextBox>("ProductCode"), "OnKeyDown", new KeyEventArgs(Keys.Enter));
-        }
-
-        void Gravar_Item(string quantidade)
-        {
-            Digitar(C<TextBox>("ItemCount"), quantidade);
-            Clicar(tela, "ButtonGenerate");
-        }
-
         [Fact]
         public void Destinatario_pelo_codigo_e_Enter_preenche_numero_e_operacao()
         {
@@ -137,13 +100,6 @@ namespace Tests
             Assert.True(C<Button>("ActionButton").Visible);
         }
     
-        void Selecionar(ListView lista, int indice)
-        {
-            lista.SelectedItems.Clear();
-            lista.Items[indice].Selected = true;
-            lista.FocusedItem = lista.Items[indice];
-        }
-
         [Fact]
         public void Item_editado_com_duplo_clique_removido_e_renumerado()
         {
