@@ -70,7 +70,7 @@ namespace Tests
                 tela.BeginInvoke(new Action(() =>
                 {
                     try { passo.Value(tela); }
-                    catch (Exception ex) { Vistos.Add("erro: " + ex); }
+                    catch (Exception ex) { Vistos.Add("erro: " + ex); tela.Close(); }
                 }));
             }
             else if (++espera > 50)
