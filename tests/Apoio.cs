@@ -188,7 +188,7 @@ namespace Tests
         /// <summary>Raises a control's protected event method, as the keyboard or mouse would.</summary>
         public static void Evento(Control controle, string metodo, EventArgs argumentos)
         {
-            typeof(Control).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argumentos.GetType() }, null).Invoke(controle, new object[] { argumentos });
+            controle.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argumentos.GetType() }, null).Invoke(controle, new object[] { argumentos });
         }
 
         /// <summary>Types into a box: its text, then the key events of the last key.</summary>

@@ -44,7 +44,7 @@ namespace DLL_Telas_Comuns
             Controls.Add(pnl_filtro);
             Controls.Add(pnl_botoes);
             txt_filtro.TextChanged += (o, e) => Filtrar();
-            grd_registros.CellDoubleClick += (o, e) => { if (e.RowIndex >= 0) Escolher(Atual); };
+            grd_registros.CellDoubleClick += (o, e) => { if (e.RowIndex >= 0) Escolher((T)grd_registros.Rows[e.RowIndex].Tag); };
             grd_registros.KeyDown += (o, e) => { if (e.KeyCode == Keys.Enter && Atual != null) { e.Handled = true; Escolher(Atual); } };
             KeyDown += (o, e) => { if (e.KeyCode == Keys.Escape) Close(); };
             Load += (o, e) => Recarregar();

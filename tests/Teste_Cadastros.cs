@@ -1,0 +1,152 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DAO_SQLite.Persistencia;
+using DLL_Telas_Comuns;
+using Xunit;
+
+namespace Tests
+{
+    public class Teste_Cadastros : Teste_Nota
+    {
+        static void Preencher(Form tela, params string[] campos)
+        {
+            foreach (var campo in campos)
+                tela.Controls.Find("txt_" + campo.Split('=')[0], true)[0].Text = campo.Split('=')[1];
+        }
+
+        static void Municipio(Form tela, string uf, string municipio)
+        {
+            ((ComboBox)tela.Controls.Find("cmb_UF", true)[0]).SelectedItem = uf;
+            var cmb_xMun = (ComboBox)tela.Controls.Find("cmb_xMun", true)[0];
+            cmb_xMun.SelectedIndex = cmb_xMun.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(m => m.Value == municipio);
+        }
+
+        static void Editar(Form tela, string filtro)
+        {
+            Controle<TextBox>(tela, "txt_filtro").Text = filtro;
+            Evento(Controle<DataGridView>(tela, "grd_registros"), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+        }
+
+        [Fact]
+        public void Pessoa_cadastrada_e_editada_vale_na_nota()
+        {
+            Abrir();
+            Robo.Quando<Tela_Cadastro_Pessoa>(t =>
+            {
+                Robo.Apertar(t, "btn_novo");
+                Preencher(t, "Codigo_Pessoa=77", "xNome=JOAO DA SILVA", "CPF=12345678909", "xLgr=Rua Y", "nro=1", "xBairro=Bela Vista", "CEP=01310100", "email=joao@example.com");
+                Municipio(t, "RJ", "Rio de Janeiro");
+                Robo.Apertar(t, "btn_gravar");
+                Editar(t, "JOAO");
+                Preencher(t, "xNome=JOAO DA SILVA SAURO");
+                Robo.Apertar(t, "btn_gravar");
+                t.Close();
+            });
+            Menu(tela, "deleteMenuItem2");
+            var pessoa = new Persistencia_Pessoa().Obter_Pessoa_Codigo("77");
+            Assert.Equal(new[] { "JOAO DA SILVA SAURO", "3304557", "RJ" }, new[] { pessoa.xNome, pessoa.cMun, pessoa.UF });
+            Assert.Single(new Persistencia_Pessoa().Listar_Pessoas(), p => p.Codigo_Pessoa == "77");
+            Destinatario("77");
+            Assert.Equal("JOAO DA SILVA SAURO", C<Label>("headerLabel").Text);
+            Assert.Equal("OPERAÇÃO INTERESTADUAL", C<TextBox>("DestinationIndicatorBox").Text);
+        }
+
+        [Fact]
+        public void Pessoa_com_CPF_e_CNPJ_e_gravada_mas_a_nota_a_recusa()
+        {
+            Abrir();
+            Robo.Quando<Tela_Cadastro_Pessoa>(t =>
+            {
+                Robo.Apertar(t, "btn_novo");
+                Preencher(t, "Codigo_Pessoa=78", "xNome=AMBOS", "CPF=12345678909", "CNPJ=44555666000199", "xLgr=Rua Y", "nro=1", "xBairro=Centro", "CEP=01310100");
+                Municipio(t, "SP", "São Paulo");
+                Robo.Apertar(t, "btn_gravar");
+                t.Close();
+            });
+            Menu(tela, "deleteMenuItem2");
+            Robo.Responder("Atenção");
+            Destinatario("78");
+            Assert.Contains("Tanto o CNPJ quanto o CPF estão preenchidos", Robo.Vistos.Last());
+        }
+
+        [Fact]
+        public void Item_cadastrado_e_editado_vem_com_seus_dados_fiscais()
+        {
+            Abrir();
+            Robo.Quando<Tela_Cadastro_Item>(t =>
+            {
+                Robo.Apertar(t, "btn_novo");
+                Preencher(t, "cProd=G1", "xProd=GASOLINA COMUM", "NCM=27101259", "CEST=0600200", "uCom=L", "vUnCom=5,89", "CFOP=5656", "CST=060",
+                    "CST_PIS=04", "CST_COFINS=04", "cProdANP=320102001", "descANP=GASOLINA C COMUM");
+                Robo.Apertar(t, "btn_gravar");
+                Robo.Responder("Atenção");
+                Robo.Apertar(t, "btn_novo");
+                Preencher(t, "cProd=G1", "xProd=OUTRA");
+                Robo.Apertar(t, "btn_gravar");
+                Editar(t, "GASOLINA");
+                Preencher(t, "vUnCom=6,19");
+                Robo.Apertar(t, "btn_gravar");
+                t.Close();
+            });
+            Menu(tela, "cancelMenuItem");
+            Assert.Contains(Robo.Vistos, v => v.Contains("Já existe um item com o código G1."));
+            Destinatario("1");
+            Novo_Item("G1");
+            Assert.Equal(new[] { "GASOLINA COMUM", "5656", "060", "27101259", "0600200", "320102001", "GASOLINA C COMUM", "04", "6,19" },
+                new[] { C<Label>("ItemTotalLabel").Text, C<TextBox>("CfopBox").Text, C<TextBox>("IcmsCstBox").Text, C<TextBox>("StateRegistrationBox").Text,
+                    C<TextBox>("CestBox").Text, C<TextBox>("EmailBox").Text, C<TextBox>("ContactBox").Text, C<TextBox>("CstPisBox").Text, C<TextBox>("unitPriceTextBox").Text });
+        }
+
+        [Fact]
+        public void Editar_produto_pelo_menu_da_lista_traz_so_o_que_foi_gravado()
+        {
+            Abrir();
+            Destinatario("1");
+            Novo_Item("P1");
+            Gravar_Item("1");
+            var lista = C<ListView>("itemsListView");
+            Selecionar(lista, 0);
+            Robo.Quando<Tela_Cadastro_Item>(t => { Preencher(t, "xProd=ALTERADO SEM GRAVAR"); t.Close(); });
+            Menu(tela, "contextEditMenuItem");
+            Assert.Equal("PRODUTO P1", lista.Items[0].SubItems[2].Text);
+            Selecionar(lista, 0);
+            Robo.Quando<Tela_Cadastro_Item>(t =>
+            {
+                Preencher(t, "xProd=AGUA MINERAL 500ML", "NCM=22011000", "CEST=0300700", "cProdANP=1", "descANP=X");
+                Robo.Apertar(t, "btn_gravar");
+                t.Close();
+            });
+            Menu(tela, "contextEditMenuItem");
+            Assert.Equal("AGUA MINERAL 500ML", lista.Items[0].SubItems[2].Text);
+            Assert.Equal("AGUA MINERAL 500ML", new Persistencia_Item().Obter_Produto_Por_Codigo("P1").xProd);
+        }
+
+        [Fact]
+        public void Codigos_CEST_e_ANP_adicionados_e_removidos()
+        {
+            Abrir();
+            foreach (var menu in new[] { "summaryMenuItem", "summaryPrintMenuItem" })
+            {
+                var linhas = new List<int>();
+                Robo.Quando<Tela_Cadastro_Codigo>(t =>
+                {
+                    var grade = Controle<DataGridView>(t, "grd_registros");
+                    Preencher(t, "Codigo=0100100", "Descricao=Primeiro");
+                    Robo.Apertar(t, "btn_adicionar");
+                    Preencher(t, "Codigo=0200200", "Descricao=Segundo");
+                    Robo.Apertar(t, "btn_adicionar");
+                    linhas.Add(grade.Rows.Count);
+                    grade.CurrentCell = grade.Rows[0].Cells[0];
+                    Robo.Apertar(t, "btn_remover");
+                    linhas.Add(grade.Rows.Count);
+                    t.Close();
+                });
+                Menu(tela, menu);
+                Assert.Equal(new[] { 2, 1 }, linhas);
+            }
+            Assert.Equal("0200200", new Persistencia_Codigo("Codigo_CEST").Listar_Codigos().Single().Codigo);
+            Assert.Equal("Segundo", new Persistencia_Codigo("Codigo_ANP").Listar_Codigos().Single().Descricao);
+        }
+    }
+}
