@@ -10,4 +10,7 @@ desktop="$(xdg-user-dir DESKTOP 2>/dev/null || echo "$HOME/Desktop")"
 mkdir -p "$desktop"
 [ -e "$desktop/Gerador_NF-e.bat.lnk" ] || : > "$desktop/Gerador_NF-e.bat.lnk"
 cd out/app
+# The export screen writes the XML it opens to C:\Temp_ProMonitor; Mono maps that path into the
+# working folder, where the folder is laid as a Windows machine's drive C: would hold it.
+mkdir -p "C:/Temp_ProMonitor"
 if [ -z "$DISPLAY" ]; then exec xvfb-run -a mono Gerador_NFe.exe; else exec mono Gerador_NFe.exe; fi

@@ -141,12 +141,13 @@ namespace DLL_Telas_Comuns
             var config = new Persistencia_Configuracoes().Obter_Configuracao();
             using (var cliente = new SmtpClient(Convert.ToString(config["Servidor_SMTP"]), Convert.ToInt32(config["Porta_SMTP"])))
             using (var mensagem = new MailMessage(Convert.ToString(config["Email_Remetente"]), nota.destinatario.email))
+            using (var anexo = new Attachment(arquivo))
             {
                 if (Convert.ToString(config["Usuario_SMTP"]) != "")
                     cliente.Credentials = new NetworkCredential(Convert.ToString(config["Usuario_SMTP"]), Convert.ToString(config["Senha_SMTP"]));
                 mensagem.Subject = "NF-e " + nota.nNF + " - " + nota.emitente.xNome;
                 mensagem.Body = "Segue o XML da NF-e " + nota.nNF + ", chave " + nota.Chave + ".";
-                mensagem.Attachments.Add(new Attachment(arquivo));
+                mensagem.Attachments.Add(anexo);
                 cliente.Send(mensagem);
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DAO_SQLite.Dados.Objetos;
 using DAO_SQLite.Nota_XML;
@@ -101,10 +102,18 @@ namespace DAO_SQLite.Persistencia
             return Obter_Nota_Fiscal_Saida(chave).vNF;
         }
 
-        /// <summary>Every company's notes, without items or XML, flags as "S"/"N".</summary>
+        /// <summary>
+        /// Every company's notes, without items or XML, flags as "S"/"N", the emission date as
+        /// dd/MM/yyyy HH:mm:ss (the export screen's date filter types it so).
+        /// </summary>
         public List<XML_NotaTO> Pesquisar_Nota_Fiscal_Saida_Todas_Empresa()
         {
-            return Listar<XML_NotaTO>("SELECT Id_Nota, Id_Empresa, Id_Pessoa, Nome_Destinatario, serie, nNF, Chave, dhEmi, vNF, NF_Emitida, NF_Cancelada, NF_Denegada FROM Nota_Saida ORDER BY Id_Nota");
+            var notas = Listar<XML_NotaTO>("SELECT Id_Nota, Id_Empresa, Id_Pessoa, Nome_Destinatario, serie, nNF, Chave, dhEmi, vNF, NF_Emitida, NF_Cancelada, NF_Denegada FROM Nota_Saida ORDER BY Id_Nota");
+            DateTime emissao;
+            foreach (var nota in notas)
+                if (DateTime.TryParse(nota.dhEmi, CultureInfo.InvariantCulture, DateTimeStyles.None, out emissao))
+                    nota.dhEmi = emissao.ToString("dd/MM/yyyy HH:mm:ss");
+            return notas;
         }
 
         /// <summary>Stores what the authorization returned: key, check digit, protocol, XML; the note becomes issued.</summary>

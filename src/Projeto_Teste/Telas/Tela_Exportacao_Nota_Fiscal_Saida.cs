@@ -450,7 +450,7 @@ namespace Projeto_Teste.Telas
                 var data = item.Cells[1].Value.ToString();
                 var nNF = item.Cells[3].Value.ToString();
                 var id_pessoa = item.Cells[7].Value.ToString();
-                var nf_denegada = item.Cells[10].Value.ToString();
+                var nf_denegada = item.Cells[11].Value.ToString();
 
                 if (nf_denegada == "SIM")
                 {
@@ -499,7 +499,7 @@ namespace Projeto_Teste.Telas
                 var data = item.Cells[1].Value.ToString();
                 var nNF = item.Cells[3].Value.ToString();
                 var id_pessoa = item.Cells[7].Value.ToString();
-                var nf_denegada = item.Cells[10].Value.ToString();
+                var nf_denegada = item.Cells[11].Value.ToString();
 
                 // The warning does not stop the open; the XML is still written and passed to the
                 // viewer.
@@ -551,7 +551,7 @@ namespace Projeto_Teste.Telas
                     var data = item.Cells[1].Value.ToString();
                     var nNF = item.Cells[3].Value.ToString();
                     var id_pessoa = item.Cells[7].Value.ToString();
-                    var nf_denegada = item.Cells[10].Value.ToString();
+                    var nf_denegada = item.Cells[11].Value.ToString();
 
                     if (nf_denegada == "SIM")
                     {
@@ -604,7 +604,7 @@ namespace Projeto_Teste.Telas
             var id_pessoa = item.Cells[7].Value.ToString();
             var chave = item.Cells[8].Value.ToString();
             var nf_cancelada = item.Cells[9].Value.ToString();
-            var nf_denegada = item.Cells[10].Value.ToString();
+            var nf_denegada = item.Cells[11].Value.ToString();
 
             if (nf_denegada == "SIM")
             {
@@ -720,7 +720,7 @@ namespace Projeto_Teste.Telas
             var id_pessoa = item.Cells[7].Value.ToString();
             var chave = item.Cells[8].Value.ToString();
             var nf_cancelada = item.Cells[9].Value.ToString();
-            var nf_denegada = item.Cells[10].Value.ToString();
+            var nf_denegada = item.Cells[11].Value.ToString();
 
             if (nf_denegada == "SIM")
             {
@@ -776,7 +776,7 @@ namespace Projeto_Teste.Telas
             var id_pessoa = item.Cells[7].Value.ToString();
             var chave = item.Cells[8].Value.ToString();
             var nf_cancelada = item.Cells[9].Value.ToString();
-            var nf_denegada = item.Cells[10].Value.ToString();
+            var nf_denegada = item.Cells[11].Value.ToString();
 
             System.Windows.Forms.Clipboard.SetText(chave);
             return;
