@@ -125,13 +125,15 @@ namespace Tests
         protected readonly Robo Robo = new Robo();
         readonly string anterior = Environment.CurrentDirectory;
         static readonly string Saida = Path.GetDirectoryName(new Uri(typeof(Teste_Base).Assembly.CodeBase).LocalPath);
+        /// <summary>The program's output folder, its working folder when started.</summary>
+        protected static readonly string Saida_Programa = Path.GetFullPath(Path.Combine(Saida, "../../../../out/app"));
 
         protected Teste_Base()
         {
             Pasta = Path.Combine(Path.GetTempPath(), "nfe_teste_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Pasta);
             Environment.CurrentDirectory = Pasta;
-            File.Copy(Path.Combine(Saida, "../../../../out/app/Emissor_NFe.exe"), Path.Combine(Pasta, "Emissor_NFe.exe"));
+            File.Copy(Path.Combine(Saida_Programa, "Emissor_NFe.exe"), Path.Combine(Pasta, "Emissor_NFe.exe"));
             File.Delete(Path.Combine(Path.GetTempPath(), "tmp.tmp"));
             File.Delete(Path.Combine(Path.GetTempPath(), "NFE_ID_EMPRESA.TXT"));
             Conexao_SQLite.Verificar_Base_Dados();

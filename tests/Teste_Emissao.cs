@@ -214,6 +214,7 @@ namespace Tests
             Robo.Responder("Pergunta", "Yes").Quando<Tela_Carta_Correcao_NFe>(t =>
             {
                 var texto = Controle<TextBox>(t, "txt_Correcao");
+                estados.Add(Controle<Label>(t, "lbl_msg_retorno").Text.Substring(0, 19));
                 var grade = Controle<DataGridView>(t, "grid_Lista_Carta_Correcao");
                 Robo.Responder("Informação");
                 texto.Text = "curta";
@@ -235,7 +236,7 @@ namespace Tests
                 t.Close();
             });
             Clicar(Exportacao_Selecionada(), "btn_carta_correcao");
-            Assert.Equal(new[] { "NÃO ENVIADA", "0", "ENVIADA 135" }, estados);
+            Assert.Equal(new[] { "A Carta de Correção", "NÃO ENVIADA", "0", "ENVIADA 135" }, estados);
             Assert.False(texto_habilitado);
             Assert.Contains(Robo.Vistos, v => v.Contains("não pode ser gravada com menos de 10 caracteres"));
             var cce = new Persistencia_Nota_Fiscal_Saida().Lista_CCe(Gravada()).Single();
