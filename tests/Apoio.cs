@@ -57,8 +57,6 @@ namespace Tests
 
         void Agir()
         {
-            if (Environment.GetEnvironmentVariable("ROBO_LOG") != null)
-                File.AppendAllText(Environment.GetEnvironmentVariable("ROBO_LOG"), string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + f.Visible + ":" + f.Modal)) + "\n");
             // A dialog can be shown again (common dialogs reuse their form): a hidden one counts as new.
             tratados.RemoveWhere(f => f.IsDisposed || !f.Visible);
             var tela = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !tratados.Contains(f));

@@ -45,7 +45,19 @@ namespace Tests
         {
             Abrir();
             C<TextBox>("additionalInfoBox").Text = "Pedido 12";
-            Gravar_Nova_Nota();
+            string chave43 = "3526121122233300018165001000000123112345678";
+            string chave = chave43 + XmlNFe.XML_NFe.Digito_Verificador(chave43);
+            Gravar_Nova_Nota(() =>
+            {
+                C<TabControl>("mainTabControl").SelectedIndex = 1;
+                C<NumericUpDown>("ecfNumberInput").Value = 7;
+                C<TextBox>("couponCodeTextBox").Text = "1234";
+                Clicar(tela, "saveButton");
+                Robo.Quando<DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Adicionar_Ref_NFCe>(t => Robo.Apertar(t, "Confirmar"));
+                C<TextBox>("AccessKeyBox2").Text = chave;
+                Sair(C<TextBox>("AccessKeyBox2"));
+                C<TabControl>("mainTabControl").SelectedIndex = 0;
+            });
             var nota = Gravada();
             Assert.Equal("Não", nota.NF_Emitida);
             Assert.Equal(20m, nota.vNF);
@@ -58,6 +70,7 @@ namespace Tests
             Assert.Equal("Pedido 12", nota.Complemento_Temp);
             Assert.StartsWith("Pedido 12 - INFORMAÇÕES TRIBUTÁRIAS", nota.infCpl);
             Assert.Equal("CLIENTE 1", nota.Nome_Destinatario);
+            Assert.Equal(new[] { "2D 007 001234", "65 " + chave }, nota.lstNFref.Select(r => r.mod + " " + (r.refNFe != "" ? r.refNFe : r.nECF + " " + r.nCOO)));
             Assert.True(C<TextBox>("recipientCodeBox").Enabled);
         }
 

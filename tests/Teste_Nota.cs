@@ -52,9 +52,10 @@ namespace Tests
         }
 
         /// <summary>Recipient 1, carrier 2 with its plate, item P1 (quantity 2), saved as a new note.</summary>
-        protected void Gravar_Nova_Nota()
+        protected void Gravar_Nova_Nota(System.Action depois_do_destinatario = null)
         {
             Destinatario("1");
+            depois_do_destinatario?.Invoke();
             Novo_Item("P1");
             Gravar_Item("2");
             Robo.Quando<Tela_Pesquisa_Pessoa>(t => { Controle<TextBox>(t, "txt_filtro").Text = "CLIENTE 2"; Enter(Controle<DataGridView>(t, "grd_registros")); });

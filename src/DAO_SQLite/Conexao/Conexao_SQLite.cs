@@ -39,7 +39,7 @@ namespace DAO_SQLite.Conexao
         static string Criar(string tabela, string chave, Type tipo)
         {
             return "CREATE TABLE IF NOT EXISTS " + tabela + " (" + chave + string.Concat(Campos(tipo).Where(c => chave.Split(' ')[0] != c.Name)
-                .Select(c => ", " + c.Name + (c.FieldType == typeof(string) ? " TEXT" : c.FieldType == typeof(byte[]) ? " BLOB" : " NUMERIC"))) + ")";
+                .Select(c => ", " + c.Name + (c.FieldType == typeof(string) || c.FieldType == typeof(DateTime) ? " TEXT" : c.FieldType == typeof(byte[]) ? " BLOB" : " NUMERIC"))) + ")";
         }
 
         /// <summary>The fields of a transfer object that are stored as columns.</summary>
