@@ -192,6 +192,12 @@ namespace Tests
             }
         }
 
+        static bool Aberta(int porta)
+        {
+            try { using (new System.Net.Sockets.TcpClient("127.0.0.1", porta)) return true; }
+            catch (System.Net.Sockets.SocketException) { return false; }
+        }
+
         [Fact]
         public void Enviar_XML_manda_o_arquivo_ao_destinatario_pelo_SMTP()
         {
@@ -202,7 +208,8 @@ namespace Tests
             var smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + porta) { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
-                System.Threading.Thread.Sleep(1500);
+                for (int tentativa = 0; tentativa < 100 && !Aberta(porta); tentativa++)
+                    System.Threading.Thread.Sleep(100);
                 Abrir_Exportacao();
                 Marcar(0);
                 var saida = Directory.CreateDirectory(Path.Combine(Pasta, "xml")).FullName;

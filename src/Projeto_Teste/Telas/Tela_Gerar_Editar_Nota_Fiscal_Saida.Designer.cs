@@ -1826,7 +1826,7 @@ namespace Projeto_Teste.Telas
             // 
             // ButtonGenerate
             // 
-            this.ButtonGenerate.Location = new System.Drawing.Point(880, 96);
+            this.ButtonGenerate.Location = new System.Drawing.Point(880, 124);
             this.ButtonGenerate.Name = "ButtonGenerate";
             this.ButtonGenerate.Size = new System.Drawing.Size(130, 27);
             this.ButtonGenerate.TabIndex = 137;
@@ -1835,7 +1835,7 @@ namespace Projeto_Teste.Telas
             // 
             // AddItemButton
             // 
-            this.AddItemButton.Location = new System.Drawing.Point(1020, 96);
+            this.AddItemButton.Location = new System.Drawing.Point(1020, 124);
             this.AddItemButton.Name = "AddItemButton";
             this.AddItemButton.Size = new System.Drawing.Size(130, 27);
             this.AddItemButton.TabIndex = 138;
