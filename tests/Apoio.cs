@@ -179,6 +179,21 @@ namespace Tests
             return tela;
         }
 
+        /// <summary>Types into a registration screen's fields, given as "field=value".</summary>
+        protected static void Preencher(Form tela, params string[] campos)
+        {
+            foreach (var campo in campos)
+                tela.Controls.Find("txt_" + campo.Split('=')[0], true)[0].Text = campo.Split('=')[1];
+        }
+
+        /// <summary>Picks a UF and one of its municipalities on a registration screen.</summary>
+        protected static void Municipio(Form tela, string uf, string municipio)
+        {
+            ((ComboBox)tela.Controls.Find("cmb_UF", true)[0]).SelectedItem = uf;
+            var cmb_xMun = (ComboBox)tela.Controls.Find("cmb_xMun", true)[0];
+            cmb_xMun.SelectedIndex = cmb_xMun.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(m => m.Value == municipio);
+        }
+
         public static T Controle<T>(object tela, string nome)
         {
             return (T)tela.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(tela);

@@ -9,19 +9,6 @@ namespace Tests
 {
     public class Teste_Cadastros : Teste_Nota
     {
-        static void Preencher(Form tela, params string[] campos)
-        {
-            foreach (var campo in campos)
-                tela.Controls.Find("txt_" + campo.Split('=')[0], true)[0].Text = campo.Split('=')[1];
-        }
-
-        static void Municipio(Form tela, string uf, string municipio)
-        {
-            ((ComboBox)tela.Controls.Find("cmb_UF", true)[0]).SelectedItem = uf;
-            var cmb_xMun = (ComboBox)tela.Controls.Find("cmb_xMun", true)[0];
-            cmb_xMun.SelectedIndex = cmb_xMun.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(m => m.Value == municipio);
-        }
-
         static void Editar(Form tela, string filtro)
         {
             Controle<TextBox>(tela, "txt_filtro").Text = filtro;
