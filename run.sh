@@ -13,4 +13,10 @@ cd out/app
 # The export screen writes the XML it opens to C:\Temp_ProMonitor; Mono maps that path into the
 # working folder, where the folder is laid as a Windows machine's drive C: would hold it.
 mkdir -p "C:/Temp_ProMonitor"
-if [ -z "$DISPLAY" ]; then exec xvfb-run -a mono Gerador_NFe.exe; else exec mono Gerador_NFe.exe; fi
+# The viewer is given that path as Mono passes it on, its backslash dropped
+# (C:Temp_ProMonitor/XML.xml): a link of that name leads to the same folder.
+ln -sfn "C:/Temp_ProMonitor" "C:Temp_ProMonitor"
+# Mono names another process after its executable, so the program runs from a copy of Mono's
+# named Gerador_NFe: AppLauncher then finds the older copies it ends.
+[ -e Gerador_NFe ] || cp "$(readlink -f "$(command -v mono)")" Gerador_NFe
+if [ -z "$DISPLAY" ]; then exec xvfb-run -a ./Gerador_NFe Gerador_NFe.exe; else exec ./Gerador_NFe Gerador_NFe.exe; fi

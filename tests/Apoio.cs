@@ -15,7 +15,8 @@ namespace Tests
 {
     /// <summary>
     /// Answers the dialogs the program opens, as a person would: each expected dialog in turn, found
-    /// by its title or type, gets its action. A dialog nobody expects is noted and closed.
+    /// by its title or type, gets its action. A dialog nobody expects is noted and closed; Conferir
+    /// fails on it, on an action that threw and on an expected dialog that never came.
     /// </summary>
     public sealed class Robo : IDisposable
     {
@@ -53,7 +54,13 @@ namespace Tests
             return Quando(titulo, f => Apertar(f, botao));
         }
 
-        public bool Pendente => fila.Count > 0;
+        /// <summary>Throws when an action threw, a dialog came that nobody expected, or an expected one never came.</summary>
+        public void Conferir()
+        {
+            var falhas = Vistos.Where(v => v.StartsWith("erro: ") || v.StartsWith("inesperado ")).ToList();
+            if (fila.Count > 0) falhas.Add(fila.Count + " diálogo(s) esperado(s) não vieram.");
+            Assert.True(falhas.Count == 0, string.Join("\n", falhas));
+        }
 
         void Agir()
         {
@@ -210,6 +217,20 @@ namespace Tests
             controle.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argumentos.GetType() }, null).Invoke(controle, new object[] { argumentos });
         }
 
+        /// <summary>Types as the keyboard does: each key's press events, its character taken unless a handler refuses it.</summary>
+        public static void Teclar(TextBox caixa, string texto)
+        {
+            caixa.Focus();
+            caixa.Text = "";
+            foreach (char c in texto)
+            {
+                var tecla = new KeyPressEventArgs(c);
+                Evento(caixa, "OnKeyPress", tecla);
+                if (!tecla.Handled && !caixa.ReadOnly) caixa.AppendText(c.ToString());
+                Evento(caixa, "OnKeyUp", new KeyEventArgs(char.IsDigit(c) ? Keys.D0 + (c - '0') : Keys.A));
+            }
+        }
+
         /// <summary>Types into a box: its text, then the key events of the last key.</summary>
         public static void Digitar(Control caixa, string texto, Keys tecla = Keys.None)
         {
@@ -251,9 +272,12 @@ namespace Tests
                 tela.Dispose();
             }
             Robo.Dispose();
+            // Only the emitters this test's program started, from its own folder.
             foreach (var emissor in System.Diagnostics.Process.GetProcessesByName("Emissor_NFe"))
-                emissor.Kill();
+                try { if (emissor.MainModule.FileName == Path.Combine(Pasta, "Emissor_NFe.exe")) emissor.Kill(); }
+                catch (Exception) { }
             Environment.CurrentDirectory = anterior;
+            Robo.Conferir();
         }
     }
 }

@@ -72,12 +72,21 @@ namespace Tests
                 Preencher(t, "cProd=G1", "xProd=OUTRA");
                 Robo.Apertar(t, "btn_gravar");
                 Editar(t, "GASOLINA");
-                Preencher(t, "vUnCom=6,19");
+                Robo.Responder("Atenção").Responder("Atenção");
+                Preencher(t, "vUnCom=12,x");
+                Robo.Apertar(t, "btn_gravar");
+                Preencher(t, "vUnCom=6,19", "cProd=P1");
+                Robo.Apertar(t, "btn_gravar");
+                Assert.True(t.Visible);
+                Preencher(t, "cProd=G1");
                 Robo.Apertar(t, "btn_gravar");
                 t.Close();
             });
             Menu(tela, "cancelMenuItem");
             Assert.Contains(Robo.Vistos, v => v.Contains("Já existe um item com o código G1."));
+            Assert.Contains(Robo.Vistos, v => v.Contains("O campo Preço deve ser um número."));
+            Assert.Contains(Robo.Vistos, v => v.Contains("Já existe um item com o código P1."));
+            Assert.Equal("PRODUTO P1", new Persistencia_Item().Obter_Produto_Por_Codigo("P1").xProd);
             Destinatario("1");
             Novo_Item("G1");
             Assert.Equal(new[] { "GASOLINA COMUM", "5656", "060", "27101259", "0600200", "320102001", "GASOLINA C COMUM", "04", "6,19" },

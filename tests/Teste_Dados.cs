@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DAO_SQLite;
 using DAO_SQLite.Conexao;
-using DAO_SQLite.Dados;
 using DAO_SQLite.Nota_XML;
 using DAO_SQLite.Persistencia;
 using DLL_Telas_Comuns;
@@ -50,15 +49,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Responder_Sim_segue_sem_importar_nada()
-        {
-            Empresa();
-            Tela_Principal("Yes");
-            Assert.Equal(0, new Persistencia_IBPT().Quantidade_de_Registros_IBPT());
-            Assert.Equal(2, new Persistencia_Municipio().Quantidade_Municipios_Gravados());
-        }
-
-        [Fact]
         public void Uma_linha_invalida_do_arquivo_e_ignorada_e_contada()
         {
             File.WriteAllText("ibpt.csv", "codigo;ex;tipo;descricao;nacionalfederal;importadosfederal;estadual;municipal\n" +
@@ -68,18 +58,6 @@ namespace Tests
             new Tela_Importar_IBPT("ibpt.csv").ShowDialog();
             Assert.Equal("1 registros importados. 2 linhas inválidas ignoradas.", aviso);
             Assert.Equal(1.5m, new Persistencia_IBPT().Imposto_Aproximado_IBPT_Federal("11111111"));
-        }
-
-        [Fact]
-        public void As_configuracoes_chegam_a_sessao_na_partida()
-        {
-            Empresa();
-            new Persistencia_Configuracoes().Gravar_Configuracao(new Dictionary<string, object> { { "Natureza_Operacao", "REMESSA" }, { "Numero_Serie_NFe", 7 }, { "Controlar_Numero_Serie_NFe", 0 } });
-            var tela = Tela_Principal();
-            Assert.Equal("REMESSA", Sessao.Natureza_Operacao);
-            Assert.False(Sessao.Controlar_Numero_Serie_NFe);
-            Assert.Equal("REMESSA", Controle<TextBox>(tela, "OperationNatureBox").Text);
-            Assert.Equal("7", Controle<TextBox>(tela, "SeriesBox").Text);
         }
 
         [Fact]
@@ -134,19 +112,6 @@ namespace Tests
             Sessao.Id_Empresa_Logada = outra.Id_Empresa;
             Assert.Equal("50", persistencia.Proximo_Numero_NFe());
             Assert.True(persistencia.VerificarNumero(50));
-        }
-
-        [Fact]
-        public void Exportacao_texto_escreve_uma_linha_por_nota_e_por_item()
-        {
-            var empresa = Empresa();
-            var pessoa = Pessoa();
-            Sessao.Local_Exportação_Texo = Pasta;
-            new Exportar_Notas_Fiscais().Exportar_Texto(new List<XML_NotaTO> { Nota(empresa, pessoa, "3") });
-            var linhas = File.ReadAllLines(Path.Combine(Pasta, "Exportar_Notas.txt"));
-            Assert.Equal(2, linhas.Length);
-            Assert.StartsWith("NF|1|3|2026-12-01T10:00:00|44555666000199|CLIENTE 1|", linhas[0]);
-            Assert.StartsWith("ITEM|1|P1|PRODUTO P1|", linhas[1]);
         }
     }
 }

@@ -98,6 +98,10 @@ namespace Tests
             Assert.Contains("selecionar ou Cadastrar a Transportadora", avisos[3]);
             Assert.Equal(2, C<TabControl>("MainTabs").SelectedIndex);
             Assert.Equal(0L, Conexao_SQLite.Consultar("SELECT COUNT(*) FROM Nota_Saida").Rows[0][0]);
+            Teclar(C<TextBox>("FreightModeBox"), "9");
+            Robo.Responder("Sucesso");
+            Clicar(tela, "ActionButton");
+            Assert.Equal(new[] { "9", "0" }, new[] { Gravada().modFrete, Gravada().Id_Pessoa_Transportadora.ToString() });
         }
 
         [Fact]
@@ -114,6 +118,9 @@ namespace Tests
             Assert.Equal("CLIENTE 2", C<TextBox>("CarrierNameBox").Text);
             Assert.Equal("P1", C<ListView>("itemsListView").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
             Assert.Equal(0, C<ComboBox>("PurposeCombo").SelectedIndex);
+            // The focus leaving the recipient box, as the first click elsewhere does.
+            Evento(C<TextBox>("recipientCodeBox"), "OnValidated", EventArgs.Empty);
+            Assert.Equal("1", C<TextBox>("InvoiceNumberBox").Text);
             Robo.Responder("Sucesso").Responder("Pergunta", "No");
             Clicar(tela, "ActionButton");
             Assert.Contains(Robo.Vistos, v => v.Contains("Deseja emitir esta NFe?"));
@@ -141,7 +148,7 @@ namespace Tests
             var linha = Controle<DataGridView>(exportacao, "grd_principal").Rows.Cast<DataGridViewRow>().Single();
             Assert.Equal(nota.Chave, linha.Cells[8].Value);
             Assert.Equal("SIM", linha.Cells[9].Value);
-            Robo.Responder("Sucesso").Responder("Atenção");
+            Robo.Responder("Atenção");
             Abrir_Nota();
             Clicar(tela, "ActionButton");
             Assert.Contains(Robo.Vistos, v => v.Contains("mesma Serie, Número e Destinatario de uma nota já Autorizada"));
@@ -192,7 +199,8 @@ namespace Tests
             Assert.Contains(Robo.Vistos, v => v.Contains("A justificativa deve ter de 15 a 255 caracteres."));
             var nota = Gravada();
             Assert.Equal("Sim", nota.NF_Cancelada);
-            Assert.StartsWith("135", File.ReadAllLines(Path.Combine(Pasta, "SEFAZ_NFe.txt")).Last().Split(';')[0] == "110111" ? "135" : "");
+            var evento = File.ReadAllLines(Path.Combine(Pasta, "SEFAZ_NFe.txt")).Last().Split(';');
+            Assert.Equal(new[] { "110111", nota.Chave, nota.nProt_Cancelamento }, evento.Take(3));
             Assert.Equal("SIM", Controle<DataGridView>(exportacao, "grd_principal").Rows[0].Cells[10].Value);
         }
 

@@ -175,16 +175,20 @@ namespace Tests
             {
                 Abrir_Exportacao();
                 Marcar(0);
-                // The folder that run.sh lays for the code's C:\Temp_ProMonitor, which Mono maps here.
+                // The folder and the link that run.sh lays for the code's C:\Temp_ProMonitor.
                 Directory.CreateDirectory("C:/Temp_ProMonitor");
+                Process.Start("ln", "-sfn C:/Temp_ProMonitor C:Temp_ProMonitor").WaitForExit();
                 Robo.Responder("Aviso");
                 var antes = Process.GetProcesses().Select(p => p.Id).ToList();
                 Clicar(exportacao, "btn_abrir_xml");
                 Assert.Contains("foi DENEGADA", Robo.Vistos.Last());
-                Assert.Equal(new Persistencia_Nota_Fiscal_Saida().Obter_Nota_Fiscal_Saida(nota).Bytes_XML_Emissao, File.ReadAllBytes("C:/Temp_ProMonitor/XML.xml"));
-                var visualizador = Process.GetProcesses().Where(p => !antes.Contains(p.Id) && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("ExplorerNfe.exe")).Single();
-                Assert.Contains("XML.xml", File.ReadAllText("/proc/" + visualizador.Id + "/cmdline"));
+                // The viewer's command line, once the process it was started in has become the viewer.
+                Process visualizador = null;
+                for (int tentativa = 0; tentativa < 50 && visualizador == null; tentativa++, System.Threading.Thread.Sleep(100))
+                    visualizador = Process.GetProcesses().SingleOrDefault(p => !antes.Contains(p.Id) && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("ExplorerNfe.exe"));
+                string dado = File.ReadAllText("/proc/" + visualizador.Id + "/cmdline").TrimEnd('\0').Split('\0').Last();
                 visualizador.Kill();
+                Assert.Equal(new Persistencia_Nota_Fiscal_Saida().Obter_Nota_Fiscal_Saida(nota).Bytes_XML_Emissao, File.ReadAllBytes(dado));
             }
             finally
             {

@@ -11,10 +11,12 @@ namespace Tests
 {
     public class Teste_Importacao : Teste_Nota
     {
-        /// <summary>An NFC-e of the given issuer, with its protocol, as another program would have written it.</summary>
+        /// <summary>An NFC-e of the given issuer, carried by a carrier with its plate, with its protocol, as another program would have written it.</summary>
         static string Arquivo(string cnpj, string nome)
         {
-            var nota = new XML_NotaTO { dhEmi = "2026-12-01T10:00:00", mod = "65", serie = "2", nNF = "321", tpEmis = "1", vProd = 25m, vNF = 25m, modFrete = "9", natOp = "VENDA" };
+            var nota = new XML_NotaTO { dhEmi = "2026-12-01T10:00:00", mod = "65", serie = "2", nNF = "321", tpEmis = "1", vProd = 25m, vNF = 25m, modFrete = "0", natOp = "VENDA",
+                Id_Pessoa_Transportadora = 1, CNPJ_Transportadora = "55666777000188", Razao_Transportadora = "TRANSPORTES XML", Cidade_Transportadora = "Campinas",
+                Estado_Transportadora = "SP", Placa_Veiculo_Transporte = "XYZ9A87", Estado_Veiculo_Transporte = "SP", Volume_Transporte = 2 };
             nota.emitente.CNPJ = cnpj;
             nota.emitente.cUF = "35";
             nota.destinatario = new XMLDestinatarioTO { CPF = "12345678909", xNome = "CONSUMIDOR FINAL", xLgr = "Rua C", nro = "3", xBairro = "Centro", cMun = "3550308", xMun = "São Paulo", UF = "SP", CEP = "01001000" };
@@ -42,19 +44,27 @@ namespace Tests
             Assert.Equal("2", C<TextBox>("SeriesBox").Text);
             Assert.Equal("25", C<Label>("TotalLabel").Text);
             Assert.Equal("P9", C<ListView>("itemsListView").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+            Assert.Equal(new[] { "TRANSPORTES XML", "55666777000188", "XYZ9A87", "SP" },
+                new[] { C<TextBox>("CarrierNameBox").Text, C<TextBox>("CarrierCnpjBox").Text, C<MaskedTextBox>("VehiclePlateBox").Text, C<ComboBox>("CarrierUfCombo").Text });
             var pessoa = new DAO_SQLite.Persistencia.Persistencia_Pessoa().Obter_Pessoa_Documento("12345678909");
             Assert.Equal("12345678909", pessoa.Codigo_Pessoa);
-            Assert.Equal("N", new DAO_SQLite.Persistencia.Persistencia_Nota_Fiscal_Saida().Pesquisar_Nota_Fiscal_Saida_Todas_Empresa().Single().NF_Emitida);
+            Assert.Equal("TRANSPORTES XML", new DAO_SQLite.Persistencia.Persistencia_Pessoa().Obter_Pessoa_Documento("55666777000188").xNome);
+            Robo.Responder("Sucesso").Responder("Pergunta", "No");
+            Clicar(tela, "ActionButton");
+            var nota = new DAO_SQLite.Persistencia.Persistencia_Nota_Fiscal_Saida().Pesquisar_Nota_Fiscal_Saida_Todas_Empresa().Single();
+            Assert.Equal(new[] { "321", "N" }, new[] { nota.nNF, nota.NF_Emitida });
         }
 
         [Fact]
         public void XML_de_outra_empresa_ou_que_nao_e_NFe_e_recusado()
         {
             Abrir();
+            Empresa("99888777000166");
             Robo.Quando<Tela_Importar_XML>(t => { Controle<TextBox>(t, "txt_arquivo").Text = Arquivo("99888777000166", "outra.xml"); Robo.Apertar(t, "btn_importar"); })
-                .Responder("Sucesso").Responder("Aviso");
+                .Responder("Aviso");
             Menu(tela, "deleteMenuItem");
             Assert.Contains(Robo.Vistos, v => v.Contains("não.·pertence.·a.·Empresa.·Logada"));
+            Assert.Equal(0L, DAO_SQLite.Conexao.Conexao_SQLite.Consultar("SELECT COUNT(*) FROM Nota_Saida").Rows[0][0]);
             Assert.Equal("[Clique (Enter) para escolher o destinatário.]", C<Label>("headerLabel").Text);
             File.WriteAllText("outro.xml", "<pedido><numero>1</numero></pedido>");
             Robo.Quando<Tela_Importar_XML>(t =>

@@ -38,9 +38,11 @@ namespace Tests
             Evento(C<TextBox>("ProductCode"), "OnKeyDown", new KeyEventArgs(Keys.Enter));
         }
 
+        /// <summary>Types the quantity as the keyboard does, leaves the box and saves the item.</summary>
         protected void Gravar_Item(string quantidade)
         {
-            Digitar(C<TextBox>("ItemCount"), quantidade);
+            Teclar(C<TextBox>("ItemCount"), quantidade);
+            Sair(C<TextBox>("ItemCount"));
             Clicar(tela, "ButtonGenerate");
         }
 

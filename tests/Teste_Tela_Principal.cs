@@ -89,13 +89,15 @@ namespace Tests
             Robo.Responder("Aviso");
             Clicar(tela, "ButtonGenerate");
             Assert.Empty(C<ListView>("itemsListView").Items);
-            C<CheckBox>("ApproximateTaxCheck").Checked = false;
-            C<CheckBox>("CheckIcmsBase").Checked = false;
+            Teclar(C<TextBox>("ClientNameBox"), "3");
+            Teclar(C<TextBox>("ClientCodeBox"), "4");
             Clicar(tela, "ButtonGenerate");
             var linha = C<ListView>("itemsListView").Items.Cast<ListViewItem>().Single();
             Assert.Equal(new[] { "1", "P1", "PRODUTO P1" }, linha.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
+            var item = C<System.Collections.Generic.List<DAO_SQLite.Nota_XML.XMLProdutoTO>>("Products").Single();
+            Assert.Equal(new object[] { "3", 5.4m, "4", 42m, 2.16m }, new object[] { item.modBC, item.vICMS, item.modBCST, item.vBCST, item.vICMSST });
             Assert.Equal("30,00", C<Label>("emissionDateLabel").Text);
-            Assert.Equal("30,00", C<Label>("TotalLabel").Text);
+            Assert.Equal("32,16", C<Label>("TotalLabel").Text);
             Assert.Equal("9,00", C<TextBox>("supplierDocumentTextBox").Text);
             Assert.True(C<Button>("ActionButton").Visible);
         }
@@ -237,6 +239,27 @@ namespace Tests
             Assert.Equal("", C<TextBox>("CarrierNameBox").Text);
             Evento(tela, "OnKeyDown", new KeyEventArgs(Keys.Escape));
             Assert.True(tela.IsDisposed);
+        }
+
+        /// <summary>Whether the window takes input: Mono keeps that on the window's own handle, not on Control.Enabled.</summary>
+        static bool Recebe_Entrada(Form janela)
+        {
+            var hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
+            var objeto = hwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { janela.Handle });
+            return (bool)hwnd.GetProperty("Enabled").GetValue(objeto);
+        }
+
+        [Fact]
+        public void Sair_e_Escape_da_exportacao_aberta_pelo_menu_devolvem_a_janela_principal()
+        {
+            Abrir();
+            foreach (Action<Tela_Exportacao_Nota_Fiscal_Saida> fechar in new Action<Tela_Exportacao_Nota_Fiscal_Saida>[] {
+                t => Clicar(t, "btn_fechar"), t => Evento(t, "OnKeyUp", new KeyEventArgs(Keys.Escape)) })
+            {
+                Robo.Responder("Informação").Quando(fechar);
+                Menu(tela, "duplicateMenuItem");
+                Assert.True(tela.Visible && Recebe_Entrada(tela));
+            }
         }
 
         [Fact]

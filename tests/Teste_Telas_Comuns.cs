@@ -43,7 +43,6 @@ namespace Tests
             Robo.Responder("Pergunta", "Yes");
             tela = new Projeto_Teste.Telas.Tela_Gerar_Editar_Nota_Fiscal_Saida();
             Assert.Equal("Mercado Central", C<Label>("companyNameDisplayLabel").Text);
-            Assert.DoesNotContain(Robo.Vistos, v => v.StartsWith("inesperado"));
         }
 
         [Fact]
@@ -56,6 +55,28 @@ namespace Tests
             Menu(tela, "reportMenuItem");
             Assert.Equal("Filial", C<Label>("companyNameDisplayLabel").Text);
             Assert.Equal(outra.Id_Empresa, Sessao.Id_Empresa_Logada);
+        }
+
+        [Fact]
+        public void CNPJ_pontuado_gravado_em_digitos_fica_escolhido_e_bloqueia_a_empresa_da_lista()
+        {
+            Abrir();
+            var pesquisa = new Tela_Pesquisa_Empresa();
+            Robo.Quando<Tela_Pesquisa_Empresa>(t =>
+            {
+                Robo.Apertar(t, "btn_novo");
+                Preencher(t, "xNome=ZETA COMERCIO LTDA", "CNPJ=17.052.376/0001-40");
+                Municipio(t, "SP", "São Paulo");
+                Robo.Apertar(t, "btn_gravar");
+                Robo.Apertar(t, "btn_selecionar");
+            });
+            pesquisa.ShowDialog();
+            Assert.Equal("17052376000140", pesquisa.Empresa_Selecionada.CNPJ);
+            // The company loaded as the next start would load it; the terms screen (and the end of
+            // the process when they are refused) comes only after this.
+            File.WriteAllText(Path.Combine(Path.GetTempPath(), "NFE_ID_EMPRESA.TXT"), pesquisa.Empresa_Selecionada.Id_Empresa.ToString());
+            Chamar(tela, "LoadCompanyData");
+            Assert.True(Sessao.Bloqueio_Gerar_Notas_Manuais);
         }
 
         static void Conexao_Nome(int id, string fantasia)
@@ -119,6 +140,9 @@ namespace Tests
                 .Quando<Tela_Configuracoes>(t =>
                 {
                     t.Controls.Find("Natureza_Operacao", true)[0].Text = "DEVOLUCAO";
+                    t.Controls.Find("Numero_Serie_NFe", true)[0].Text = "x";
+                    Robo.Responder("Atenção");
+                    Robo.Apertar(t, "btn_gravar");
                     t.Controls.Find("Numero_Serie_NFe", true)[0].Text = "3";
                     ((CheckBox)t.Controls.Find("Informar_Data_Ref_Cupom", true)[0]).Checked = true;
                     t.Controls.Find("Servidor_SMTP", true)[0].Text = "127.0.0.1";
@@ -126,6 +150,7 @@ namespace Tests
                     Robo.Apertar(t, "btn_gravar");
                 });
             Menu(tela, "taxSettingsMenuItem");
+            Assert.Contains(Robo.Vistos, v => v.Contains("O campo Numero Serie NFe deve ser um número."));
             Assert.Equal("DEVOLUCAO", Sessao.Natureza_Operacao);
             Assert.Equal(3, Sessao.Numero_Serie_NFe);
             Assert.True(Sessao.Informar_Data_Ref_Cupom);

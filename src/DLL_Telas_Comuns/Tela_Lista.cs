@@ -116,6 +116,7 @@ namespace DLL_Telas_Comuns
                 }
                 else
                     controle = new TextBox { Name = "txt_" + campo, Width = 220 };
+                controle.Tag = nome.Split('=')[1];
                 campos[campo] = controle;
                 Adicionar(nome.Split('=')[1], controle);
             }
@@ -145,7 +146,10 @@ namespace DLL_Telas_Comuns
             }
         }
 
-        /// <summary>Copies the fields into the record being edited and returns it.</summary>
+        /// <summary>
+        /// Copies the fields into the record being edited and returns it; null, after a warning
+        /// naming the field, when a numeric field holds something that is not a number.
+        /// </summary>
         protected T Ler()
         {
             foreach (var par in campos)
@@ -164,7 +168,17 @@ namespace DLL_Telas_Comuns
                 else if (campo.FieldType == typeof(string))
                     campo.SetValue(Editado, par.Value.Text.Trim());
                 else
-                    campo.SetValue(Editado, Convert.ChangeType(par.Value.Text.Trim() == "" ? "0" : par.Value.Text.Trim(), campo.FieldType, CultureInfo.CurrentCulture));
+                {
+                    try
+                    {
+                        campo.SetValue(Editado, Convert.ChangeType(par.Value.Text.Trim() == "" ? "0" : par.Value.Text.Trim(), campo.FieldType, CultureInfo.CurrentCulture));
+                    }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                    {
+                        Caixa_de_Mensagem.Atencao(this, "O campo " + par.Value.Tag + " deve ser um número.");
+                        return default(T);
+                    }
+                }
             }
             return Editado;
         }

@@ -50,14 +50,15 @@ namespace DLL_Telas_Comuns
     public class Tela_Cadastro_Item : Tela_Lista<XMLProdutoTO>
     {
         public XMLProdutoTO Produto_Editado;
-        bool novo = true;
+        /// <summary>The code of the item being edited; empty for a new one.</summary>
+        string codigo = "";
 
         public Tela_Cadastro_Item()
             : base("Cadastro de Itens", "cProd=Código", "xProd=Descrição", "NCM=NCM", "CFOP=CFOP", "vUnCom=Preço")
         {
             Campos("cProd=Código", "xProd=Descrição", "cEAN=EAN", "NCM=NCM", "CEST=CEST", "uCom=Unidade", "vUnCom=Preço", "CFOP=CFOP", "CST=CST/CSOSN ICMS",
                 "CST_PIS=CST PIS", "pPIS_PIS=Alíquota PIS", "CST_COFINS=CST COFINS", "pCOFINS_COFINS=Alíquota COFINS", "cProdANP=Código ANP", "descANP=Descrição ANP");
-            Botao("btn_novo", "Novo", () => { novo = true; Mostrar(new XMLProdutoTO()); });
+            Botao("btn_novo", "Novo", () => { codigo = ""; Mostrar(new XMLProdutoTO()); });
             Botao("btn_gravar", "Gravar", Gravar);
         }
 
@@ -73,7 +74,7 @@ namespace DLL_Telas_Comuns
 
         protected override void Escolher(XMLProdutoTO registro)
         {
-            novo = false;
+            codigo = registro.cProd;
             Mostrar(registro);
         }
 
@@ -81,19 +82,20 @@ namespace DLL_Telas_Comuns
         {
             var persistencia = new Persistencia_Item();
             var item = Ler();
+            if (item == null) return;
             if (item.cProd == "" || item.xProd == "")
             {
                 Caixa_de_Mensagem.Atencao(this, "Informe o Código e a Descrição.");
                 return;
             }
-            if (novo && persistencia.Obter_Produto_Por_Codigo(item.cProd).cProd != "")
+            if (item.cProd != codigo && persistencia.Obter_Produto_Por_Codigo(item.cProd).cProd != "")
             {
                 Caixa_de_Mensagem.Atencao(this, "Já existe um item com o código " + item.cProd + ".");
                 return;
             }
             persistencia.Gravar_Produto(item);
             Produto_Editado = item;
-            novo = false;
+            codigo = item.cProd;
             Recarregar();
         }
     }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using DAO_SQLite;
 using DAO_SQLite.Nota_XML;
 using DAO_SQLite.Persistencia;
@@ -100,6 +101,9 @@ namespace DLL_Telas_Comuns
         void Gravar()
         {
             var empresa = Ler();
+            if (empresa == null) return;
+            // Stored as its digits, as the program compares and joins it into the access key.
+            empresa.CNPJ = new string(empresa.CNPJ.Where(char.IsDigit).ToArray());
             if (empresa.xNome == "" || empresa.CNPJ == "" || empresa.cMun == "")
             {
                 Caixa_de_Mensagem.Atencao(this, "Informe a Razão Social, o CNPJ, a UF e o Município.");
@@ -107,6 +111,9 @@ namespace DLL_Telas_Comuns
             }
             new Persistencia_Empresa().Gravar_Empresa(empresa);
             Recarregar();
+            foreach (DataGridViewRow linha in grd_registros.Rows)
+                if (((XMLEmitenteTO)linha.Tag).Id_Empresa == empresa.Id_Empresa)
+                    grd_registros.CurrentCell = linha.Cells[0];
         }
 
         protected override void Escolher(XMLEmitenteTO registro)

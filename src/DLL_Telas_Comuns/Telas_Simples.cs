@@ -95,6 +95,7 @@ namespace DLL_Telas_Comuns
     public class Tela_Configuracoes : Tela_Simples
     {
         readonly Dictionary<string, Control> campos = new Dictionary<string, Control>();
+        readonly List<string> numeros = new List<string>();
 
         public Tela_Configuracoes() : base("Configurações", "")
         {
@@ -107,10 +108,18 @@ namespace DLL_Telas_Comuns
                     : new TextBox { Text = Convert.ToString(par.Value), Width = 400 };
                 controle.Name = par.Key;
                 campos[par.Key] = Campo(controle is CheckBox ? null : par.Key.Replace('_', ' '), controle);
+                if (par.Value is long && controle is TextBox) numeros.Add(par.Key);
             }
             Botao("btn_cancelar", "Cancelar", Close);
             Botao("btn_gravar", "Gravar", () =>
             {
+                long numero;
+                string invalido = numeros.FirstOrDefault(n => !long.TryParse(campos[n].Text.Trim(), out numero));
+                if (invalido != null)
+                {
+                    Caixa_de_Mensagem.Atencao(this, "O campo " + invalido.Replace('_', ' ') + " deve ser um número.");
+                    return;
+                }
                 var persistencia = new Persistencia_Configuracoes();
                 persistencia.Gravar_Configuracao(campos.ToDictionary(c => c.Key, c => c.Value is CheckBox ? (object)(((CheckBox)c.Value).Checked ? 1 : 0) : c.Value.Text));
                 persistencia.Obter_Configuracao_Global();

@@ -15,8 +15,9 @@ namespace DLL_Telas_Comuns
 {
     /// <summary>
     /// Imports an NF-e or NFC-e XML file (layout 4.00, with or without its protocol) as a new
-    /// outgoing note, not issued, of the company whose CNPJ issued it; the recipient is found by
-    /// CPF/CNPJ or registered. The note is left in Sessao.Ultima_Nota_Importada.
+    /// outgoing note, not issued, when the company whose CNPJ issued it is the logged one; the
+    /// recipient and the carrier are found by CPF/CNPJ or registered. The note, stored or not, is
+    /// left in Sessao.Ultima_Nota_Importada with its issuer, for the caller's own check.
     /// </summary>
     public class Tela_Importar_XML : Tela_Simples
     {
@@ -47,7 +48,7 @@ namespace DLL_Telas_Comuns
             if (empresa.Id_Empresa > 0) nota.emitente = empresa;
             nota.Id_Empresa = empresa.Id_Empresa;
             nota.cUF = empresa.cUF;
-            if (nota.Id_Empresa > 0)
+            if (nota.Id_Empresa > 0 && nota.Id_Empresa == Sessao.Id_Empresa_Logada)
             {
                 var pessoas = new Persistencia_Pessoa();
                 var pessoa = pessoas.Obter_Pessoa_Documento(nota.destinatario.CNPJ != "" ? nota.destinatario.CNPJ : nota.destinatario.CPF);
@@ -59,11 +60,24 @@ namespace DLL_Telas_Comuns
                 }
                 nota.destinatario = pessoa;
                 nota.Id_Pessoa = pessoa.Id_Pessoa;
+                if (nota.CNPJ_Transportadora != "")
+                {
+                    var transportadora = pessoas.Obter_Pessoa_Documento(nota.CNPJ_Transportadora);
+                    if (transportadora.Id_Pessoa == 0)
+                    {
+                        string documento = nota.CNPJ_Transportadora;
+                        transportadora = new XMLDestinatarioTO { Codigo_Pessoa = documento, xNome = nota.Razao_Transportadora, CNPJ = documento.Length == 14 ? documento : "",
+                            CPF = documento.Length == 14 ? "" : documento, IE = nota.Inscricao_Estadual_Transportadora, xLgr = nota.Endereco_Transportadora,
+                            xMun = nota.Cidade_Transportadora, UF = nota.Estado_Transportadora };
+                        pessoas.Gravar_Pessoa(transportadora);
+                    }
+                    nota.Id_Pessoa_Transportadora = transportadora.Id_Pessoa;
+                }
                 nota.mod = "55";
                 new Persistencia_Nota_Fiscal_Saida().Gravar_Nota_Fiscal_Saida(nota);
+                Caixa_de_Mensagem.Sucesso(this, "Nota " + nota.nNF + " importada com " + nota.lstProduto.Count + " itens.");
             }
             Sessao.Ultima_Nota_Importada = nota;
-            Caixa_de_Mensagem.Sucesso(this, "Nota " + nota.nNF + " importada com " + nota.lstProduto.Count + " itens.");
             Close();
         }
     }

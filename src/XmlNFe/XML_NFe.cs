@@ -117,7 +117,7 @@ namespace XmlNFe
 
         static XElement Filho(XElement pai, string nome)
         {
-            return pai.Elements().FirstOrDefault(e => e.Name.LocalName == nome);
+            return pai?.Elements().FirstOrDefault(e => e.Name.LocalName == nome);
         }
 
         /// <summary>Reads an NF-e or NFC-e (with or without its protocol) into a note; null when the file isn't one.</summary>
@@ -126,6 +126,7 @@ namespace XmlNFe
             var inf = xml.Descendants().FirstOrDefault(e => e.Name.LocalName == "infNFe");
             if (inf == null || Filho(inf, "ide") == null || Filho(inf, "emit") == null) return null;
             XElement ide = Filho(inf, "ide"), emit = Filho(inf, "emit"), dest = Filho(inf, "dest"), total = Filho(inf, "total"), transp = Filho(inf, "transp");
+            XElement transporta = Filho(transp, "transporta"), veiculo = Filho(transp, "veicTransp"), volume = Filho(transp, "vol");
             var nota = new XML_NotaTO
             {
                 mod = T(ide, "mod"), serie = T(ide, "serie"), nNF = T(ide, "nNF"), natOp = T(ide, "natOp"), dhEmi = T(ide, "dhEmi"), dhSaiEnt = T(ide, "dhSaiEnt"),
@@ -134,7 +135,11 @@ namespace XmlNFe
                 Complemento_Temp = T(Filho(inf, "infAdic"), "infCpl"), infCpl = T(Filho(inf, "infAdic"), "infCpl"),
                 vBC = D(total, "vBC"), vICMS = D(total, "vICMS"), vBCST = D(total, "vBCST"), vST = D(total, "vST"), vProd = D(total, "vProd"), vFrete = D(total, "vFrete"),
                 vSeg = D(total, "vSeg"), vDesc = D(total, "vDesc"), vPIS = D(total, "vPIS"), vCOFINS = D(total, "vCOFINS"), vOutro = D(total, "vOutro"), vNF = D(total, "vNF"),
-                vTotTrib = D(total, "vTotTrib"), NF_Emitida = "N", NF_Cancelada = "N", NF_Denegada = "N"
+                vTotTrib = D(total, "vTotTrib"), NF_Emitida = "N", NF_Cancelada = "N", NF_Denegada = "N",
+                CNPJ_Transportadora = T(transporta, "CNPJ") + T(transporta, "CPF"), Razao_Transportadora = T(transporta, "xNome"),
+                Inscricao_Estadual_Transportadora = T(transporta, "IE"), Endereco_Transportadora = T(transporta, "xEnder"), Cidade_Transportadora = T(transporta, "xMun"),
+                Estado_Transportadora = T(transporta, "UF"), Placa_Veiculo_Transporte = T(veiculo, "placa"), Estado_Veiculo_Transporte = T(veiculo, "UF"),
+                Volume_Transporte = D(volume, "qVol"), Peso_Liquido_Transporte = D(volume, "pesoL"), Peso_Bruto_Transporte = D(volume, "pesoB")
             };
             if (nota.dhSaiEnt == "") nota.dhSaiEnt = nota.dhEmi;
             nota.emitente.CNPJ = T(emit, "CNPJ");

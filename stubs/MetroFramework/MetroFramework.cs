@@ -26,6 +26,20 @@ namespace MetroFramework.Forms
                 FormBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle;
             }
         }
+
+        /// <summary>
+        /// Under Mono a form disposed while it is shown modally never gives its owner back its
+        /// input: such a form is closed instead, and disposed by its caller once ShowDialog returns.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && Visible)
+            {
+                Close();
+                return;
+            }
+            base.Dispose(disposing);
+        }
     }
 }
 

@@ -25,7 +25,7 @@ namespace Projeto_Teste.Telas
     {
       TextBox v = o as TextBox;
       v.Text = v.Text.Trim();
-      if (v.Text.Contains(AppResources.StringTable.GetString(16230)))
+      if (v.Text.Contains(AppResources.StringTable.GetString(16230)) && v.Text.Split(',').Length > 1)
       {
         string[] x = v.Text.Split(',');
         if (x[0] == "")

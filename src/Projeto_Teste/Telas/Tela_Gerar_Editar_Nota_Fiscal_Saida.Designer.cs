@@ -855,7 +855,6 @@ namespace Projeto_Teste.Telas
             // 
             // DestinationIndicatorBox
             // 
-            this.DestinationIndicatorBox.ReadOnly = true;
             this.DestinationIndicatorBox.Location = new System.Drawing.Point(100, 68);
             this.DestinationIndicatorBox.Name = "DestinationIndicatorBox";
             this.DestinationIndicatorBox.Size = new System.Drawing.Size(150, 23);
@@ -880,7 +879,6 @@ namespace Projeto_Teste.Telas
             // 
             // PresenceIndicatorBox
             // 
-            this.PresenceIndicatorBox.ReadOnly = true;
             this.PresenceIndicatorBox.Location = new System.Drawing.Point(385, 68);
             this.PresenceIndicatorBox.Name = "PresenceIndicatorBox";
             this.PresenceIndicatorBox.Size = new System.Drawing.Size(150, 23);
@@ -905,7 +903,6 @@ namespace Projeto_Teste.Telas
             // 
             // XmlVersionBox
             // 
-            this.XmlVersionBox.ReadOnly = true;
             this.XmlVersionBox.Location = new System.Drawing.Point(670, 68);
             this.XmlVersionBox.Name = "XmlVersionBox";
             this.XmlVersionBox.Size = new System.Drawing.Size(150, 23);
@@ -930,7 +927,6 @@ namespace Projeto_Teste.Telas
             // 
             // FinalConsumerBox
             // 
-            this.FinalConsumerBox.ReadOnly = true;
             this.FinalConsumerBox.Location = new System.Drawing.Point(955, 68);
             this.FinalConsumerBox.Name = "FinalConsumerBox";
             this.FinalConsumerBox.Size = new System.Drawing.Size(150, 23);
@@ -955,7 +951,6 @@ namespace Projeto_Teste.Telas
             // 
             // FreightModeBox
             // 
-            this.FreightModeBox.ReadOnly = true;
             this.FreightModeBox.Location = new System.Drawing.Point(100, 98);
             this.FreightModeBox.Name = "FreightModeBox";
             this.FreightModeBox.Size = new System.Drawing.Size(150, 23);
@@ -980,7 +975,6 @@ namespace Projeto_Teste.Telas
             // 
             // DocumentTypeBox
             // 
-            this.DocumentTypeBox.ReadOnly = true;
             this.DocumentTypeBox.Location = new System.Drawing.Point(385, 98);
             this.DocumentTypeBox.Name = "DocumentTypeBox";
             this.DocumentTypeBox.Size = new System.Drawing.Size(150, 23);
@@ -1005,7 +999,6 @@ namespace Projeto_Teste.Telas
             // 
             // DescriptionBox
             // 
-            this.DescriptionBox.ReadOnly = true;
             this.DescriptionBox.Location = new System.Drawing.Point(100, 8);
             this.DescriptionBox.Name = "DescriptionBox";
             this.DescriptionBox.Size = new System.Drawing.Size(150, 23);
@@ -1654,7 +1647,6 @@ namespace Projeto_Teste.Telas
             // 
             // DocumentBox
             // 
-            this.DocumentBox.ReadOnly = true;
             this.DocumentBox.Location = new System.Drawing.Point(375, 68);
             this.DocumentBox.Name = "DocumentBox";
             this.DocumentBox.Size = new System.Drawing.Size(40, 23);
@@ -1900,7 +1892,6 @@ namespace Projeto_Teste.Telas
             // 
             // ClientNameBox
             // 
-            this.ClientNameBox.ReadOnly = true;
             this.ClientNameBox.Location = new System.Drawing.Point(110, 20);
             this.ClientNameBox.Name = "ClientNameBox";
             this.ClientNameBox.Size = new System.Drawing.Size(100, 23);
@@ -2006,7 +1997,6 @@ namespace Projeto_Teste.Telas
             // 
             // ClientCodeBox
             // 
-            this.ClientCodeBox.ReadOnly = true;
             this.ClientCodeBox.Location = new System.Drawing.Point(110, 20);
             this.ClientCodeBox.Name = "ClientCodeBox";
             this.ClientCodeBox.Size = new System.Drawing.Size(100, 23);
@@ -2186,7 +2176,6 @@ namespace Projeto_Teste.Telas
             // 
             // CstPisBox
             // 
-            this.CstPisBox.ReadOnly = true;
             this.CstPisBox.Location = new System.Drawing.Point(110, 20);
             this.CstPisBox.Name = "CstPisBox";
             this.CstPisBox.Size = new System.Drawing.Size(100, 23);
@@ -2273,7 +2262,6 @@ namespace Projeto_Teste.Telas
             // 
             // CstCofinsBox
             // 
-            this.CstCofinsBox.ReadOnly = true;
             this.CstCofinsBox.Location = new System.Drawing.Point(110, 20);
             this.CstCofinsBox.Name = "CstCofinsBox";
             this.CstCofinsBox.Size = new System.Drawing.Size(100, 23);
