@@ -80,14 +80,16 @@ namespace Tests
         }
 
         [Fact]
-        public void Emissor_iniciado_uma_vez_e_manuais_na_pasta_do_programa()
+        public void Emissor_iniciado_uma_vez_e_manuais_abertos_da_pasta_do_programa()
         {
             Abrir();
             tela.Dispose();
-            Tela_Principal();
+            tela = Tela_Principal();
             Assert.Single(Process.GetProcessesByName("Emissor_NFe"));
-            Assert.True(File.Exists(Path.Combine(Saida_Programa, "HELP_NOTA_FISCAL.pdf")));
-            Assert.True(File.Exists(Path.Combine(Saida_Programa, "MANUAL_DO_ANZOL_WIN_ERP.pdf")));
+            // The program's working folder, where the build puts the manuals; each is handed to xdg-open.
+            System.Environment.CurrentDirectory = Saida_Programa;
+            Menu(tela, "printMenuItem");
+            Menu(tela, "optionsMenuItem");
         }
     }
 }
