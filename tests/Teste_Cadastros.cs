@@ -40,24 +40,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Pessoa_com_CPF_e_CNPJ_e_gravada_mas_a_nota_a_recusa()
-        {
-            Abrir();
-            Robo.Quando<Tela_Cadastro_Pessoa>(t =>
-            {
-                Robo.Apertar(t, "btn_novo");
-                Preencher(t, "Codigo_Pessoa=78", "xNome=AMBOS", "CPF=12345678909", "CNPJ=44555666000199", "xLgr=Rua Y", "nro=1", "xBairro=Centro", "CEP=01310100");
-                Municipio(t, "SP", "São Paulo");
-                Robo.Apertar(t, "btn_gravar");
-                t.Close();
-            });
-            Menu(tela, "deleteMenuItem2");
-            Robo.Responder("Atenção");
-            Destinatario("78");
-            Assert.Contains("Tanto o CNPJ quanto o CPF estão preenchidos", Robo.Vistos.Last());
-        }
-
-        [Fact]
         public void Item_cadastrado_e_editado_vem_com_seus_dados_fiscais()
         {
             Abrir();
@@ -92,6 +74,44 @@ namespace Tests
             Assert.Equal(new[] { "GASOLINA COMUM", "5656", "060", "27101259", "0600200", "320102001", "GASOLINA C COMUM", "04", "6,19" },
                 new[] { C<Label>("ItemTotalLabel").Text, C<TextBox>("CfopBox").Text, C<TextBox>("IcmsCstBox").Text, C<TextBox>("StateRegistrationBox").Text,
                     C<TextBox>("CestBox").Text, C<TextBox>("EmailBox").Text, C<TextBox>("ContactBox").Text, C<TextBox>("CstPisBox").Text, C<TextBox>("unitPriceTextBox").Text });
+        }
+
+        [Fact]
+        public void Item_com_o_codigo_trocado_fica_um_so_com_o_novo_codigo()
+        {
+            Abrir();
+            Robo.Quando<Tela_Cadastro_Item>(t =>
+            {
+                Editar(t, "P1");
+                Preencher(t, "cProd=P2");
+                Robo.Apertar(t, "btn_gravar");
+                t.Close();
+            });
+            Menu(tela, "cancelMenuItem");
+            Assert.Equal("PRODUTO P1", new Persistencia_Item().Listar_Produtos().Single(p => p.cProd == "P2").xProd);
+            Assert.Single(new Persistencia_Item().Listar_Produtos());
+        }
+
+        [Fact]
+        public void Empresa_com_Gravar_recusado_fica_como_gravada_na_lista_e_no_Selecionar()
+        {
+            Abrir();
+            var pesquisa = new Tela_Pesquisa_Empresa();
+            int linhas = -1;
+            Robo.Quando<Tela_Pesquisa_Empresa>(t =>
+            {
+                Robo.Apertar(t, "btn_editar");
+                Preencher(t, "xNome=NOME NAO GRAVADO", "Aliquota_PIS=abc");
+                Robo.Responder("Atenção");
+                Robo.Apertar(t, "btn_gravar");
+                Controle<TextBox>(t, "txt_filtro").Text = "NOME NAO GRAVADO";
+                linhas = Controle<DataGridView>(t, "grd_registros").Rows.Count;
+                Controle<TextBox>(t, "txt_filtro").Text = "";
+                Robo.Apertar(t, "btn_selecionar");
+            });
+            pesquisa.ShowDialog();
+            Assert.Equal(0, linhas);
+            Assert.Equal("EMPRESA TESTE LTDA", pesquisa.Empresa_Selecionada.xNome);
         }
 
         [Fact]

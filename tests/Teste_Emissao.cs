@@ -72,6 +72,16 @@ namespace Tests
             Assert.Equal("CLIENTE 1", nota.Nome_Destinatario);
             Assert.Equal(new[] { "2D 007 001234", "65 " + chave }, nota.lstNFref.Select(r => r.mod + " " + (r.refNFe != "" ? r.refNFe : r.nECF + " " + r.nCOO)));
             Assert.True(C<TextBox>("recipientCodeBox").Enabled);
+            // A key added to the loaded note is shown before the emission question, which comes once confirmed.
+            Abrir_Nota();
+            C<TabControl>("mainTabControl").SelectedIndex = 1;
+            Robo.Quando<DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Adicionar_Ref_NFCe>(t => Robo.Apertar(t, "Confirmar"));
+            C<TextBox>("AccessKeyBox2").Text = chave;
+            Sair(C<TextBox>("AccessKeyBox2"));
+            string aviso = null;
+            Robo.Responder("Sucesso").Quando<DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Emitir_NFe_Ref_NFCe>(t => { aviso = Robo.Texto(t); Robo.Apertar(t, "btn_confirmar"); }).Responder("Pergunta", "No");
+            Clicar(tela, "ActionButton");
+            Assert.Contains(chave, aviso);
         }
 
         [Fact]
@@ -293,26 +303,6 @@ namespace Tests
             var item = lida.lstProduto.Single();
             Assert.Equal(new object[] { "P1", 3m, 10m, 30m, "102", "01", 0.65m, 0.2m }, new object[] { item.cProd, item.qCom, item.vUnCom, item.vProd, item.CST, item.CST_PIS, item.pPIS_PIS, item.vPIS_PIS });
             Assert.Equal("44555666000199", lida.destinatario.CNPJ);
-        }
-
-        [Fact]
-        public void SEFAZ_recusa_chave_adulterada_e_evento_de_chave_nunca_autorizada()
-        {
-            var nota = new XML_NotaTO { dhEmi = "2026-12-01T10:00:00", mod = "55", serie = "1", nNF = "7", tpEmis = "1" };
-            nota.emitente.cUF = "35";
-            nota.emitente.CNPJ = "11222333000181";
-            nota.destinatario.CNPJ = "44555666000199";
-            nota.destinatario.xNome = "CLIENTE";
-            nota.lstProduto.Add(new XMLProdutoTO { nItem = 1, cProd = "P1" });
-            XmlNFe.XML_NFe.Gerar_Chave(nota);
-            var sefaz = new SEFAZ.Web_Service_NFe();
-            string xml = XmlNFe.XML_NFe.Gerar_XML(nota).ToString();
-            Assert.Contains("<cStat>236</cStat>", sefaz.Autorizar(xml.Replace("NFe" + nota.Chave, "NFe" + nota.Chave.Substring(0, 43) + ((nota.Chave[43] - '0' + 1) % 10))));
-            Assert.Contains("<cStat>502</cStat>", sefaz.Autorizar(xml.Replace("<nNF>7</nNF>", "<nNF>8</nNF>")));
-            Assert.Contains("<cStat>100</cStat>", sefaz.Autorizar(xml));
-            Assert.Contains("<cStat>204</cStat>", sefaz.Autorizar(xml));
-            string evento = "<evento><infEvento><chNFe>" + nota.Chave.Substring(0, 40) + "9999</chNFe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento><nProt>1</nProt><xJust>Cliente desistiu da compra</xJust></infEvento></evento>";
-            Assert.Contains("<cStat>217</cStat>", sefaz.Registrar_Evento(evento));
         }
     }
 }

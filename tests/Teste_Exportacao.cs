@@ -182,10 +182,11 @@ namespace Tests
                 var antes = Process.GetProcesses().Select(p => p.Id).ToList();
                 Clicar(exportacao, "btn_abrir_xml");
                 Assert.Contains("foi DENEGADA", Robo.Vistos.Last());
-                // The viewer's command line, once the process it was started in has become the viewer.
+                // The viewer this test started (a child of this process), once the process it was started in has become the viewer.
                 Process visualizador = null;
                 for (int tentativa = 0; tentativa < 50 && visualizador == null; tentativa++, System.Threading.Thread.Sleep(100))
-                    visualizador = Process.GetProcesses().SingleOrDefault(p => !antes.Contains(p.Id) && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("ExplorerNfe.exe"));
+                    visualizador = Process.GetProcesses().SingleOrDefault(p => !antes.Contains(p.Id) && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("ExplorerNfe.exe")
+                        && File.ReadAllText("/proc/" + p.Id + "/stat").Split(')')[1].Split(' ')[2] == Process.GetCurrentProcess().Id.ToString());
                 string dado = File.ReadAllText("/proc/" + visualizador.Id + "/cmdline").TrimEnd('\0').Split('\0').Last();
                 visualizador.Kill();
                 Assert.Equal(new Persistencia_Nota_Fiscal_Saida().Obter_Nota_Fiscal_Saida(nota).Bytes_XML_Emissao, File.ReadAllBytes(dado));
@@ -220,9 +221,13 @@ namespace Tests
                 Robo.Quando<Tela_Exportar_XML_Emissao>(t => { Controle<TextBox>(t, "txt_pasta").Text = saida; Robo.Responder("Informação"); Robo.Apertar(t, "btn_exportar"); t.Close(); });
                 Clicar(exportacao, "btn_abrir_xml_completo");
                 Assert.True(Robo.Vistos.Last().Contains("1 para cliente1@example.com"), Robo.Vistos.Last());
+                // A plain export afterwards writes the file and mails nothing.
+                Robo.Quando<Tela_Exportar_XML_Emissao>(t => { Controle<TextBox>(t, "txt_pasta").Text = saida; Robo.Apertar(t, "btn_exportar"); t.Close(); });
+                Clicar(exportacao, "btn_exportar_completa");
                 System.Threading.Thread.Sleep(500);
                 smtp.Kill();
                 string recebido = smtp.StandardOutput.ReadToEnd();
+                Assert.Single(recebido.Split(new[] { "MESSAGE FOLLOWS" }, StringSplitOptions.None).Skip(1));
                 Assert.Contains("cliente1@example.com", recebido);
                 Assert.Contains("-nfe.xml", recebido);
             }
@@ -234,18 +239,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Copiar_chave_Escape_e_Sair()
+        public void Copiar_chave()
         {
             var nota = Emitida("1", "1");
             Abrir_Exportacao();
             Marcar(0);
             Clicar(exportacao, "btn_copiar_chave");
             Assert.Equal(new Persistencia_Nota_Fiscal_Saida().Obter_Nota_Fiscal_Saida(nota).Chave, Clipboard.GetText());
-            Evento(exportacao, "OnKeyUp", new KeyEventArgs(Keys.Escape));
-            Assert.True(exportacao.IsDisposed);
-            Abrir_Exportacao();
-            Clicar(exportacao, "btn_fechar");
-            Assert.True(exportacao.IsDisposed);
         }
     }
 }

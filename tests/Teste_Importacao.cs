@@ -11,18 +11,21 @@ namespace Tests
 {
     public class Teste_Importacao : Teste_Nota
     {
-        /// <summary>An NFC-e of the given issuer, carried by a carrier with its plate, with its protocol, as another program would have written it.</summary>
+        /// <summary>An NFC-e of the given issuer, carried by a carrier with its plate and two volumes, with its protocol, as another program would have written it.</summary>
         static string Arquivo(string cnpj, string nome)
         {
             var nota = new XML_NotaTO { dhEmi = "2026-12-01T10:00:00", mod = "65", serie = "2", nNF = "321", tpEmis = "1", vProd = 25m, vNF = 25m, modFrete = "0", natOp = "VENDA",
                 Id_Pessoa_Transportadora = 1, CNPJ_Transportadora = "55666777000188", Razao_Transportadora = "TRANSPORTES XML", Cidade_Transportadora = "Campinas",
-                Estado_Transportadora = "SP", Placa_Veiculo_Transporte = "XYZ9A87", Estado_Veiculo_Transporte = "SP", Volume_Transporte = 2 };
+                Estado_Transportadora = "SP", Placa_Veiculo_Transporte = "XYZ9A87", Estado_Veiculo_Transporte = "RJ", Volume_Transporte = 2, Peso_Liquido_Transporte = 1.5m, Peso_Bruto_Transporte = 2m };
             nota.emitente.CNPJ = cnpj;
             nota.emitente.cUF = "35";
             nota.destinatario = new XMLDestinatarioTO { CPF = "12345678909", xNome = "CONSUMIDOR FINAL", xLgr = "Rua C", nro = "3", xBairro = "Centro", cMun = "3550308", xMun = "São Paulo", UF = "SP", CEP = "01001000" };
             nota.lstProduto.Add(new XMLProdutoTO { nItem = 1, cProd = "P9", xProd = "PRODUTO NFCE", NCM = "22021000", CFOP = "5102", qCom = 5m, vUnCom = 5m, vProd = 25m, CST = "102", CST_PIS = "49", CST_COFINS = "49", indTot = "1" });
             XmlNFe.XML_NFe.Gerar_Chave(nota);
             var xml = XmlNFe.XML_NFe.Gerar_XML(nota);
+            var volume = xml.Descendants(XmlNFe.XML_NFe.Ns + "vol").Single();
+            volume.AddAfterSelf(new System.Xml.Linq.XElement(volume.Name, new System.Xml.Linq.XElement(XmlNFe.XML_NFe.Ns + "qVol", "3"),
+                new System.Xml.Linq.XElement(XmlNFe.XML_NFe.Ns + "pesoL", "0.250"), new System.Xml.Linq.XElement(XmlNFe.XML_NFe.Ns + "pesoB", "0.500")));
             var processada = new System.Xml.Linq.XElement(XmlNFe.XML_NFe.Ns + "nfeProc", xml.Root);
             File.WriteAllText(nome, processada.ToString());
             return Path.GetFullPath(nome);
@@ -32,6 +35,14 @@ namespace Tests
         {
             Robo.Quando<Tela_Importar_XML>(t => { Controle<TextBox>(t, "txt_arquivo").Text = caminho; Robo.Apertar(t, "btn_importar"); }).Responder(resposta);
             Menu(tela, "deleteMenuItem");
+        }
+
+        /// <summary>Imports a file that is refused with a warning, closes the import screen and gives the warning.</summary>
+        string Recusado(string caminho)
+        {
+            Robo.Quando<Tela_Importar_XML>(t => { Controle<TextBox>(t, "txt_arquivo").Text = caminho; Robo.Responder("Atenção"); Robo.Apertar(t, "btn_importar"); t.Close(); });
+            Menu(tela, "deleteMenuItem");
+            return Robo.Vistos.Last();
         }
 
         [Fact]
@@ -44,8 +55,9 @@ namespace Tests
             Assert.Equal("2", C<TextBox>("SeriesBox").Text);
             Assert.Equal("25", C<Label>("TotalLabel").Text);
             Assert.Equal("P9", C<ListView>("itemsListView").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
-            Assert.Equal(new[] { "TRANSPORTES XML", "55666777000188", "XYZ9A87", "SP" },
-                new[] { C<TextBox>("CarrierNameBox").Text, C<TextBox>("CarrierCnpjBox").Text, C<MaskedTextBox>("VehiclePlateBox").Text, C<ComboBox>("CarrierUfCombo").Text });
+            Assert.Equal(new[] { "TRANSPORTES XML", "55666777000188", "SP", "XYZ9A87", "RJ", "5", "1,75", "2,5" },
+                new[] { C<TextBox>("CarrierNameBox").Text, C<TextBox>("CarrierCnpjBox").Text, C<TextBox>("CarrierStateBox").Text, C<MaskedTextBox>("VehiclePlateBox").Text,
+                    C<ComboBox>("CarrierUfCombo").Text, C<TextBox>("VolumeBox").Text, C<TextBox>("NetWeightBox").Text, C<TextBox>("GrossWeightBox").Text });
             var pessoa = new DAO_SQLite.Persistencia.Persistencia_Pessoa().Obter_Pessoa_Documento("12345678909");
             Assert.Equal("12345678909", pessoa.Codigo_Pessoa);
             Assert.Equal("TRANSPORTES XML", new DAO_SQLite.Persistencia.Persistencia_Pessoa().Obter_Pessoa_Documento("55666777000188").xNome);
@@ -53,6 +65,22 @@ namespace Tests
             Clicar(tela, "ActionButton");
             var nota = new DAO_SQLite.Persistencia.Persistencia_Nota_Fiscal_Saida().Pesquisar_Nota_Fiscal_Saida_Todas_Empresa().Single();
             Assert.Equal(new[] { "321", "N" }, new[] { nota.nNF, nota.NF_Emitida });
+        }
+
+        [Fact]
+        public void XML_de_numero_ja_emitido_e_recusado_e_a_emitida_ainda_abre()
+        {
+            Abrir();
+            string arquivo = Arquivo("11222333000181", "nfce.xml");
+            Importar(arquivo, "Sucesso");
+            Robo.Responder("Sucesso").Responder("Pergunta", "Yes").Quando<XmlNFe.Telas.Tela_Emissao_NFe>(t => t.Close());
+            Clicar(tela, "ActionButton");
+            Assert.Contains("o número da nota 321 e serie já existe", Recusado(arquivo));
+            Assert.Equal("S", DAO_SQLite.Conexao.Conexao_SQLite.Consultar("SELECT NF_Emitida FROM Nota_Saida").Rows.Cast<System.Data.DataRow>().Single()[0]);
+            Robo.Quando<Tela_Pesquisa_Nota_Fiscal_Saida>(t => { Controle<TextBox>(t, "txt_filtro").Text = "321"; Enter(Controle<DataGridView>(t, "grd_registros")); });
+            Menu(tela, "editMenuItem2");
+            Assert.Equal("321", C<TextBox>("InvoiceNumberBox").Text);
+            Assert.Equal("Sim", C<TextBox>("IssuedNfBox").Text);
         }
 
         [Fact]
@@ -67,25 +95,24 @@ namespace Tests
             Assert.Equal(0L, DAO_SQLite.Conexao.Conexao_SQLite.Consultar("SELECT COUNT(*) FROM Nota_Saida").Rows[0][0]);
             Assert.Equal("[Clique (Enter) para escolher o destinatário.]", C<Label>("headerLabel").Text);
             File.WriteAllText("outro.xml", "<pedido><numero>1</numero></pedido>");
-            Robo.Quando<Tela_Importar_XML>(t =>
-            {
-                Controle<TextBox>(t, "txt_arquivo").Text = Path.GetFullPath("outro.xml");
-                Robo.Responder("Atenção");
-                Robo.Apertar(t, "btn_importar");
-                t.Close();
-            });
-            Menu(tela, "deleteMenuItem");
-            Assert.Contains("O arquivo não é uma NF-e nem uma NFC-e.", Robo.Vistos.Last());
+            Assert.Contains("O arquivo não é uma NF-e nem uma NFC-e.", Recusado(Path.GetFullPath("outro.xml")));
             Assert.Null(Sessao.Ultima_Nota_Importada);
+            var sem_destinatario = System.Xml.Linq.XDocument.Load(Arquivo("11222333000181", "sem_dest.xml"));
+            System.Xml.Linq.Extensions.Remove(sem_destinatario.Descendants().Where(e => e.Name.LocalName == "dest"));
+            sem_destinatario.Save("sem_dest.xml");
+            Assert.Contains("não tem destinatário", Recusado(Path.GetFullPath("sem_dest.xml")));
+            Assert.Equal(0L, DAO_SQLite.Conexao.Conexao_SQLite.Consultar("SELECT COUNT(*) FROM Nota_Saida").Rows[0][0]);
         }
 
         [Fact]
         public void Emissor_iniciado_uma_vez_e_manuais_abertos_da_pasta_do_programa()
         {
+            // The program starts its emitter only when none runs on the machine (a person's own start may run one).
+            int outros = Process.GetProcessesByName("Emissor_NFe").Length;
             Abrir();
             tela.Dispose();
             tela = Tela_Principal();
-            Assert.Single(Process.GetProcessesByName("Emissor_NFe"));
+            Assert.Equal(outros > 0 ? 0 : 1, Process.GetProcessesByName("Emissor_NFe").Count(p => p.MainModule.FileName == Path.Combine(Pasta, "Emissor_NFe.exe")));
             // The program's working folder, where the build puts the manuals; each is handed to xdg-open.
             System.Environment.CurrentDirectory = Saida_Programa;
             Menu(tela, "printMenuItem");

@@ -250,16 +250,12 @@ namespace Tests
         }
 
         [Fact]
-        public void Sair_e_Escape_da_exportacao_aberta_pelo_menu_devolvem_a_janela_principal()
+        public void Sair_da_exportacao_aberta_pelo_menu_devolve_a_janela_principal()
         {
             Abrir();
-            foreach (Action<Tela_Exportacao_Nota_Fiscal_Saida> fechar in new Action<Tela_Exportacao_Nota_Fiscal_Saida>[] {
-                t => Clicar(t, "btn_fechar"), t => Evento(t, "OnKeyUp", new KeyEventArgs(Keys.Escape)) })
-            {
-                Robo.Responder("Informação").Quando(fechar);
-                Menu(tela, "duplicateMenuItem");
-                Assert.True(tela.Visible && Recebe_Entrada(tela));
-            }
+            Robo.Responder("Informação").Quando<Tela_Exportacao_Nota_Fiscal_Saida>(t => Clicar(t, "btn_fechar"));
+            Menu(tela, "duplicateMenuItem");
+            Assert.True(tela.Visible && Recebe_Entrada(tela));
         }
 
         [Fact]

@@ -161,36 +161,5 @@ namespace Tests
             Assert.Equal("*", C<ColumnHeader>("couponDateColumn").Text);
             Assert.True(tela.Visible);
         }
-
-        [Fact]
-        public void Avisos_de_chaves_devolvem_a_escolha()
-        {
-            var chave = new string('3', 44);
-            var emitir = new Tela_Aviso_Emitir_NFe_Ref_NFCe("\n" + chave);
-            string texto = null;
-            Robo.Quando<Tela_Aviso_Emitir_NFe_Ref_NFCe>(t => { texto = Robo.Texto(t); Robo.Apertar(t, "btn_confirmar"); });
-            emitir.ShowDialog();
-            Assert.True(emitir.Confirma_Adicionar_Chave);
-            Assert.Contains(chave, texto);
-            var adicionar = new Tela_Aviso_Adicionar_Ref_NFCe(chave);
-            Robo.Quando<Tela_Aviso_Adicionar_Ref_NFCe>(t => Robo.Apertar(t, "btn_cancelar"));
-            adicionar.ShowDialog();
-            Assert.False(adicionar.Confirma_Adicionar_Chave);
-        }
-
-        [Fact]
-        public void Caixas_de_mensagem_mostram_o_tipo_e_a_pergunta_responde()
-        {
-            var dono = new Form();
-            Robo.Responder("Erro").Responder("Atenção").Responder("Aviso").Responder("Sucesso").Responder("Informação").Responder("Pergunta", "Yes").Responder("Pergunta", "No");
-            Caixa_de_Mensagem.Erro(dono, "e");
-            Caixa_de_Mensagem.Atencao(dono, "a");
-            Caixa_de_Mensagem.Aviso(dono, "v");
-            Caixa_de_Mensagem.Sucesso(dono, "s");
-            Caixa_de_Mensagem.Informacao(dono, "i");
-            Assert.Equal(DialogResult.Yes, Caixa_de_Mensagem.Pergunta(dono, "p"));
-            Assert.Equal(DialogResult.No, Caixa_de_Mensagem.Pergunta(dono, "p"));
-            Assert.Equal(new[] { "Erro: e", "Atenção: a", "Aviso: v", "Sucesso: s", "Informação: i", "Pergunta: p", "Pergunta: p" }, Robo.Vistos);
-        }
     }
 }

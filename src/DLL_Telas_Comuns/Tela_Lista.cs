@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DAO_SQLite.Persistencia;
 
@@ -147,11 +148,13 @@ namespace DLL_Telas_Comuns
         }
 
         /// <summary>
-        /// Copies the fields into the record being edited and returns it; null, after a warning
-        /// naming the field, when a numeric field holds something that is not a number.
+        /// Copies the fields into a copy of the record being edited, which becomes the record being
+        /// edited, and returns it; null, after a warning naming the field, when a numeric field holds
+        /// something that is not a number. The listed record changes only when reloaded once stored.
         /// </summary>
         protected T Ler()
         {
+            var lido = (T)typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Editado, null);
             foreach (var par in campos)
             {
                 var campo = typeof(T).GetField(par.Key);
@@ -159,19 +162,19 @@ namespace DLL_Telas_Comuns
                 {
                     var municipio = ((ComboBox)par.Value).SelectedItem as KeyValuePair<string, string>?;
                     if (municipio == null) continue;
-                    typeof(T).GetField("UF").SetValue(Editado, Controls.Find("cmb_UF", true)[0].Text);
-                    typeof(T).GetField("cMun").SetValue(Editado, municipio.Value.Key);
-                    campo.SetValue(Editado, municipio.Value.Value);
+                    typeof(T).GetField("UF").SetValue(lido, Controls.Find("cmb_UF", true)[0].Text);
+                    typeof(T).GetField("cMun").SetValue(lido, municipio.Value.Key);
+                    campo.SetValue(lido, municipio.Value.Value);
                     var cUF = typeof(T).GetField("cUF");
-                    if (cUF != null) cUF.SetValue(Editado, municipio.Value.Key.Substring(0, 2));
+                    if (cUF != null) cUF.SetValue(lido, municipio.Value.Key.Substring(0, 2));
                 }
                 else if (campo.FieldType == typeof(string))
-                    campo.SetValue(Editado, par.Value.Text.Trim());
+                    campo.SetValue(lido, par.Value.Text.Trim());
                 else
                 {
                     try
                     {
-                        campo.SetValue(Editado, Convert.ChangeType(par.Value.Text.Trim() == "" ? "0" : par.Value.Text.Trim(), campo.FieldType, CultureInfo.CurrentCulture));
+                        campo.SetValue(lido, Convert.ChangeType(par.Value.Text.Trim() == "" ? "0" : par.Value.Text.Trim(), campo.FieldType, CultureInfo.CurrentCulture));
                     }
                     catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                     {
@@ -180,7 +183,7 @@ namespace DLL_Telas_Comuns
                     }
                 }
             }
-            return Editado;
+            return Editado = lido;
         }
     }
 }

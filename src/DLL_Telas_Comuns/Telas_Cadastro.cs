@@ -94,6 +94,8 @@ namespace DLL_Telas_Comuns
                 return;
             }
             persistencia.Gravar_Produto(item);
+            // A changed code replaces the item that was opened.
+            if (codigo != "" && codigo != item.cProd) persistencia.Excluir_Produto(codigo);
             Produto_Editado = item;
             codigo = item.cProd;
             Recarregar();

@@ -16,7 +16,8 @@ namespace DLL_Telas_Comuns
     /// <summary>
     /// Imports an NF-e or NFC-e XML file (layout 4.00, with or without its protocol) as a new
     /// outgoing note, not issued, when the company whose CNPJ issued it is the logged one; the
-    /// recipient and the carrier are found by CPF/CNPJ or registered. The note, stored or not, is
+    /// recipient and the carrier are found by CPF/CNPJ or registered. A number already issued, or a
+    /// note without recipient, is refused and nothing is stored. Otherwise the note, stored or not, is
     /// left in Sessao.Ultima_Nota_Importada with its issuer, for the caller's own check.
     /// </summary>
     public class Tela_Importar_XML : Tela_Simples
@@ -50,6 +51,11 @@ namespace DLL_Telas_Comuns
             nota.cUF = empresa.cUF;
             if (nota.Id_Empresa > 0 && nota.Id_Empresa == Sessao.Id_Empresa_Logada)
             {
+                if (new Persistencia_Nota_Fiscal_Saida().VerificarNumero(Convert.ToInt32(nota.nNF)))
+                {
+                    Caixa_de_Mensagem.Atencao(this, "Desculpa, o número da nota " + nota.nNF + " e serie já existe no sistema!");
+                    return;
+                }
                 var pessoas = new Persistencia_Pessoa();
                 var pessoa = pessoas.Obter_Pessoa_Documento(nota.destinatario.CNPJ != "" ? nota.destinatario.CNPJ : nota.destinatario.CPF);
                 if (pessoa.Id_Pessoa == 0 && nota.destinatario.xNome != "")
@@ -57,6 +63,11 @@ namespace DLL_Telas_Comuns
                     pessoa = nota.destinatario;
                     pessoa.Codigo_Pessoa = pessoa.CNPJ != "" ? pessoa.CNPJ : pessoa.CPF;
                     pessoas.Gravar_Pessoa(pessoa);
+                }
+                if (pessoa.Id_Pessoa == 0)
+                {
+                    Caixa_de_Mensagem.Atencao(this, "O arquivo não tem destinatário; a nota não foi importada.");
+                    return;
                 }
                 nota.destinatario = pessoa;
                 nota.Id_Pessoa = pessoa.Id_Pessoa;

@@ -126,7 +126,8 @@ namespace XmlNFe
             var inf = xml.Descendants().FirstOrDefault(e => e.Name.LocalName == "infNFe");
             if (inf == null || Filho(inf, "ide") == null || Filho(inf, "emit") == null) return null;
             XElement ide = Filho(inf, "ide"), emit = Filho(inf, "emit"), dest = Filho(inf, "dest"), total = Filho(inf, "total"), transp = Filho(inf, "transp");
-            XElement transporta = Filho(transp, "transporta"), veiculo = Filho(transp, "veicTransp"), volume = Filho(transp, "vol");
+            XElement transporta = Filho(transp, "transporta"), veiculo = Filho(transp, "veicTransp");
+            var volumes = (transp?.Elements() ?? Enumerable.Empty<XElement>()).Where(e => e.Name.LocalName == "vol").ToList();
             var nota = new XML_NotaTO
             {
                 mod = T(ide, "mod"), serie = T(ide, "serie"), nNF = T(ide, "nNF"), natOp = T(ide, "natOp"), dhEmi = T(ide, "dhEmi"), dhSaiEnt = T(ide, "dhSaiEnt"),
@@ -139,7 +140,8 @@ namespace XmlNFe
                 CNPJ_Transportadora = T(transporta, "CNPJ") + T(transporta, "CPF"), Razao_Transportadora = T(transporta, "xNome"),
                 Inscricao_Estadual_Transportadora = T(transporta, "IE"), Endereco_Transportadora = T(transporta, "xEnder"), Cidade_Transportadora = T(transporta, "xMun"),
                 Estado_Transportadora = T(transporta, "UF"), Placa_Veiculo_Transporte = T(veiculo, "placa"), Estado_Veiculo_Transporte = T(veiculo, "UF"),
-                Volume_Transporte = D(volume, "qVol"), Peso_Liquido_Transporte = D(volume, "pesoL"), Peso_Bruto_Transporte = D(volume, "pesoB")
+                Volume_Transporte = volumes.Sum(v => D(v, "qVol")), Peso_Liquido_Transporte = volumes.Sum(v => D(v, "pesoL")),
+                Peso_Bruto_Transporte = volumes.Sum(v => D(v, "pesoB"))
             };
             if (nota.dhSaiEnt == "") nota.dhSaiEnt = nota.dhEmi;
             nota.emitente.CNPJ = T(emit, "CNPJ");

@@ -1,5 +1,6 @@
 // Stand-in for MetroFramework (not served by NuGet): only the members the program calls.
-// MetroForm is a plain Form; MetroGrid is a plain DataGridView.
+// MetroForm is a plain Form, except that it closes, instead of disposing, a form disposed while
+// shown modally; MetroGrid is a plain DataGridView.
 using System.Windows.Forms;
 
 namespace MetroFramework

@@ -96,6 +96,11 @@ namespace DAO_SQLite.Persistencia
             Inserir("Item", produto, "");
         }
 
+        public void Excluir_Produto(string codigo)
+        {
+            Executar("DELETE FROM Item WHERE cProd = @p0", codigo);
+        }
+
         /// <summary>Keeps the fiscal data and price of the latest sale as the item's defaults.</summary>
         public void Atualizar_Dados_Venda_Produto(XMLProdutoTO produto)
         {

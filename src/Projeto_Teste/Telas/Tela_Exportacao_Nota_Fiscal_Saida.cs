@@ -466,12 +466,14 @@ namespace Projeto_Teste.Telas
 
                         using (DLL_Telas_Comuns.Tela_Exportar_XML_Emissao tela_export = new DLL_Telas_Comuns.Tela_Exportar_XML_Emissao(lista_Exportar))
                         {
-                            // These session flags are set before the dialog opens and remain set
-                            // afterwards, since nothing here restores them.
+                            // These session flags are set before the dialog opens; the e-mail ones
+                            // are set back once it closes, so a later plain export sends nothing.
                             Sessao.Abri_Janela_Exploquer = false;
                             Sessao.Enviar_Notas_para_Email = true;
                             Sessao.Exibir_Mensagem_de_Envio = true;
                             tela_export.ShowDialog();
+                            Sessao.Enviar_Notas_para_Email = false;
+                            Sessao.Exibir_Mensagem_de_Envio = false;
                         }
 
                         break;

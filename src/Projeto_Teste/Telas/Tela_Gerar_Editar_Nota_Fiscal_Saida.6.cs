@@ -512,7 +512,8 @@ namespace Projeto_Teste.Telas
         private void OnSearchValueChanged(object o, EventArgs s)
         {
             // Unlike the Enter handler, this lookup runs on every change, including an empty
-            // value. Once a recipient is accepted the box is disabled and nothing is looked up again.
+            // value.
+            // Once a recipient is accepted the box is disabled and nothing is looked up again.
             if (recipientCodeBox.Enabled)
                 LoadRecipientByCode();
         }
