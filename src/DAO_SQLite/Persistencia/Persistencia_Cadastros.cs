@@ -96,6 +96,7 @@ namespace DAO_SQLite.Persistencia
             Inserir("Item", produto, "");
         }
 
+        /// <summary>Removes the item with this code.</summary>
         public void Excluir_Produto(string codigo)
         {
             Executar("DELETE FROM Item WHERE cProd = @p0", codigo);
