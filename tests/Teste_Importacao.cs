@@ -38,9 +38,9 @@ namespace Tests
         }
 
         /// <summary>Imports a file that is refused with a warning, closes the import screen and gives the warning.</summary>
-        string Recusado(string caminho)
+        string Recusado(string caminho, string titulo = "Atenção")
         {
-            Robo.Quando<Tela_Importar_XML>(t => { Controle<TextBox>(t, "txt_arquivo").Text = caminho; Robo.Responder("Atenção"); Robo.Apertar(t, "btn_importar"); t.Close(); });
+            Robo.Quando<Tela_Importar_XML>(t => { Controle<TextBox>(t, "txt_arquivo").Text = caminho; Robo.Responder(titulo); Robo.Apertar(t, "btn_importar"); t.Close(); });
             Menu(tela, "deleteMenuItem");
             return Robo.Vistos.Last();
         }
@@ -101,6 +101,8 @@ namespace Tests
             System.Xml.Linq.Extensions.Remove(sem_destinatario.Descendants().Where(e => e.Name.LocalName == "dest"));
             sem_destinatario.Save("sem_dest.xml");
             Assert.Contains("não tem destinatário", Recusado(Path.GetFullPath("sem_dest.xml")));
+            File.WriteAllText("sem_numero.xml", File.ReadAllText(Arquivo("11222333000181", "sem_numero.xml")).Replace("<nNF>321</nNF>", "<nNF></nNF>"));
+            Assert.StartsWith("Erro: Não foi possível ler o arquivo", Recusado(Path.GetFullPath("sem_numero.xml"), "Erro"));
             Assert.Equal(0L, DAO_SQLite.Conexao.Conexao_SQLite.Consultar("SELECT COUNT(*) FROM Nota_Saida").Rows[0][0]);
         }
 

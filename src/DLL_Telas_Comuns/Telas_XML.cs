@@ -16,9 +16,10 @@ namespace DLL_Telas_Comuns
     /// <summary>
     /// Imports an NF-e or NFC-e XML file (layout 4.00, with or without its protocol) as a new
     /// outgoing note, not issued, when the company whose CNPJ issued it is the logged one; the
-    /// recipient and the carrier are found by CPF/CNPJ or registered. A number already issued, or a
-    /// note without recipient, is refused and nothing is stored. Otherwise the note, stored or not, is
-    /// left in Sessao.Ultima_Nota_Importada with its issuer, for the caller's own check.
+    /// recipient and the carrier are found by CPF/CNPJ or registered. A file that can't be read or whose
+    /// number isn't one, a number already issued, or a note without recipient, is refused and nothing
+    /// is stored. Otherwise the note, stored or not, is left in Sessao.Ultima_Nota_Importada with its
+    /// issuer, for the caller's own check.
     /// </summary>
     public class Tela_Importar_XML : Tela_Simples
     {
@@ -38,7 +39,8 @@ namespace DLL_Telas_Comuns
         void Importar()
         {
             XML_NotaTO nota;
-            try { nota = XmlNFe.XML_NFe.Ler_XML(XDocument.Load(txt_arquivo.Text)); }
+            int numero;
+            try { nota = XmlNFe.XML_NFe.Ler_XML(XDocument.Load(txt_arquivo.Text)); numero = nota == null ? 0 : Convert.ToInt32(nota.nNF); }
             catch (Exception ex) { Caixa_de_Mensagem.Erro(this, "Não foi possível ler o arquivo: " + ex.Message); return; }
             if (nota == null)
             {
@@ -51,7 +53,7 @@ namespace DLL_Telas_Comuns
             nota.cUF = empresa.cUF;
             if (nota.Id_Empresa > 0 && nota.Id_Empresa == Sessao.Id_Empresa_Logada)
             {
-                if (new Persistencia_Nota_Fiscal_Saida().VerificarNumero(Convert.ToInt32(nota.nNF)))
+                if (new Persistencia_Nota_Fiscal_Saida().VerificarNumero(numero))
                 {
                     Caixa_de_Mensagem.Atencao(this, "Desculpa, o número da nota " + nota.nNF + " e serie já existe no sistema!");
                     return;
