@@ -210,7 +210,7 @@ namespace Tests
             int porta = new Random().Next(20000, 30000);
             new Persistencia_Configuracoes().Gravar_Configuracao(new Dictionary<string, object> { { "Servidor_SMTP", "127.0.0.1" }, { "Porta_SMTP", porta } });
             var pasta = Visualizador();
-            var smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + porta) { UseShellExecute = false, RedirectStandardOutput = true });
+            var smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + porta) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             try
             {
                 for (int tentativa = 0; tentativa < 100 && !Aberta(porta); tentativa++)
@@ -225,15 +225,16 @@ namespace Tests
                 Robo.Quando<Tela_Exportar_XML_Emissao>(t => { Controle<TextBox>(t, "txt_pasta").Text = saida; Robo.Apertar(t, "btn_exportar"); t.Close(); });
                 Clicar(exportacao, "btn_exportar_completa");
                 System.Threading.Thread.Sleep(500);
-                smtp.Kill();
+                // Stopped by its pid: Mono may already count the server as ended while it still runs.
+                Process.Start("kill", smtp.Id.ToString()).WaitForExit();
                 string recebido = smtp.StandardOutput.ReadToEnd();
-                Assert.Single(recebido.Split(new[] { "MESSAGE FOLLOWS" }, StringSplitOptions.None).Skip(1));
+                Assert.True(recebido.Split(new[] { "MESSAGE FOLLOWS" }, StringSplitOptions.None).Length == 2, recebido + smtp.StandardError.ReadToEnd());
                 Assert.Contains("cliente1@example.com", recebido);
                 Assert.Contains("-nfe.xml", recebido);
             }
             finally
             {
-                if (!smtp.HasExited) smtp.Kill();
+                Process.Start("kill", smtp.Id.ToString()).WaitForExit();
                 Directory.Delete(pasta, true);
             }
         }
