@@ -106,12 +106,12 @@ namespace Tests
             persistencia.Gravar_Nota_Fiscal_Saida(Nota(outra, pessoa, "50", "S"));
             Sessao.Id_Empresa_Logada = empresa.Id_Empresa;
             Assert.Equal("10", persistencia.Proximo_Numero_NFe());
-            Assert.True(persistencia.VerificarNumero(9));
-            Assert.False(persistencia.VerificarNumero(10));
-            Assert.False(persistencia.VerificarNumero(50));
+            Assert.True(persistencia.VerificarNumero(9, "1"));
+            Assert.False(persistencia.VerificarNumero(10, "1"));
+            Assert.False(persistencia.VerificarNumero(50, "1"));
             Sessao.Id_Empresa_Logada = outra.Id_Empresa;
             Assert.Equal("50", persistencia.Proximo_Numero_NFe());
-            Assert.True(persistencia.VerificarNumero(50));
+            Assert.True(persistencia.VerificarNumero(50, "1"));
         }
     }
 }

@@ -45,6 +45,7 @@ namespace Tests
         {
             Abrir();
             C<TextBox>("additionalInfoBox").Text = "Pedido 12";
+            new Persistencia_IBPT().Gravar_IBPT("22021000", "", "0", "Agua", 10m, 12m, 20m, 0m);
             string chave43 = "3526121122233300018165001000000123112345678";
             string chave = chave43 + XmlNFe.XML_NFe.Digito_Verificador(chave43);
             Gravar_Nova_Nota(() =>
@@ -68,7 +69,7 @@ namespace Tests
             Assert.Equal("RJ", nota.Estado_Veiculo_Transporte);
             Assert.Equal(3m, nota.Volume_Transporte);
             Assert.Equal("Pedido 12", nota.Complemento_Temp);
-            Assert.StartsWith("Pedido 12 - INFORMAÇÕES TRIBUTÁRIAS", nota.infCpl);
+            Assert.StartsWith("Pedido 12 - INFORMAÇÕES TRIBUTÁRIAS: Valor Aproximado dos Tributos do Produto Estadual: R$4,00 | Federal: R$2,00 |", nota.infCpl);
             Assert.Equal("CLIENTE 1", nota.Nome_Destinatario);
             Assert.Equal(new[] { "2D 007 001234", "65 " + chave }, nota.lstNFref.Select(r => r.mod + " " + (r.refNFe != "" ? r.refNFe : r.nECF + " " + r.nCOO)));
             Assert.True(C<TextBox>("recipientCodeBox").Enabled);
@@ -215,7 +216,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Cancelar_nota_sem_protocolo_e_recusado()
+        public void Cancelar_nota_sem_protocolo_ou_denegada_e_recusado()
         {
             Abrir();
             Gravar_Nova_Nota();
@@ -225,6 +226,14 @@ namespace Tests
             Clicar(exportacao, "btn_cancelar");
             Assert.Contains("não tem Nº de protocolo", Robo.Vistos.Last());
             Assert.Equal("Não", Gravada().NF_Cancelada);
+            // A denied note is neither cancelled nor corrected: no question is asked.
+            Conexao_SQLite.Executar("UPDATE Nota_Saida SET NF_Denegada = 'S'");
+            exportacao = Exportacao_Selecionada();
+            int antes = Robo.Vistos.Count;
+            Robo.Responder("Aviso").Responder("Aviso");
+            Clicar(exportacao, "btn_cancelar");
+            Clicar(exportacao, "btn_carta_correcao");
+            Assert.Equal(2, Robo.Vistos.Skip(antes).Count(v => v.Contains("foi DENEGADA")));
         }
 
         static void Clicar_Linha(DataGridView grade)

@@ -113,11 +113,17 @@ namespace Tests
             Abrir_Exportacao();
             Assert.Empty(Numeros);
             Assert.Contains("Nenhum registro encontrado.", Robo.Vistos.Single());
+            // With no row, the buttons that act on the selected note do nothing.
+            Clicar(exportacao, "btn_cancelar");
+            Clicar(exportacao, "btn_carta_correcao");
+            Clicar(exportacao, "btn_copiar_chave");
+            Assert.Single(Robo.Vistos);
         }
 
         [Fact]
         public void Exportacao_texto_na_pasta_configurada_ou_escolhida_e_cancelada()
         {
+            Emitida("2", "2");
             Emitida("1", "1");
             Sessao.Perguntar_Onde_Salvar_Exportação_Texto = false;
             Sessao.Local_Exportação_Texo = Pasta;
@@ -129,9 +135,12 @@ namespace Tests
             var escolhida = Directory.CreateDirectory(Path.Combine(Pasta, "escolhida")).FullName;
             Sessao.Perguntar_Onde_Salvar_Exportação_Texto = true;
             Controle<FolderBrowserDialog>(exportacao, "dlg_caminho_pasta").SelectedPath = escolhida;
+            // Two checked notes: the folder is asked once for the whole export.
+            Marcar(1);
             Robo.Quando(f => f.Text.Contains("Folder") || f.GetType().Name.Contains("Folder"), f => Robo.Apertar(f, "OK")).Responder("Sucesso");
             Clicar(exportacao, "btn_exportar");
             Assert.True(File.Exists(Path.Combine(escolhida, "Exportar_Notas.txt")), string.Join("\n", Robo.Vistos));
+            Assert.Equal(2, File.ReadAllLines(Path.Combine(escolhida, "Exportar_Notas.txt")).Count(l => l.StartsWith("NF|")));
             Robo.Quando(f => f.Text.Contains("Folder") || f.GetType().Name.Contains("Folder"), f => Robo.Apertar(f, "Cancel")).Responder("Aviso");
             Clicar(exportacao, "btn_exportar");
             Assert.Contains("A exportação foi cancelada.", Robo.Vistos.Last());

@@ -53,7 +53,7 @@ namespace DLL_Telas_Comuns
             nota.cUF = empresa.cUF;
             if (nota.Id_Empresa > 0 && nota.Id_Empresa == Sessao.Id_Empresa_Logada)
             {
-                if (new Persistencia_Nota_Fiscal_Saida().VerificarNumero(numero))
+                if (new Persistencia_Nota_Fiscal_Saida().VerificarNumero(numero, nota.serie))
                 {
                     Caixa_de_Mensagem.Atencao(this, "Desculpa, o número da nota " + nota.nNF + " e serie já existe no sistema!");
                     return;

@@ -56,15 +56,16 @@ namespace StartupLauncher
             }
 
             // Every other copy with this process name is killed, so the newest launch is the one
-            // that stays.
+            // that stays. A copy that has just exited, or that this user may not end, is left.
             if (Process.GetProcessesByName(processName).Length > 1)
             {
                 foreach (var process in Process.GetProcessesByName(processName))
                 {
                     if (process.Id != Process.GetCurrentProcess().Id)
                     {
-                        process.Kill(); // Fecha o processo anterior
+                        try { process.Kill(); } catch { } // Fecha o processo anterior
                     }
+                    process.Dispose();
                 }
             }
 

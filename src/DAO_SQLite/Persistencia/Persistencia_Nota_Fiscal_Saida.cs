@@ -33,11 +33,11 @@ namespace DAO_SQLite.Persistencia
             return Convert.ToString(Consultar("SELECT IFNULL(MAX(CAST(nNF AS INTEGER)), 0) FROM Nota_Saida WHERE Id_Empresa = @p0", Sessao.Id_Empresa_Logada).Rows[0][0]);
         }
 
-        /// <summary>Whether an issued note of the logged company already has this number.</summary>
-        public bool VerificarNumero(int nNF)
+        /// <summary>Whether an issued note of the logged company already has this number in this series.</summary>
+        public bool VerificarNumero(int nNF, string serie)
         {
-            return Convert.ToInt32(Consultar("SELECT COUNT(*) FROM Nota_Saida WHERE Id_Empresa = @p0 AND nNF = @p1 AND NF_Emitida = 'S'",
-                Sessao.Id_Empresa_Logada, nNF.ToString()).Rows[0][0]) > 0;
+            return Convert.ToInt32(Consultar("SELECT COUNT(*) FROM Nota_Saida WHERE Id_Empresa = @p0 AND nNF = @p1 AND serie = @p2 AND NF_Emitida = 'S'",
+                Sessao.Id_Empresa_Logada, nNF.ToString(), serie).Rows[0][0]) > 0;
         }
 
         /// <summary>Stores the note, replacing a not-issued one with the same company, series, number and recipient.</summary>

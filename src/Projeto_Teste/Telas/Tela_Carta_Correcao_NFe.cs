@@ -130,7 +130,7 @@ namespace Projeto_Teste.Telas
             string str = this.Remover_Caracteres_Especiais();
             // Length is measured after cleaning and trimming. "abc-def.ghi" has 11 characters but
             // cleans to "abcdefghi" with 9 and is rejected.
-            if (str.Length > 10)
+            if (str.Length >= 10)
             {
                 // The next sequence number is the count of listed letters plus one, so three
                 // stored letters give 4. This relies on lstCCe being reloaded after every write.

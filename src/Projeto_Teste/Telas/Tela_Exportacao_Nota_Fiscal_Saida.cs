@@ -260,11 +260,11 @@ namespace Projeto_Teste.Telas
                             }
                         }
 
-                        // The folder prompt appears only when the session asks where to save and
-                        // at least one note has been found.
+                        // The folder prompt appears only when the session asks where to save, and
+                        // once per export: when the first checked note has been found.
                         if (Sessao.Perguntar_Onde_Salvar_Exportação_Texto)
                         {
-                            if (lista_informacoes.Count > 0)
+                            if (lista_informacoes.Count == 1)
                             {
                                 if (dlg_caminho_pasta.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
@@ -600,6 +600,8 @@ namespace Projeto_Teste.Telas
 
         void btn_canc_Click(object o, EventArgs s)
         {
+            // An empty grid, or one with no row selected, leaves nothing to act on.
+            if (grd_principal.SelectedRows.Count == 0) return;
             var item = grd_principal.SelectedRows[0];
             var data = item.Cells[1].Value.ToString();
             var nNF = item.Cells[3].Value.ToString();
@@ -716,6 +718,7 @@ namespace Projeto_Teste.Telas
 
         void btn_carta_correcao_Click(object o, EventArgs s)
         {
+            if (grd_principal.SelectedRows.Count == 0) return;
             var item = grd_principal.SelectedRows[0];
             var data = item.Cells[1].Value.ToString();
             var nNF = item.Cells[3].Value.ToString();
@@ -772,6 +775,7 @@ namespace Projeto_Teste.Telas
         /// </summary>
         void btn_cancel_mantis_Click(object o, EventArgs s)
         {
+            if (grd_principal.SelectedRows.Count == 0) return;
             var item = grd_principal.SelectedRows[0];
             var data = item.Cells[1].Value.ToString();
             var nNF = item.Cells[3].Value.ToString();

@@ -47,6 +47,7 @@ namespace Projeto_Teste.Telas
             Persistencia_Nota_Fiscal_Saida banco = new Persistencia_Nota_Fiscal_Saida();
 
             XML_NotaTO documento = new XML_NotaTO();
+            bool gravada = false;
 
             try
             {
@@ -227,7 +228,7 @@ namespace Projeto_Teste.Telas
 
                 #region Informações Complementares - Observação da Nota
 
-                string infCpl = "INFORMAÇÕES TRIBUTÁRIAS: Valor Aproximado dos Tributos do Produto Estadual: R$" + vIBPTFed.ToString("N2") + " | Federal: R$" + vIBPTEsta.ToString("N2") + " | conforme Lei Federal 12.741/2012 e decreto Estadual 47.444/2018 Fonte do Valor (IBPT).";
+                string infCpl = "INFORMAÇÕES TRIBUTÁRIAS: Valor Aproximado dos Tributos do Produto Estadual: R$" + vIBPTEsta.ToString("N2") + " | Federal: R$" + vIBPTFed.ToString("N2") + " | conforme Lei Federal 12.741/2012 e decreto Estadual 47.444/2018 Fonte do Valor (IBPT).";
 
                 documento.infCpl = infCpl;
 
@@ -284,7 +285,7 @@ namespace Projeto_Teste.Telas
                             documento.infCpl = documento.infCpl + "/" + ref_.refNFe;//isto irá no CPL
                         }
 
-                        if( ref_.mod == "58")
+                        if( ref_.mod == "59")
                         {
                             documento.infCpl = documento.infCpl + "/ CFe-SAT Chave: " + ref_.refNFe;//isto irá no CPL
                         }
@@ -365,7 +366,7 @@ namespace Projeto_Teste.Telas
                 else
                 {
                     // The number check runs only when creating. Updates skip it.
-                    bool consultarNumero = banco.VerificarNumero(nNF);
+                    bool consultarNumero = banco.VerificarNumero(nNF, documento.serie);
 
                     if (consultarNumero)
                     {
@@ -376,6 +377,7 @@ namespace Projeto_Teste.Telas
 
                     Caixa_de_Mensagem.Sucesso(this, "Nota Fiscal de Saida cadastrada com sucesso!");
                 }
+                gravada = true;
 
 
                 if (IssuedNfBox.Text == "Não")
@@ -419,10 +421,10 @@ namespace Projeto_Teste.Telas
             catch (Exception ex)
             {
                 // Any failure above, including one after the invoice was saved, resets the form
-                // and copies the message to the clipboard. Visible is restored in case the failure
-                // happened while the form was hidden.
+                // and copies the message to the clipboard; the message says whether the invoice was
+                // stored. Visible is restored in case the failure happened while the form was hidden.
                 ResetForm();
-                Caixa_de_Mensagem.Erro(this, "Nota Fiscal de Saida não foi cadastrada no sistema!");
+                Caixa_de_Mensagem.Erro(this, gravada ? "Nota Fiscal de Saida foi gravada no sistema, mas ocorreu um erro depois da gravação!" : "Nota Fiscal de Saida não foi cadastrada no sistema!");
                 Clipboard.SetText(ex.Message);
                 this.Visible = true;
             }

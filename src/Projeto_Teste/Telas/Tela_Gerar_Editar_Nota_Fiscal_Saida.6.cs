@@ -562,6 +562,7 @@ namespace Projeto_Teste.Telas
                 s.Handled = true;
             }
 
+            p1goBt6coI.Leave -= FormatAmountOnLeave;
             p1goBt6coI.Leave += FormatAmountOnLeave;
 
             // Enter in the box named by entry 16236 saves the item. Any exception from the save is
@@ -570,7 +571,7 @@ namespace Projeto_Teste.Telas
             {
                 try
                 {
-                    if ((TaxLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13018) | TaxLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13032)))
+                    if ((TaxLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13018) & TaxLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13032)))
                         ValidateAndSave();
                 }
                 catch (Exception ex)
@@ -602,22 +603,20 @@ namespace Projeto_Teste.Telas
                     if (DestinationIndicatorBox.Text == AppResources.StringTable.SIbnXuGOnO(10318))
                     {
                         // The range check runs only when both boxes match the same table entry.
-                        // The limits are inclusive, so 7000 passes in the other branch.
+                        // The limits are inclusive.
                         if (bProdId < 5000 | bProdId > 5999)
                         {
                             CfopBox.BackColor = Color.FromArgb(255, 128, 128);
                         }
                     }
-                    else if (bProdId < 6000 | bProdId > 7000)
+                    else if (bProdId < 6000 | bProdId > 6999)
                     {
                         CfopBox.BackColor = Color.FromArgb(255, 128, 128);
                     }
                 }
                 else if (DestinationIndicatorBox.Text == AppResources.StringTable.SIbnXuGOnO(10318))
                 {
-                    // In this branch only values above 1999 are flagged, so zero and negative
-                    // numbers pass.
-                    if (bProdId > 1999)
+                    if (bProdId < 1000 | bProdId > 1999)
                     {
                         CfopBox.BackColor = Color.FromArgb(255, 128, 128);
                     }

@@ -126,7 +126,7 @@ namespace Projeto_Teste.Telas
       {
         this.SeriesBox.ReadOnly = false;
         this.SeriesBox.Text = AppResources.StringTable.GetString(10318);
-        this.AccessKeyBox.BackColor = Color.FromArgb((int) byte.MaxValue, (int) byte.MaxValue, 192);
+        this.SeriesBox.BackColor = Color.FromArgb((int) byte.MaxValue, (int) byte.MaxValue, 192);
       }
       // This label shows the sum of freight, insurance, other charges and ST, not a single field.
       this.customerLabel.Text = (o.vFrete + o.vSeg + o.vOutro + o.vST).ToString(AppResources.StringTable.GetString(1992));
@@ -255,12 +255,12 @@ namespace Projeto_Teste.Telas
           }
           else
           {
-            // The first reference of this model fills the single key box and ends the loop, so
-            // references after it are not loaded.
+            // A reference of this model fills the single key box; the references after it are
+            // still loaded.
             if (xmlReferenciaTo.mod == AppResources.StringTable.GetString(11132))
             {
               this.ReferenceKeyBox.Text = xmlReferenciaTo.refNFe;
-              break;
+              continue;
             }
             if (xmlReferenciaTo.mod == AppResources.StringTable.GetString(12088) || xmlReferenciaTo.mod == AppResources.StringTable.GetString(12108))
             {

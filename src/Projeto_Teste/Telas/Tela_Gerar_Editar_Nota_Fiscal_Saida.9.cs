@@ -458,6 +458,8 @@ namespace Projeto_Teste.Telas
                     {
                         AccessKeyBox2.Text = "";
                     }
+
+                    Tela.Dispose();
                 }
                 else
                 {

@@ -842,16 +842,16 @@ namespace Projeto_Teste.Telas
 		private void OnManualClick(object sender, EventArgs e)
 		{
 			// The relative file name is handed to the shell, which opens it with the default PDF
-			// handler from the working directory.
+			// handler from the working directory. A missing file or handler is reported.
 			string fileName = "HELP_NOTA_FISCAL.pdf";
-			System.Diagnostics.Process.Start(fileName);
+			try { System.Diagnostics.Process.Start(fileName); } catch (Exception ex) { DLL_Telas_Comuns.Caixa_de_Mensagem.Erro(this, "Não foi possível abrir " + fileName + ": " + ex.Message); }
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnVideoClick(object sender, EventArgs e)
 		{
 			string fileName = "MANUAL_DO_ANZOL_WIN_ERP.pdf";
-			System.Diagnostics.Process.Start(fileName);
+			try { System.Diagnostics.Process.Start(fileName); } catch (Exception ex) { DLL_Telas_Comuns.Caixa_de_Mensagem.Erro(this, "Não foi possível abrir " + fileName + ": " + ex.Message); }
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
