@@ -30,12 +30,12 @@ namespace Tests
                 Robo.Apertar(t, "btn_gravar");
                 t.Close();
             });
-            Menu(tela, "deleteMenuItem2");
+            Menu(tela, "personsMenuItem");
             var pessoa = new Persistencia_Pessoa().Obter_Pessoa_Codigo("77");
             Assert.Equal(new[] { "JOAO DA SILVA SAURO", "3304557", "RJ" }, new[] { pessoa.xNome, pessoa.cMun, pessoa.UF });
             Assert.Single(new Persistencia_Pessoa().Listar_Pessoas(), p => p.Codigo_Pessoa == "77");
             Destinatario("77");
-            Assert.Equal("JOAO DA SILVA SAURO", C<Label>("headerLabel").Text);
+            Assert.Equal("JOAO DA SILVA SAURO", C<Label>("recipientLabel").Text);
             Assert.Equal("OPERAÇÃO INTERESTADUAL", C<TextBox>("DestinationIndicatorBox").Text);
         }
 
@@ -64,7 +64,7 @@ namespace Tests
                 Robo.Apertar(t, "btn_gravar");
                 t.Close();
             });
-            Menu(tela, "cancelMenuItem");
+            Menu(tela, "itemsMenuItem");
             Assert.Contains(Robo.Vistos, v => v.Contains("Já existe um item com o código G1."));
             Assert.Contains(Robo.Vistos, v => v.Contains("O campo Preço deve ser um número."));
             Assert.Contains(Robo.Vistos, v => v.Contains("Já existe um item com o código P1."));
@@ -72,8 +72,8 @@ namespace Tests
             Destinatario("1");
             Novo_Item("G1");
             Assert.Equal(new[] { "GASOLINA COMUM", "5656", "060", "27101259", "0600200", "320102001", "GASOLINA C COMUM", "04", "6,19" },
-                new[] { C<Label>("ItemTotalLabel").Text, C<TextBox>("CfopBox").Text, C<TextBox>("IcmsCstBox").Text, C<TextBox>("StateRegistrationBox").Text,
-                    C<TextBox>("CestBox").Text, C<TextBox>("EmailBox").Text, C<TextBox>("ContactBox").Text, C<TextBox>("CstPisBox").Text, C<TextBox>("unitPriceTextBox").Text });
+                new[] { C<Label>("ProductNameLabel").Text, C<TextBox>("CfopBox").Text, C<TextBox>("IcmsCstBox").Text, C<TextBox>("NcmBox").Text,
+                    C<TextBox>("CestBox").Text, C<TextBox>("AnpCodeBox").Text, C<TextBox>("AnpDescriptionBox").Text, C<TextBox>("CstPisBox").Text, C<TextBox>("unitPriceTextBox").Text });
         }
 
         [Fact]
@@ -87,7 +87,7 @@ namespace Tests
                 Robo.Apertar(t, "btn_gravar");
                 t.Close();
             });
-            Menu(tela, "cancelMenuItem");
+            Menu(tela, "itemsMenuItem");
             Assert.Equal("PRODUTO P1", new Persistencia_Item().Listar_Produtos().Single(p => p.cProd == "P2").xProd);
             Assert.Single(new Persistencia_Item().Listar_Produtos());
         }
@@ -142,7 +142,7 @@ namespace Tests
         public void Codigos_CEST_e_ANP_adicionados_e_removidos()
         {
             Abrir();
-            foreach (var menu in new[] { "summaryMenuItem", "summaryPrintMenuItem" })
+            foreach (var menu in new[] { "cestCodesMenuItem", "anpCodesMenuItem" })
             {
                 var linhas = new List<int>();
                 Robo.Quando<Tela_Cadastro_Codigo>(t =>

@@ -27,7 +27,7 @@ namespace Tests
         void Abrir_Nota(string nNF = "1")
         {
             Robo.Quando<Tela_Pesquisa_Nota_Fiscal_Saida>(t => { Controle<TextBox>(t, "txt_filtro").Text = nNF; Enter(Controle<DataGridView>(t, "grd_registros")); });
-            Menu(tela, "editMenuItem2");
+            Menu(tela, "openNoteMenuItem");
         }
 
         /// <summary>Loads note 1, saves it again and answers the emission question; the emission screen is closed once it answers.</summary>
@@ -36,7 +36,7 @@ namespace Tests
             string retorno = null;
             Abrir_Nota();
             Robo.Responder("Sucesso").Responder("Pergunta", "Yes").Quando<Tela_Emissao_NFe>(t => { retorno = Robo.Texto(t); t.Close(); });
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             return retorno;
         }
 
@@ -53,10 +53,10 @@ namespace Tests
                 C<TabControl>("mainTabControl").SelectedIndex = 1;
                 C<NumericUpDown>("ecfNumberInput").Value = 7;
                 C<TextBox>("couponCodeTextBox").Text = "1234";
-                Clicar(tela, "saveButton");
+                Clicar(tela, "addCouponButton");
                 Robo.Quando<DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Adicionar_Ref_NFCe>(t => Robo.Apertar(t, "Confirmar"));
-                C<TextBox>("AccessKeyBox2").Text = chave;
-                Sair(C<TextBox>("AccessKeyBox2"));
+                C<TextBox>("NewReferencedKeyBox").Text = chave;
+                Sair(C<TextBox>("NewReferencedKeyBox"));
                 C<TabControl>("mainTabControl").SelectedIndex = 0;
             });
             var nota = Gravada();
@@ -77,11 +77,11 @@ namespace Tests
             Abrir_Nota();
             C<TabControl>("mainTabControl").SelectedIndex = 1;
             Robo.Quando<DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Adicionar_Ref_NFCe>(t => Robo.Apertar(t, "Confirmar"));
-            C<TextBox>("AccessKeyBox2").Text = chave;
-            Sair(C<TextBox>("AccessKeyBox2"));
+            C<TextBox>("NewReferencedKeyBox").Text = chave;
+            Sair(C<TextBox>("NewReferencedKeyBox"));
             string aviso = null;
             Robo.Responder("Sucesso").Quando<DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Emitir_NFe_Ref_NFCe>(t => { aviso = Robo.Texto(t); Robo.Apertar(t, "btn_confirmar"); }).Responder("Pergunta", "No");
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             Assert.Contains(chave, aviso);
         }
 
@@ -92,26 +92,26 @@ namespace Tests
             Destinatario("1");
             Novo_Item("P1");
             Gravar_Item("1");
-            C<DateTimePicker>("issueDatePicker2").Value = DateTime.Now.AddDays(1);
+            C<DateTimePicker>("emissionDatePicker").Value = DateTime.Now.AddDays(1);
             Robo.Responder("Atenção").Responder("Atenção");
-            Clicar(tela, "ActionButton");
-            C<DateTimePicker>("issueDatePicker2").Value = DateTime.Now.AddMinutes(-1);
+            Clicar(tela, "SaveNoteButton");
+            C<DateTimePicker>("emissionDatePicker").Value = DateTime.Now.AddMinutes(-1);
             C<TextBox>("InvoiceNumberBox").Text = "";
             Robo.Responder("Atenção");
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             C<TextBox>("InvoiceNumberBox").Text = "1";
             Robo.Responder("Atenção");
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             var avisos = Robo.Vistos.Where(v => v.StartsWith("Atenção")).ToList();
             Assert.Contains("a frente da data atual", avisos[0]);
             Assert.Contains("data de emissão a frente da data de saída", avisos[1]);
             Assert.Contains("Informe o Número da Nota!", avisos[2]);
             Assert.Contains("selecionar ou Cadastrar a Transportadora", avisos[3]);
-            Assert.Equal(2, C<TabControl>("MainTabs").SelectedIndex);
+            Assert.Equal(2, C<TabControl>("NoteTabs").SelectedIndex);
             Assert.Equal(0L, Conexao_SQLite.Consultar("SELECT COUNT(*) FROM Nota_Saida").Rows[0][0]);
             Teclar(C<TextBox>("FreightModeBox"), "9");
             Robo.Responder("Sucesso");
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             Assert.Equal(new[] { "9", "0" }, new[] { Gravada().modFrete, Gravada().Id_Pessoa_Transportadora.ToString() });
         }
 
@@ -121,7 +121,7 @@ namespace Tests
             Abrir();
             Gravar_Nova_Nota();
             Abrir_Nota();
-            Assert.Equal("CLIENTE 1", C<Label>("headerLabel").Text);
+            Assert.Equal("CLIENTE 1", C<Label>("recipientLabel").Text);
             Assert.Equal("1", C<TextBox>("InvoiceNumberBox").Text);
             Assert.True(C<TextBox>("InvoiceNumberBox").ReadOnly);
             Assert.Equal("Não", C<TextBox>("IssuedNfBox").Text);
@@ -133,7 +133,7 @@ namespace Tests
             Evento(C<TextBox>("recipientCodeBox"), "OnValidated", EventArgs.Empty);
             Assert.Equal("1", C<TextBox>("InvoiceNumberBox").Text);
             Robo.Responder("Sucesso").Responder("Pergunta", "No");
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             Assert.Contains(Robo.Vistos, v => v.Contains("Deseja emitir esta NFe?"));
             Assert.Equal(1L, Conexao_SQLite.Consultar("SELECT COUNT(*) FROM Nota_Saida").Rows[0][0]);
             Assert.Single(Gravada().lstProduto);
@@ -161,7 +161,7 @@ namespace Tests
             Assert.Equal("SIM", linha.Cells[9].Value);
             Robo.Responder("Atenção");
             Abrir_Nota();
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             Assert.Contains(Robo.Vistos, v => v.Contains("mesma Serie, Número e Destinatario de uma nota já Autorizada"));
         }
 

@@ -34,14 +34,14 @@ namespace Tests
         void Importar(string caminho, string resposta)
         {
             Robo.Quando<Tela_Importar_XML>(t => { Controle<TextBox>(t, "txt_arquivo").Text = caminho; Robo.Apertar(t, "btn_importar"); }).Responder(resposta);
-            Menu(tela, "deleteMenuItem");
+            Menu(tela, "importXmlMenuItem");
         }
 
         /// <summary>Imports a file that is refused with a warning, closes the import screen and gives the warning.</summary>
         string Recusado(string caminho, string titulo = "Atenção")
         {
             Robo.Quando<Tela_Importar_XML>(t => { Controle<TextBox>(t, "txt_arquivo").Text = caminho; Robo.Responder(titulo); Robo.Apertar(t, "btn_importar"); t.Close(); });
-            Menu(tela, "deleteMenuItem");
+            Menu(tela, "importXmlMenuItem");
             return Robo.Vistos.Last();
         }
 
@@ -50,19 +50,19 @@ namespace Tests
         {
             Abrir();
             Importar(Arquivo("11222333000181", "nfce.xml"), "Sucesso");
-            Assert.Equal("CONSUMIDOR FINAL", C<Label>("headerLabel").Text);
+            Assert.Equal("CONSUMIDOR FINAL", C<Label>("recipientLabel").Text);
             Assert.Equal("321", C<TextBox>("InvoiceNumberBox").Text);
             Assert.Equal("2", C<TextBox>("SeriesBox").Text);
             Assert.Equal("25", C<Label>("TotalLabel").Text);
             Assert.Equal("P9", C<ListView>("itemsListView").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
             Assert.Equal(new[] { "TRANSPORTES XML", "55666777000188", "SP", "XYZ9A87", "RJ", "5", "1,75", "2,5" },
                 new[] { C<TextBox>("CarrierNameBox").Text, C<TextBox>("CarrierCnpjBox").Text, C<TextBox>("CarrierStateBox").Text, C<MaskedTextBox>("VehiclePlateBox").Text,
-                    C<ComboBox>("CarrierUfCombo").Text, C<TextBox>("VolumeBox").Text, C<TextBox>("NetWeightBox").Text, C<TextBox>("GrossWeightBox").Text });
+                    C<ComboBox>("PlateUfCombo").Text, C<TextBox>("VolumeBox").Text, C<TextBox>("NetWeightBox").Text, C<TextBox>("GrossWeightBox").Text });
             var pessoa = new DAO_SQLite.Persistencia.Persistencia_Pessoa().Obter_Pessoa_Documento("12345678909");
             Assert.Equal("12345678909", pessoa.Codigo_Pessoa);
             Assert.Equal("TRANSPORTES XML", new DAO_SQLite.Persistencia.Persistencia_Pessoa().Obter_Pessoa_Documento("55666777000188").xNome);
             Robo.Responder("Sucesso").Responder("Pergunta", "No");
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             var nota = new DAO_SQLite.Persistencia.Persistencia_Nota_Fiscal_Saida().Pesquisar_Nota_Fiscal_Saida_Todas_Empresa().Single();
             Assert.Equal(new[] { "321", "N" }, new[] { nota.nNF, nota.NF_Emitida });
         }
@@ -74,11 +74,11 @@ namespace Tests
             string arquivo = Arquivo("11222333000181", "nfce.xml");
             Importar(arquivo, "Sucesso");
             Robo.Responder("Sucesso").Responder("Pergunta", "Yes").Quando<XmlNFe.Telas.Tela_Emissao_NFe>(t => t.Close());
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
             Assert.Contains("o número da nota 321 e serie já existe", Recusado(arquivo));
             Assert.Equal("S", DAO_SQLite.Conexao.Conexao_SQLite.Consultar("SELECT NF_Emitida FROM Nota_Saida").Rows.Cast<System.Data.DataRow>().Single()[0]);
             Robo.Quando<Tela_Pesquisa_Nota_Fiscal_Saida>(t => { Controle<TextBox>(t, "txt_filtro").Text = "321"; Enter(Controle<DataGridView>(t, "grd_registros")); });
-            Menu(tela, "editMenuItem2");
+            Menu(tela, "openNoteMenuItem");
             Assert.Equal("321", C<TextBox>("InvoiceNumberBox").Text);
             Assert.Equal("Sim", C<TextBox>("IssuedNfBox").Text);
         }
@@ -90,10 +90,10 @@ namespace Tests
             Empresa("99888777000166");
             Robo.Quando<Tela_Importar_XML>(t => { Controle<TextBox>(t, "txt_arquivo").Text = Arquivo("99888777000166", "outra.xml"); Robo.Apertar(t, "btn_importar"); })
                 .Responder("Aviso");
-            Menu(tela, "deleteMenuItem");
+            Menu(tela, "importXmlMenuItem");
             Assert.Contains(Robo.Vistos, v => v.Contains("não.·pertence.·a.·Empresa.·Logada"));
             Assert.Equal(0L, DAO_SQLite.Conexao.Conexao_SQLite.Consultar("SELECT COUNT(*) FROM Nota_Saida").Rows[0][0]);
-            Assert.Equal("[Clique (Enter) para escolher o destinatário.]", C<Label>("headerLabel").Text);
+            Assert.Equal("[Clique (Enter) para escolher o destinatário.]", C<Label>("recipientLabel").Text);
             File.WriteAllText("outro.xml", "<pedido><numero>1</numero></pedido>");
             Assert.Contains("O arquivo não é uma NF-e nem uma NFC-e.", Recusado(Path.GetFullPath("outro.xml")));
             Assert.Null(Sessao.Ultima_Nota_Importada);
@@ -117,8 +117,8 @@ namespace Tests
             Assert.Equal(outros > 0 ? 0 : 1, Process.GetProcessesByName("Emissor_NFe").Count(p => p.MainModule.FileName == Path.Combine(Pasta, "Emissor_NFe.exe")));
             // The program's working folder, where the build puts the manuals; each is handed to xdg-open.
             System.Environment.CurrentDirectory = Saida_Programa;
-            Menu(tela, "printMenuItem");
-            Menu(tela, "optionsMenuItem");
+            Menu(tela, "noteManualMenuItem");
+            Menu(tela, "systemManualMenuItem");
         }
     }
 }

@@ -32,8 +32,8 @@ namespace Tests
         /// <summary>Starts a new item (the button's caption is a hidden string, so the first click only resets it).</summary>
         protected void Novo_Item(string codigo)
         {
-            Clicar(tela, "ButtonConfirm");
-            if (!C<TextBox>("ProductCode").Enabled) Clicar(tela, "ButtonConfirm");
+            Clicar(tela, "ButtonNewItem");
+            if (!C<TextBox>("ProductCode").Enabled) Clicar(tela, "ButtonNewItem");
             Digitar(C<TextBox>("ProductCode"), codigo);
             Evento(C<TextBox>("ProductCode"), "OnKeyDown", new KeyEventArgs(Keys.Enter));
         }
@@ -41,9 +41,9 @@ namespace Tests
         /// <summary>Types the quantity as the keyboard does, leaves the box and saves the item.</summary>
         protected void Gravar_Item(string quantidade)
         {
-            Teclar(C<TextBox>("ItemCount"), quantidade);
-            Sair(C<TextBox>("ItemCount"));
-            Clicar(tela, "ButtonGenerate");
+            Teclar(C<TextBox>("QuantityBox"), quantidade);
+            Sair(C<TextBox>("QuantityBox"));
+            Clicar(tela, "ButtonSaveItem");
         }
 
         protected static void Selecionar(ListView lista, int indice)
@@ -61,12 +61,12 @@ namespace Tests
             Novo_Item("P1");
             Gravar_Item("2");
             Robo.Quando<Tela_Pesquisa_Pessoa>(t => { Controle<TextBox>(t, "txt_filtro").Text = "CLIENTE 2"; Enter(Controle<DataGridView>(t, "grd_registros")); });
-            C<TabControl>("MainTabs").SelectedIndex = 2;
-            Clicar(tela, "copyVolumeButton");
+            C<TabControl>("NoteTabs").SelectedIndex = 2;
+            Clicar(tela, "searchCarrierButton");
             C<MaskedTextBox>("VehiclePlateBox").Text = "ABC1D23";
             C<TextBox>("VolumeBox").Text = "3";
             Robo.Responder("Sucesso");
-            Clicar(tela, "ActionButton");
+            Clicar(tela, "SaveNoteButton");
         }
     }
 }

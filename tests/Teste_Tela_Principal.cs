@@ -16,7 +16,7 @@ namespace Tests
         {
             Abrir();
             Destinatario("2");
-            Assert.Equal("CLIENTE 2", C<Label>("headerLabel").Text);
+            Assert.Equal("CLIENTE 2", C<Label>("recipientLabel").Text);
             Assert.Equal("OPERAÇÃO INTERESTADUAL", C<TextBox>("DestinationIndicatorBox").Text);
             Assert.Equal("1", C<TextBox>("InvoiceNumberBox").Text);
             Assert.True(C<Panel>("detailsPanel").Enabled);
@@ -28,12 +28,12 @@ namespace Tests
         {
             Abrir();
             Robo.Quando<Tela_Pesquisa_Pessoa>(t => { Controle<TextBox>(t, "txt_filtro").Text = "CLIENTE 1"; Enter(Controle<DataGridView>(t, "grd_registros")); });
-            Clicar(tela, "addTaxButton");
-            Assert.Equal("CLIENTE 1", C<Label>("headerLabel").Text);
+            Clicar(tela, "searchRecipientButton");
+            Assert.Equal("CLIENTE 1", C<Label>("recipientLabel").Text);
             Assert.Equal("OPERAÇÃO INTERNA", C<TextBox>("DestinationIndicatorBox").Text);
             Robo.Quando<Tela_Pesquisa_Pessoa>(t => { Controle<TextBox>(t, "txt_filtro").Text = "CLIENTE 2"; Enter(Controle<DataGridView>(t, "grd_registros")); });
-            Evento(C<Label>("headerLabel"), "OnClick", EventArgs.Empty);
-            Assert.Equal("CLIENTE 2", C<Label>("headerLabel").Text);
+            Evento(C<Label>("recipientLabel"), "OnClick", EventArgs.Empty);
+            Assert.Equal("CLIENTE 2", C<Label>("recipientLabel").Text);
             Assert.Equal("OPERAÇÃO INTERESTADUAL", C<TextBox>("DestinationIndicatorBox").Text);
         }
 
@@ -68,38 +68,38 @@ namespace Tests
             new DAO_SQLite.Persistencia.Persistencia_IBPT().Gravar_IBPT("22021000", "", "0", "Agua", 10m, 12m, 20m, 0m);
             Destinatario("1");
             Novo_Item("P1");
-            Assert.Equal("PRODUTO P1", C<Label>("ItemTotalLabel").Text);
+            Assert.Equal("PRODUTO P1", C<Label>("ProductNameLabel").Text);
             Assert.Equal("5102", C<TextBox>("CfopBox").Text);
-            Digitar(C<TextBox>("ItemCount"), "3");
-            Assert.Equal(30m, Valor("TotalValueBox"));
-            Assert.Equal(6.0m, Valor("DistrictBox"));
-            Assert.Equal(3.0m, Valor("AddressBox"));
-            Assert.Equal(30m, Valor("TaxLabel"));
-            Assert.Equal(0.195m, Valor("CityNameBox"));
+            Digitar(C<TextBox>("QuantityBox"), "3");
+            Assert.Equal(30m, Valor("SubtotalBox"));
+            Assert.Equal(6.0m, Valor("StateTaxBox"));
+            Assert.Equal(3.0m, Valor("FederalTaxBox"));
+            Assert.Equal(30m, Valor("ItemTotalValueLabel"));
+            Assert.Equal(0.195m, Valor("PisValueBox"));
             Assert.Equal(0.9m, Valor("CofinsValueBox"));
-            C<CheckBox>("CheckIcmsBase").Checked = true;
+            C<CheckBox>("CheckIcms").Checked = true;
             Digitar(C<TextBox>("IcmsRateBox"), "18");
             Assert.Equal(5.4m, Valor("IcmsValue"));
-            C<CheckBox>("ApproximateTaxCheck").Checked = true;
-            Digitar(C<TextBox>("IpiValue"), "40");
+            C<CheckBox>("CheckIcmsSt").Checked = true;
+            Digitar(C<TextBox>("MvaStBox"), "40");
             Digitar(C<TextBox>("IcmsStRateBox"), "18");
-            Assert.Equal(42m, Valor("CofinsValue"));
+            Assert.Equal(42m, Valor("IcmsStBaseBox"));
             Assert.Equal(2.16m, Valor("IcmsStValueBox"));
-            Assert.Equal(32.16m, Valor("TaxLabel"));
+            Assert.Equal(32.16m, Valor("ItemTotalValueLabel"));
             Robo.Responder("Aviso");
-            Clicar(tela, "ButtonGenerate");
+            Clicar(tela, "ButtonSaveItem");
             Assert.Empty(C<ListView>("itemsListView").Items);
-            Teclar(C<TextBox>("ClientNameBox"), "3");
-            Teclar(C<TextBox>("ClientCodeBox"), "4");
-            Clicar(tela, "ButtonGenerate");
+            Teclar(C<TextBox>("ModBcBox"), "3");
+            Teclar(C<TextBox>("ModBcStBox"), "4");
+            Clicar(tela, "ButtonSaveItem");
             var linha = C<ListView>("itemsListView").Items.Cast<ListViewItem>().Single();
             Assert.Equal(new[] { "1", "P1", "PRODUTO P1" }, linha.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(s => s.Text));
             var item = C<System.Collections.Generic.List<DAO_SQLite.Nota_XML.XMLProdutoTO>>("Products").Single();
             Assert.Equal(new object[] { "3", 5.4m, "4", 42m, 2.16m }, new object[] { item.modBC, item.vICMS, item.modBCST, item.vBCST, item.vICMSST });
-            Assert.Equal("30,00", C<Label>("emissionDateLabel").Text);
+            Assert.Equal("30,00", C<Label>("productsTotalLabel").Text);
             Assert.Equal("32,16", C<Label>("TotalLabel").Text);
-            Assert.Equal("9,00", C<TextBox>("supplierDocumentTextBox").Text);
-            Assert.True(C<Button>("ActionButton").Visible);
+            Assert.Equal("9,00", C<TextBox>("taxesTotalBox").Text);
+            Assert.True(C<Button>("SaveNoteButton").Visible);
         }
     
         [Fact]
@@ -116,13 +116,13 @@ namespace Tests
             Selecionar(lista, 0);
             Evento(lista, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
             Assert.Equal("P1", C<TextBox>("ProductCode").Text);
-            Assert.True(C<Button>("AddItemButton").Visible);
+            Assert.True(C<Button>("RemoveItemButton").Visible);
             Gravar_Item("4");
-            Assert.Equal("60,00", C<Label>("emissionDateLabel").Text);
+            Assert.Equal("60,00", C<Label>("productsTotalLabel").Text);
             Assert.Equal("P1", lista.Items[0].SubItems[1].Text);
             Selecionar(lista, 0);
             Evento(lista, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
-            Clicar(tela, "AddItemButton");
+            Clicar(tela, "RemoveItemButton");
             Assert.Single(lista.Items);
             Assert.Equal("1", lista.Items[0].Text);
             Assert.Equal("P2", lista.Items[0].SubItems[1].Text);
@@ -164,7 +164,7 @@ namespace Tests
             Abrir();
             Destinatario("1");
             C<TabControl>("mainTabControl").SelectedIndex = 1;
-            var lista = C<ListView>("EcfItemsList");
+            var lista = C<ListView>("CouponReferencesList");
             C<NumericUpDown>("ecfNumberInput").Value = 7;
             foreach (var coo in new[] { "1234", "1234", "99" })
             {
@@ -175,7 +175,7 @@ namespace Tests
             Selecionar(lista, 0);
             Evento(lista, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.Equal("99", lista.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
-            Clicar(tela, "supplierClearButton");
+            Clicar(tela, "clearCouponsButton");
             Assert.Empty(lista.Items);
         }
 
@@ -191,7 +191,7 @@ namespace Tests
             Abrir();
             Destinatario("1");
             C<TabControl>("mainTabControl").SelectedIndex = 1;
-            var caixa = C<TextBox>("AccessKeyBox2");
+            var caixa = C<TextBox>("NewReferencedKeyBox");
             var valida = Chave("11222333000181", "65");
             var digito_errado = valida.Substring(0, 43) + ((valida[43] - '0' + 1) % 10);
             Robo.Responder("Atenção").Responder("Atenção").Responder("Atenção");
@@ -219,10 +219,10 @@ namespace Tests
             Abrir();
             Destinatario("1");
             Robo.Quando<Tela_Pesquisa_Pessoa>(t => { Controle<TextBox>(t, "txt_filtro").Text = "CLIENTE 2"; Enter(Controle<DataGridView>(t, "grd_registros")); });
-            C<TabControl>("MainTabs").SelectedIndex = 2;
-            Clicar(tela, "copyVolumeButton");
+            C<TabControl>("NoteTabs").SelectedIndex = 2;
+            Clicar(tela, "searchCarrierButton");
             Assert.Equal("CLIENTE 2", C<TextBox>("CarrierNameBox").Text);
-            Assert.Equal("RJ", C<ComboBox>("CarrierUfCombo").Text);
+            Assert.Equal("RJ", C<ComboBox>("PlateUfCombo").Text);
             Assert.Equal("Av. B,  200", C<TextBox>("CarrierAddressBox").Text);
             C<TextBox>("additionalInfoBox").Text = "Pedido 12";
             Assert.StartsWith("9", C<Label>("complementCountLabel").Text);
@@ -254,7 +254,7 @@ namespace Tests
         {
             Abrir();
             Robo.Responder("Informação").Quando<Tela_Exportacao_Nota_Fiscal_Saida>(t => Clicar(t, "btn_fechar"));
-            Menu(tela, "duplicateMenuItem");
+            Menu(tela, "exportNotesMenuItem");
             Assert.True(tela.Visible && Recebe_Entrada(tela));
         }
 
@@ -280,7 +280,7 @@ namespace Tests
             Directory.CreateDirectory(desktop);
             var antes = Directory.GetFiles(desktop, "CNFe*").ToList();
             Robo.Responder("Informação");
-            Menu(tela, "exportXmlMenuItem");
+            Menu(tela, "backupMenuItem");
             var backup = Directory.GetFiles(desktop, "CNFe*").Except(antes).Single();
             using (var zip = Ionic.Zip.ZipFile.Read(backup))
                 Assert.Equal("BD_Matriz.db", zip.Entries.Single().FileName);

@@ -52,7 +52,7 @@ namespace Tests
             var outra = Empresa("99888777000166");
             Conexao_Nome(outra.Id_Empresa, "Filial");
             Robo.Quando<Tela_Pesquisa_Empresa>(t => Escolher(t, "99888777000166"));
-            Menu(tela, "reportMenuItem");
+            Menu(tela, "companyMenuItem");
             Assert.Equal("Filial", C<Label>("companyNameDisplayLabel").Text);
             Assert.Equal(outra.Id_Empresa, Sessao.Id_Empresa_Logada);
         }
@@ -124,8 +124,8 @@ namespace Tests
             Assert.Equal(0, linhas);
             Assert.Equal("", pessoa.CadastroSelecionado.Codigo_Pessoa);
             Robo.Quando<Tela_Pesquisa_Nota_Fiscal_Saida>(t => t.Close());
-            Menu(tela, "editMenuItem2");
-            Assert.Equal("[Clique (Enter) para escolher o destinatário.]", C<Label>("headerLabel").Text);
+            Menu(tela, "openNoteMenuItem");
+            Assert.Equal("[Clique (Enter) para escolher o destinatário.]", C<Label>("recipientLabel").Text);
         }
 
         [Fact]
@@ -134,7 +134,7 @@ namespace Tests
             Abrir();
             new Persistencia_Configuracoes().Gravar_Configuracao(new Dictionary<string, object> { { "Senha", "1234" } });
             Robo.Quando<TelaSenha>(t => { Controle<TextBox>(t, "txt_senha").Text = "errada"; Robo.Apertar(t, "btn_ok"); }).Responder("Aviso");
-            Menu(tela, "taxSettingsMenuItem");
+            Menu(tela, "settingsMenuItem");
             Assert.Contains("Senha Incorreta.", Robo.Vistos.Last());
             Robo.Quando<TelaSenha>(t => { Controle<TextBox>(t, "txt_senha").Text = "1234"; Robo.Apertar(t, "btn_ok"); })
                 .Quando<Tela_Configuracoes>(t =>
@@ -149,12 +149,12 @@ namespace Tests
                     Robo.Responder("Sucesso");
                     Robo.Apertar(t, "btn_gravar");
                 });
-            Menu(tela, "taxSettingsMenuItem");
+            Menu(tela, "settingsMenuItem");
             Assert.Contains(Robo.Vistos, v => v.Contains("O campo Numero Serie NFe deve ser um número."));
             Assert.Equal("DEVOLUCAO", Sessao.Natureza_Operacao);
             Assert.Equal(3, Sessao.Numero_Serie_NFe);
             Assert.True(Sessao.Informar_Data_Ref_Cupom);
-            Clicar(tela, "searchButton");
+            Clicar(tela, "loadRecipientButton");
             Menu(tela, "newNoteMenuItem");
             Assert.Equal("DEVOLUCAO", C<TextBox>("OperationNatureBox").Text);
             Assert.Equal("3", C<TextBox>("SeriesBox").Text);

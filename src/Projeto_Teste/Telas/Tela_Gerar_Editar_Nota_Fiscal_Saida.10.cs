@@ -18,7 +18,7 @@ namespace Projeto_Teste.Telas
                 OperationNatureBox.Text = linha.Split(';')[1].Trim();
         }
 
-        private void OnHeaderLabelClick(object sender, EventArgs e)
+        private void OnRecipientLabelClick(object sender, EventArgs e)
         {
             SelectRecipient();
         }

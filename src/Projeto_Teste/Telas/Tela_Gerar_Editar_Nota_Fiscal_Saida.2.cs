@@ -101,7 +101,7 @@ namespace Projeto_Teste.Telas
             {
                 recipientData = o.CadastroSelecionado;
                 recipientCodeBox.Text = recipientData.Codigo_Pessoa;
-                headerLabel.Text = recipientData.xNome;
+                recipientLabel.Text = recipientData.xNome;
                 // A null Codigo_Pessoa passes the != "" test above, so this second test sends that
                 // case to ResetForm.
                 if (recipientData != null && !String.IsNullOrEmpty(recipientData.Codigo_Pessoa))
@@ -179,7 +179,7 @@ namespace Projeto_Teste.Telas
             }
             else
             {
-                headerLabel.Text = recipientData.xNome;
+                recipientLabel.Text = recipientData.xNome;
                 // The recipient's UF is compared with the issuer's UF. Equal values mean an
                 // internal operation, different ones an interstate operation.
                 if (recipientData.UF == Issuer.UF)
@@ -193,7 +193,7 @@ namespace Projeto_Teste.Telas
 
                 clearRecipientMenuItem.Visible = true;
                 recipientCodeBox.Enabled = false;
-                addTaxButton.Visible = false;
+                searchRecipientButton.Visible = false;
                 detailsPanel.Enabled = true;
                 if (DAO_SQLite.Sessao.Controlar_Numero_Serie_NFe)
                 {
@@ -230,11 +230,11 @@ namespace Projeto_Teste.Telas
                     InvoiceNumberBox.Text = invoicePersistence.Proximo_Numero_NFe();
                 }
 
-                // Edit, delete and duplicate stay hidden while a new invoice is being filled.
+                // Open, import and export stay hidden while a new invoice is being filled.
                 // ResetForm shows them again.
-                editMenuItem2.Visible = false;
-                deleteMenuItem.Visible = false;
-                duplicateMenuItem.Visible = false;
+                openNoteMenuItem.Visible = false;
+                importXmlMenuItem.Visible = false;
+                exportNotesMenuItem.Visible = false;
             }
         }
 
@@ -267,69 +267,69 @@ namespace Projeto_Teste.Telas
             // Company restrictions are applied before the defaults below, so later lines can
             // override what it sets.
             ApplyCompanyRestrictions();
-            editMenuItem2.Visible = true;
-            deleteMenuItem.Visible = true;
-            duplicateMenuItem.Visible = true;
-            MainTabs.SelectedIndex = 0;
-            MainTabs.Controls[2].Visible = false;
+            openNoteMenuItem.Visible = true;
+            importXmlMenuItem.Visible = true;
+            exportNotesMenuItem.Visible = true;
+            NoteTabs.SelectedIndex = 0;
+            NoteTabs.Controls[2].Visible = false;
             // Tax rates go back to zero so that nothing is carried over from the previous
             // recipient.
             pisRate = 0m;
             cofinsRate = 0m;
             StateTaxRate = 0m;
             FederalTaxRate = 0m;
-            headerLabel.Text = "[Clique (Enter) para escolher o destinatário.]";
-            addTaxButton.Visible = true;
+            recipientLabel.Text = "[Clique (Enter) para escolher o destinatário.]";
+            searchRecipientButton.Visible = true;
             DestinationIndicatorBox.Text = "OPERAÇÃO INTERNA";
-            DescriptionBox.Text = "1.00";
-            OperationBox.Text = "81.00";
+            PaymentTypeBox.Text = "1.00";
+            PaymentAmountBox.Text = "81.00";
             PresenceIndicatorBox.Text = "OPERAÇÃO INTERNA";
             XmlVersionBox.Text = DAO_SQLite.Sessao.Versao_XML_Gerar;
             FinalConsumerBox.Text = "OPERAÇÃO INTERNA";
             FreightModeBox.Text = "UTILIZADO O ECF PARA ACOBERTAR TODA E QUALQUER CIRCULAÇÃO DAS MERCADORIAS.";
             recipientCodeBox.Text = "";
-            customerLabel.Text = "SETTLE FECHAMENTO DE VENDA";
-            discountLabel.Text = "SETTLE FECHAMENTO DE VENDA";
+            otherTotalLabel.Text = "SETTLE FECHAMENTO DE VENDA";
+            discountTotalLabel.Text = "SETTLE FECHAMENTO DE VENDA";
             TotalLabel.Text = "SETTLE FECHAMENTO DE VENDA";
-            emissionDateLabel.Text = "SETTLE FECHAMENTO DE VENDA";
+            productsTotalLabel.Text = "SETTLE FECHAMENTO DE VENDA";
             additionalInfoBox.Text = Issuer.Complemento_Padrao;
             // The counter starts from the default complement's length. For example, a
             // 120-character default shows "120 de 2000 caracteres."
             complementCountLabel.Text = Issuer.Complemento_Padrao.Length + " de 2000 caracteres.";
-            issueDatePicker2.Value = DateTime.Now;
+            emissionDatePicker.Value = DateTime.Now;
             exitDatePicker.Value = DateTime.Now;
-            EcfItemsList.Items.Clear();
+            CouponReferencesList.Items.Clear();
             referenceKeysListView.Items.Clear();
             itemsListView.Items.Clear();
             recipientData = null;
-            ActionButton.Visible = false;
-            ActionButton.Text = "VALORES DO ISSQN PARA NFS-e";
+            SaveNoteButton.Visible = false;
+            SaveNoteButton.Text = "VALORES DO ISSQN PARA NFS-e";
             detailsPanel.Enabled = false;
             couponCodeTextBox.Text = "";
             clearRecipientMenuItem.Visible = false;
             recipientCodeBox.Visible = true;
             recipientCodeBox.Enabled = true;
             DocumentTypeBox.Text = "OPERAÇÃO INTERNA";
-            CheckIcmsBase.Checked = false;
-            ApproximateTaxCheck.Checked = false;
+            CheckIcms.Checked = false;
+            CheckIcmsSt.Checked = false;
             SetEditingEnabled(false);
-            ClearForm();
-            HasRemovedItems = false;
+            ClearItemFields();
+            ItemsChanged = false;
             if (Products != null)
                 Products.Clear();
-            ButtonConfirm.Text = "Calcular cálculo do ISSQN";
-            ButtonConfirm.ForeColor = Color.Blue;
+            ButtonNewItem.Text = "Calcular cálculo do ISSQN";
+            ButtonNewItem.ForeColor = Color.Blue;
             mainTabControl.SelectedIndex = 0;
-            mainTabs.SelectedIndex = 0;
+            taxTabs.SelectedIndex = 0;
             ReferenceKeyBox.Text = "";
             ReferenceKeyBox.Enabled = false;
-            issueDatePicker.Value = DateTime.Now;
-            issueDatePicker.Enabled = false;
-            ExtraLabel.Visible = false;
+            referenceDatePicker.Value = DateTime.Now;
+            referenceDatePicker.Enabled = false;
+            AccessKeyLabel.Visible = false;
             AccessKeyBox.Visible = false;
             AccessKeyBox.Text = "";
-            CancelButton.Visible = false;
-            StatusLabel.Visible = false;
+            DiscardNoteButton.Visible = false;
+            CheckDigitLabel.Visible = false;
             CheckDigitBox.Visible = false;
             CheckDigitBox.Text = "";
             if (DAO_SQLite.Sessao.Controlar_Numero_Serie_NFe)
@@ -365,9 +365,9 @@ namespace Projeto_Teste.Telas
             IssuedNfBox.Text = "0";
             deniedNoteTextBox.Text = "0";
             CancelledNfBox.Text = "0";
-            supplierDocumentTextBox.Text = "";
-            carrierNameTextBox.Text = "";
-            carrierDocumentTextBox.Text = "";
+            taxesTotalBox.Text = "";
+            cofinsTotalBox.Text = "";
+            pisTotalBox.Text = "";
             try
             {
                 // Zero or a negative number hides the ECF panel. If the conversion throws, the
@@ -411,17 +411,17 @@ namespace Projeto_Teste.Telas
             CarrierStateBox.Text = "";
             CarrierAddressBox.Text = "";
             VehiclePlateBox.Text = "";
-            CarrierUfCombo.Text = "";
+            PlateUfCombo.Text = "";
             VolumeBox.Text = "";
             NetWeightBox.Text = "";
             GrossWeightBox.Text = "";
-            // This block has to stay after the lines that show addTaxButton, recipientCodeBox and
+            // This block has to stay after the lines that show searchRecipientButton, recipientCodeBox and
             // ecfPanel, because it hides them again when manual invoices are blocked.
             if (DAO_SQLite.Sessao.Bloqueio_Gerar_Notas_Manuais)
             {
-                addTaxButton.Visible = false;
+                searchRecipientButton.Visible = false;
                 recipientCodeBox.Visible = false;
-                headerLabel.Text = "";
+                recipientLabel.Text = "";
                 ecfPanel.Visible = false;
                 PurposeCombo.Enabled = false;
                 OperationNatureBox.Enabled = false;
@@ -437,7 +437,7 @@ namespace Projeto_Teste.Telas
         #region PRODUTO
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateConfirmButton()
+        private void UpdateSaveNoteButton()
         {
             if (Products.Count > 0)
             {
@@ -445,7 +445,7 @@ namespace Projeto_Teste.Telas
                 foreach (XMLProdutoTO w in Products)
                 {
                     // If any product has CFOP 6999 or 5307, the button needs at least one item in
-                    // either ECF list. Otherwise any product at all shows it.
+                    // either reference list. Otherwise any product at all shows it.
                     if (w.CFOP == "6999" | w.CFOP == "5307")
                     {
                         s = true;
@@ -455,23 +455,23 @@ namespace Projeto_Teste.Telas
 
                 if (s)
                 {
-                    if (EcfItemsList.Items.Count > 0 || referenceKeysListView.Items.Count > 0)
+                    if (CouponReferencesList.Items.Count > 0 || referenceKeysListView.Items.Count > 0)
                     {
-                        ActionButton.Visible = true;
+                        SaveNoteButton.Visible = true;
                     }
                     else
                     {
-                        ActionButton.Visible = false;
+                        SaveNoteButton.Visible = false;
                     }
                 }
                 else
                 {
-                    ActionButton.Visible = true;
+                    SaveNoteButton.Visible = true;
                 }
             }
             else
             {
-                ActionButton.Visible = false;
+                SaveNoteButton.Visible = false;
             }
         }
         #endregion 

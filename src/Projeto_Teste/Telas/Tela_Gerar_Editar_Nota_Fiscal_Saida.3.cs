@@ -85,7 +85,7 @@ namespace Projeto_Teste.Telas
                 documento.destinatario = recipientData;
 
                 documento.natOp = OperationNatureBox.Text.ToUpper();
-                documento.dhEmi = issueDatePicker2.Value.ToString("yyyy-MM-ddTHH:mm:ss");
+                documento.dhEmi = emissionDatePicker.Value.ToString("yyyy-MM-ddTHH:mm:ss");
                 documento.dhSaiEnt = exitDatePicker.Value.ToString("yyyy-MM-ddTHH:mm:ss");
 
                 // The purpose code is one more than the combo index, so the first entry maps to
@@ -100,9 +100,9 @@ namespace Projeto_Teste.Telas
                 documento.tpImp = "1";
                 documento.tpEmis = "1";
 
-                documento.tPag = DescriptionBox.Text;
+                documento.tPag = PaymentTypeBox.Text;
                 // Text that cannot be parsed leaves vPag at its default value.
-                try { documento.vPag = Convert.ToDecimal(OperationBox.Text); } catch { }
+                try { documento.vPag = Convert.ToDecimal(PaymentAmountBox.Text); } catch { }
 
                 documento.cDV = CheckDigitBox.Text;
                 documento.tpAmb = "1";// 1: Produção ; 2: Homologação
@@ -136,17 +136,17 @@ namespace Projeto_Teste.Telas
                     else
                     {
                         Caixa_de_Mensagem.Atencao(this, "Para Gerar uma NFe com a Modalidade de Frete Próprio ou de Terceiros voce precissa preencher a Placa do Véiculo!");
-                        MainTabs.SelectedIndex = 2;
+                        NoteTabs.SelectedIndex = 2;
                         return;
                     }
-                    if (!string.IsNullOrEmpty(CarrierUfCombo.Text.Trim()))
+                    if (!string.IsNullOrEmpty(PlateUfCombo.Text.Trim()))
                     {
-                        documento.Estado_Veiculo_Transporte = CarrierUfCombo.Text.Trim().ToUpper();
+                        documento.Estado_Veiculo_Transporte = PlateUfCombo.Text.Trim().ToUpper();
                     }
                     else
                     {
                         Caixa_de_Mensagem.Atencao(this, "Para Gerar uma NFe com a Modalidade de Frete Próprio ou de Terceiros voce precissa preencher o Estado da Placa do Véiculo!");
-                        MainTabs.SelectedIndex = 2;
+                        NoteTabs.SelectedIndex = 2;
                         return;
                     }
 
@@ -159,7 +159,7 @@ namespace Projeto_Teste.Telas
                 else if (documento.modFrete != "9" & CarrierId == 0)
                 {
                     Caixa_de_Mensagem.Atencao(this, "Para Gerar uma NFe com a Modalidade de Frete Próprio ou de Terceiros voce precissa selecionar ou Cadastrar a Transportadora clicando no botão Buscar Transportadora!");
-                    MainTabs.SelectedIndex = 2;
+                    NoteTabs.SelectedIndex = 2;
                     return;
                 }
                 #endregion
@@ -234,11 +234,11 @@ namespace Projeto_Teste.Telas
 
 
                 #region Referenciar Cupom Fiscal
-                if (EcfItemsList != null && EcfItemsList.Items.Count > 0)
+                if (CouponReferencesList != null && CouponReferencesList.Items.Count > 0)
                 {
                     documento.infCpl += "\nNF:";
 
-                    foreach (ListViewItem item in EcfItemsList.Items)
+                    foreach (ListViewItem item in CouponReferencesList.Items)
                     {
                         XMLReferenciaTO ref_ = new XMLReferenciaTO();
                         ref_.mod = "2D";//2D	Cupom Fiscal  65	NFC-e 59	SAT-CF-e
@@ -343,7 +343,7 @@ namespace Projeto_Teste.Telas
 
                 // Update versus insert depends only on the button caption. Changing that text
                 // changes which branch runs.
-                if (ActionButton.Text == "&Atualizar")
+                if (SaveNoteButton.Text == "&Atualizar")
                 {
 
                     if (DAO_SQLite.Sessao.Bloqueio_Permitir_Alterar_Valor_Acima_200_reais)//Buscar valor original da Nota
@@ -437,20 +437,20 @@ namespace Projeto_Teste.Telas
         {
             CfopBox.Enabled = visivel;
             IcmsCstBox.Enabled = visivel;
-            ItemCount.Enabled = visivel;
+            QuantityBox.Enabled = visivel;
             unitPriceTextBox.Enabled = visivel;
-            TotalValueBox.Enabled = visivel;
-            NcmBox.Enabled = visivel;
+            SubtotalBox.Enabled = visivel;
+            OtherValueBox.Enabled = visivel;
             Discount.Enabled = visivel;
             FreightValueBox.Enabled = visivel;
 
-            AddItemButton.Enabled = visivel;
-            AddItemButton.Visible = visivel;
+            RemoveItemButton.Enabled = visivel;
+            RemoveItemButton.Visible = visivel;
 
             if (!visivel)
             {
-                CheckIcmsBase.Checked = visivel;
-                ApproximateTaxCheck.Checked = visivel;
+                CheckIcms.Checked = visivel;
+                CheckIcmsSt.Checked = visivel;
             }
 
 
@@ -459,55 +459,55 @@ namespace Projeto_Teste.Telas
         }
 
         /// <summary>
-        /// This resets the item and recipient fields and zeroes the tax rates, so no estimate
+        /// This resets the item fields and zeroes the tax rates, so no estimate
         /// carries over to the next item. It also restores the CFOP box background.
         /// </summary>
-        private void ClearForm()
+        private void ClearItemFields()
         {
 
             FederalTaxRate = 0;
             StateTaxRate = 0;
 
-            ItemCode.Text = "";
+            ItemNumberBox.Text = "";
             ProductCode.Text = "";
-            ItemTotalLabel.Text = "";
+            ProductNameLabel.Text = "";
             CfopBox.Text = "";
             IcmsCstBox.Text = "";
-            ItemCount.Text = AppResources.StringTable.SIbnXuGOnO(13018);
+            QuantityBox.Text = AppResources.StringTable.SIbnXuGOnO(13018);
             unitPriceTextBox.Text = AppResources.StringTable.SIbnXuGOnO(13018);
-            TotalValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            NcmBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            SubtotalBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            OtherValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             Discount.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             FreightValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             IcmsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             IcmsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             ReductionBaseRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             IcmsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IpiValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            CofinsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            MvaStBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            IcmsStBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             IcmsStRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             IcmsStValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            TaxLabel.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            ItemTotalValueLabel.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             CstPisBox.Text = AppResources.StringTable.SIbnXuGOnO(13044);
             PisBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             PisRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            CityNameBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            PisValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             CstCofinsBox.Text = AppResources.StringTable.SIbnXuGOnO(13044);
             CofinsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             CofinsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             CofinsValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
 
-            ClientNameBox.Text = "";
-            ClientCodeBox.Text = "";
-            CompanyNameBox.Text = "";
-            DistrictBox.Text = "";
-            AddressBox.Text = "";
+            ModBcBox.Text = "";
+            ModBcStBox.Text = "";
+            TotalTaxBox.Text = "";
+            StateTaxBox.Text = "";
+            FederalTaxBox.Text = "";
             EanBox.Text = "";
-            EmailBox.Text = "";
-            ContactBox.Text = "";
+            AnpCodeBox.Text = "";
+            AnpDescriptionBox.Text = "";
             CestBox.Text = "";
-            StateRegistrationBox.Text = "";
-            DocumentBox.Text = "";
+            NcmBox.Text = "";
+            TotalIndicatorBox.Text = "";
 
             CheckIcmsStRetention.Checked = false;
             IcmsStRetBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);

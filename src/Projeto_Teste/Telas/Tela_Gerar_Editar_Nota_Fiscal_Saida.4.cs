@@ -12,7 +12,7 @@ namespace Projeto_Teste.Telas
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadProductIntoForm(XMLProdutoTO product)
         {
-            mainTabs.SelectedIndex = 0;
+            taxTabs.SelectedIndex = 0;
 
             // The tab switch above happens even when the code is empty.
             if (String.IsNullOrEmpty(product.cProd))
@@ -31,9 +31,9 @@ namespace Projeto_Teste.Telas
                         if (String.IsNullOrEmpty(product.cProdANP))
                         {
                             DLL_Telas_Comuns.Caixa_de_Mensagem.Atencao(this, "Forneça os dados do combustível manualmente.");
-                            // With purpose index 3 and no cProdANP, the user is warned, confirm is
+                            // With purpose index 3 and no cProdANP, the user is warned, New Item is
                             // clicked and the method returns before any other field is loaded.
-                            this.ButtonConfirm.PerformClick();
+                            this.ButtonNewItem.PerformClick();
                             return;
                         }
 
@@ -48,14 +48,14 @@ namespace Projeto_Teste.Telas
             }
 
             if (product.nItem > 0)
-                this.ItemCode.Text = product.nItem.ToString();
+                this.ItemNumberBox.Text = product.nItem.ToString();
 
             this.ProductCode.Text = product.cProd;
             // Code and lookup are disabled so the loaded item's code cannot be changed.
             this.ProductCode.Enabled = false;
             this.ButtonLookup.Enabled = false;
 
-            this.ItemTotalLabel.Text = product.xProd;
+            this.ProductNameLabel.Text = product.xProd;
 
             // Approximate tax rates are refreshed only when an NCM is present; otherwise the
             // previous rates stay.
@@ -88,11 +88,11 @@ namespace Projeto_Teste.Telas
 
             // An empty indTot becomes "1", so by default the item counts toward the totals in
             // RefreshTotals.
-            this.DocumentBox.Text = String.IsNullOrEmpty(product.indTot) ? "1" : product.indTot;
-            this.StateRegistrationBox.Text = product.NCM;
+            this.TotalIndicatorBox.Text = String.IsNullOrEmpty(product.indTot) ? "1" : product.indTot;
+            this.NcmBox.Text = product.NCM;
             this.CestBox.Text = product.CEST;
-            this.EmailBox.Text = product.cProdANP;
-            this.ContactBox.Text = product.descANP;
+            this.AnpCodeBox.Text = product.cProdANP;
+            this.AnpDescriptionBox.Text = product.descANP;
             this.EanBox.Text = String.IsNullOrEmpty(product.cEAN) ? "SEM GTIN" : product.cEAN;
             this.CstPisBox.Text = product.CST_PIS;
             this.PisBaseBox.Text = product.vBC_PIS.ToString("0.00");
@@ -109,7 +109,7 @@ namespace Projeto_Teste.Telas
                 else
                     this.PisRateBox.Text = this.Issuer.Aliquota_PIS.ToString("0.00");
 
-            this.CityNameBox.Text = product.vPIS_PIS.ToString("0.00");
+            this.PisValueBox.Text = product.vPIS_PIS.ToString("0.00");
             this.CstCofinsBox.Text = product.CST_COFINS;
             this.CofinsBaseBox.Text = product.vBC_COFINS.ToString("0.00");
 
@@ -131,21 +131,21 @@ namespace Projeto_Teste.Telas
             else
                 this.IcmsCstBox.Text = product.CST;
 
-            this.ItemCount.Text = product.qCom.ToString();
+            this.QuantityBox.Text = product.qCom.ToString();
             this.unitPriceTextBox.Text = product.vUnCom.ToString();
             // Item total is product + freight + insurance + other + ICMS ST - discount, e.g. 100 +
             // 10 + 0 + 5 + 2 - 7 = 110.00. RefreshTotals uses the same sum for vNF.
-            this.TotalValueBox.Text = (product.vProd + product.vFrete + product.vSeg + product.vOutro + product.vICMSST - product.vDesc).ToString("0.00");
-            this.TaxLabel.Text = TotalValueBox.Text;
-            this.CompanyNameBox.Text = product.vTotTrib.ToString("0.00");
-            this.NcmBox.Text = product.vOutro.ToString();
+            this.SubtotalBox.Text = (product.vProd + product.vFrete + product.vSeg + product.vOutro + product.vICMSST - product.vDesc).ToString("0.00");
+            this.ItemTotalValueLabel.Text = SubtotalBox.Text;
+            this.TotalTaxBox.Text = product.vTotTrib.ToString("0.00");
+            this.OtherValueBox.Text = product.vOutro.ToString();
             this.Discount.Text = product.vDesc.ToString();
             this.FreightValueBox.Text = product.vFrete.ToString();
 
             // This only checks the box and never clears it, so an earlier checked state stays for
             // a product with all zero ICMS values.
             if ((product.vICMS > 0) || (product.pICMS > 0) || (product.vBC > 0))
-                this.CheckIcmsBase.Checked = true;
+                this.CheckIcms.Checked = true;
 
             this.IcmsBaseBox.Text = product.vBC.ToString("0.00");
             this.IcmsRateBox.Text = product.pICMS.ToString("0.00");
@@ -153,14 +153,14 @@ namespace Projeto_Teste.Telas
             this.ReductionBaseRateBox.Text = product.pRedBC.ToString("0.00");
 
             if ((product.vICMSST > 0) || (product.pICMSST > 0) || (product.vBCST > 0))
-                this.ApproximateTaxCheck.Checked = true;
+                this.CheckIcmsSt.Checked = true;
 
-            this.IpiValue.Text = product.pMVAST.ToString("0.00");
-            this.CofinsValue.Text = product.vBCST.ToString("0.00");
+            this.MvaStBox.Text = product.pMVAST.ToString("0.00");
+            this.IcmsStBaseBox.Text = product.vBCST.ToString("0.00");
             this.IcmsStRateBox.Text = product.pICMSST.ToString("0.00");
             this.IcmsStValueBox.Text = product.vICMSST.ToString("0.00");
-            this.ClientNameBox.Text = product.modBC;
-            this.ClientCodeBox.Text = product.modBCST;
+            this.ModBcBox.Text = product.modBC;
+            this.ModBcStBox.Text = product.modBCST;
 
             if ((product.vBCSTRet > 0) || (product.vBCSTDest > 0))
             {
@@ -173,8 +173,8 @@ namespace Projeto_Teste.Telas
 
             if(this.PurposeCombo.SelectedIndex == 1)
             {
-                this.ButtonGenerate.Enabled = true;
-                this.ButtonGenerate.Visible = true;
+                this.ButtonSaveItem.Enabled = true;
+                this.ButtonSaveItem.Visible = true;
             }
         }
 
@@ -213,33 +213,33 @@ namespace Projeto_Teste.Telas
                 }
             }
 
-            this.carrierDocumentTextBox.Text = vPIS.ToString("0.00");
-            this.carrierNameTextBox.Text = vCOFINS.ToString("0.00");
-            this.supplierDocumentTextBox.Text = vTotTrib.ToString("0.00");
-            this.discountLabel.Text = $"{vDesc:0.00}";
-            this.customerLabel.Text = $"{vOutro:0.00}";
-            this.emissionDateLabel.Text = $"{vProd:0.00}";
+            this.pisTotalBox.Text = vPIS.ToString("0.00");
+            this.cofinsTotalBox.Text = vCOFINS.ToString("0.00");
+            this.taxesTotalBox.Text = vTotTrib.ToString("0.00");
+            this.discountTotalLabel.Text = $"{vDesc:0.00}";
+            this.otherTotalLabel.Text = $"{vOutro:0.00}";
+            this.productsTotalLabel.Text = $"{vProd:0.00}";
             this.TotalLabel.Text = $"{vNF:0.00}";
 
             // A proportionally billed description forces this field to 0.00 instead of the invoice
             // total.
-            if (this.DescriptionBox.Text != "Faturada proporcionalmente")
-                this.OperationBox.Text = this.TotalLabel.Text;
+            if (this.PaymentTypeBox.Text != "Faturada proporcionalmente")
+                this.PaymentAmountBox.Text = this.TotalLabel.Text;
             else
-                this.OperationBox.Text = "0.00";
+                this.PaymentAmountBox.Text = "0.00";
 
             // Once any item exists, purpose and these buttons are locked; they unlock only when
             // the list is empty again.
             if(this.Products.Count > 0)
             {
-                this.cofinsRateLookupButton.Enabled = false;
-                this.installmentButton.Enabled = false;
+                this.destinationButton.Enabled = false;
+                this.documentTypeButton.Enabled = false;
                 this.PurposeCombo.Enabled = false;
             }
             else
             {
-                this.cofinsRateLookupButton.Enabled = true;
-                this.installmentButton.Enabled = true;
+                this.destinationButton.Enabled = true;
+                this.documentTypeButton.Enabled = true;
                 this.PurposeCombo.Enabled = true;
             }
         }
@@ -263,21 +263,21 @@ namespace Projeto_Teste.Telas
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RemovePendingItem()
+        private void RemoveCouponReference()
         {
-            if (this.EcfItemsList.SelectedItems.Count > 0)
+            if (this.CouponReferencesList.SelectedItems.Count > 0)
             {
-                // Only the first selected row is removed; the confirm button is updated even when
+                // Only the first selected row is removed; the save button is updated even when
                 // nothing is selected.
-                var i = this.EcfItemsList.SelectedIndices[0];
-                this.EcfItemsList.Items.RemoveAt(i);
+                var i = this.CouponReferencesList.SelectedIndices[0];
+                this.CouponReferencesList.Items.RemoveAt(i);
             }
 
-            this.UpdateConfirmButton();
+            this.UpdateSaveNoteButton();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RemoveImportedItem()
+        private void RemoveReferencedKey()
         {
             if (this.referenceKeysListView.SelectedItems.Count > 0)
             {
@@ -285,7 +285,7 @@ namespace Projeto_Teste.Telas
                 this.referenceKeysListView.Items.RemoveAt(i);
             }
 
-            this.UpdateConfirmButton();
+            this.UpdateSaveNoteButton();
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Projeto_Teste.Telas
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         // Método: Validar e gravar o produto do item da NFe
-        private void ValidateAndSave()
+        private void ValidateAndSaveItem()
         {
             // Verifica se o código do produto foi digitado
             if (ProductCode.Text.Trim() == "")
@@ -158,13 +158,13 @@ namespace Projeto_Teste.Telas
                 if (string.IsNullOrEmpty(CestBox.Text))
                 {
                     Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(14030));
-                    ButtonConfirm.PerformClick();
+                    ButtonNewItem.PerformClick();
                     return;
                 }
                 if (CestBox.Text.Trim().Length < 7)
                 {
                     Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(14168));
-                    ButtonConfirm.PerformClick();
+                    ButtonNewItem.PerformClick();
                     return;
                 }
             }
@@ -183,7 +183,7 @@ namespace Projeto_Teste.Telas
             {
                 // On a failed parse nItem keeps the value from the lookup, and that number decides
                 // below which item in the list is replaced.
-                product.nItem = Convert.ToInt32(ItemCode.Text.Trim());
+                product.nItem = Convert.ToInt32(ItemNumberBox.Text.Trim());
             }
             catch
             {
@@ -199,7 +199,7 @@ namespace Projeto_Teste.Telas
             // Quantidade
             try
             {
-                product.qCom = Convert.ToDecimal(ItemCount.Text);
+                product.qCom = Convert.ToDecimal(QuantityBox.Text);
             }
             catch
             {
@@ -215,7 +215,7 @@ namespace Projeto_Teste.Telas
             // Subtotal 
             try
             {
-                product.vProd = Convert.ToDecimal(TotalValueBox.Text);
+                product.vProd = Convert.ToDecimal(SubtotalBox.Text);
             }
             catch
             {
@@ -223,8 +223,8 @@ namespace Projeto_Teste.Telas
             // Valor total
             try
             {
-                // TaxLabel holds the subtotal plus the ST value as computed by RecalculateTotals.
-                product.ValorTot = Convert.ToDecimal(TaxLabel.Text);
+                // ItemTotalValueLabel holds the subtotal plus the ST value as computed by RecalculateItem.
+                product.ValorTot = Convert.ToDecimal(ItemTotalValueLabel.Text);
             }
             catch
             {
@@ -232,7 +232,7 @@ namespace Projeto_Teste.Telas
             // Valor adicional 
             try
             {
-                product.AcresDesc = Convert.ToDecimal(NcmBox.Text);
+                product.AcresDesc = Convert.ToDecimal(OtherValueBox.Text);
             }
             catch
             {
@@ -270,28 +270,28 @@ namespace Projeto_Teste.Telas
             // Valor Outros
             try
             {
-                product.vOutro = Convert.ToDecimal(NcmBox.Text);
+                product.vOutro = Convert.ToDecimal(OtherValueBox.Text);
             }
             catch
             {
             }
             // Verifica se o ICMS está habilitado. Caso sim, verificar a modalidade de BC
-            if (CheckIcmsBase.Checked == true)
+            if (CheckIcms.Checked == true)
             {
-                // modBC is read from ClientNameBox below, so with ICMS enabled that box must be
+                // modBC is read from ModBcBox below, so with ICMS enabled that box must be
                 // filled. The return leaves the item unsaved.
-                if (string.IsNullOrEmpty(ClientNameBox.Text))
+                if (string.IsNullOrEmpty(ModBcBox.Text))
                 {
                     Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.Get(14320));
                     return;
                 }
             }
             // Verifica se na parte do ST está habilitado ou não
-            if (ApproximateTaxCheck.Checked == true)
+            if (CheckIcmsSt.Checked == true)
             {
-                // modBCST likewise comes from ClientCodeBox, so with ST enabled that box must be
+                // modBCST likewise comes from ModBcStBox, so with ST enabled that box must be
                 // filled.
-                if (string.IsNullOrEmpty(ClientCodeBox.Text))
+                if (string.IsNullOrEmpty(ModBcStBox.Text))
                 {
                     Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.Get(14478));
                     return;
@@ -300,13 +300,13 @@ namespace Projeto_Teste.Telas
             // Caso o produto já possua base de cálculo, avisar o usuário sobre a modalidade de BC
             if (product.vBC > 0)
             {
-                if (ClientNameBox.Text != AppResources.StringTable.Get(14648))
+                if (ModBcBox.Text != AppResources.StringTable.Get(14648))
                 {
                     Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.Get(14654));
                 }
             }
             // Indicador da composição do valor total da NF-e
-            product.indTot = DocumentBox.Text;
+            product.indTot = TotalIndicatorBox.Text;
             // CAMPOS ICMS
             try
             {
@@ -342,7 +342,7 @@ namespace Projeto_Teste.Telas
 
             try
             {
-                product.modBC = ClientNameBox.Text;
+                product.modBC = ModBcBox.Text;
             }
             catch
             {
@@ -351,7 +351,7 @@ namespace Projeto_Teste.Telas
             // CAMPOS ICMS ST
             try
             {
-                product.vBCST = Convert.ToDecimal(CofinsValue.Text);
+                product.vBCST = Convert.ToDecimal(IcmsStBaseBox.Text);
             }
             catch
             {
@@ -375,7 +375,7 @@ namespace Projeto_Teste.Telas
 
             try
             {
-                product.pMVAST = Convert.ToDecimal(IpiValue.Text);
+                product.pMVAST = Convert.ToDecimal(MvaStBox.Text);
             }
             catch
             {
@@ -383,7 +383,7 @@ namespace Projeto_Teste.Telas
 
             try
             {
-                product.modBCST = ClientCodeBox.Text;
+                product.modBCST = ModBcStBox.Text;
             }
             catch
             {
@@ -435,9 +435,9 @@ namespace Projeto_Teste.Telas
                 // One try covers all three. If the state value does not parse, neither the federal
                 // value nor vTotTrib is set. If only the federal one fails, the state value is
                 // already stored.
-                product.Valor_IBPT_Estadual = Convert.ToDecimal(DistrictBox.Text);
-                product.Valor_IBPT_Federal = Convert.ToDecimal(AddressBox.Text);
-                product.vTotTrib = Convert.ToDecimal(CompanyNameBox.Text);
+                product.Valor_IBPT_Estadual = Convert.ToDecimal(StateTaxBox.Text);
+                product.Valor_IBPT_Federal = Convert.ToDecimal(FederalTaxBox.Text);
+                product.vTotTrib = Convert.ToDecimal(TotalTaxBox.Text);
             }
             catch
             {
@@ -463,7 +463,7 @@ namespace Projeto_Teste.Telas
 
             try
             {
-                product.vPIS_PIS = Convert.ToDecimal(CityNameBox.Text);
+                product.vPIS_PIS = Convert.ToDecimal(PisValueBox.Text);
             }
             catch
             {
@@ -497,7 +497,7 @@ namespace Projeto_Teste.Telas
             // Desabilita a edição dos campos do produto
             SetEditingEnabled(false);
             // Limpa os campos do produto
-            ClearForm();
+            ClearItemFields();
 
             // Percorre todos os produtos da Nota para achar aquele que acabou de ser editado
             // para atualizá-lo.
@@ -530,14 +530,14 @@ namespace Projeto_Teste.Telas
             // Controles desabilitados apenas quando o usuario está digitando o código do produto
             ProductCode.Enabled = false;
             ButtonLookup.Enabled = false;
-            ButtonGenerate.Visible = false;
-            UpdateConfirmButton();
+            ButtonSaveItem.Visible = false;
+            UpdateSaveNoteButton();
             // Marca que a lista de itens foi alterada
-            HasRemovedItems = true;
+            ItemsChanged = true;
             // Como acabou de ir um produto, pode sugerir o próximo a ser inserido
-            ButtonConfirm.Text = AppResources.StringTable.Get(10844);
-            ButtonConfirm.ForeColor = Color.Blue;
-            if (ButtonConfirm.CanFocus) ButtonConfirm.Focus();
+            ButtonNewItem.Text = AppResources.StringTable.Get(10844);
+            ButtonNewItem.ForeColor = Color.Blue;
+            if (ButtonNewItem.CanFocus) ButtonNewItem.Focus();
 
             // The sales data is written last, after the screen is reset. A failure here is
             // swallowed and the item stays in the list.
@@ -595,7 +595,7 @@ namespace Projeto_Teste.Telas
         /// sync is skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RecalculateTotals(object sender)
+        private void RecalculateItem(object sender)
         {
             // Para esta finalidade não realizar o cálculo abaixo
             if (PurposeCombo.SelectedIndex == 1) return;
@@ -623,7 +623,7 @@ namespace Projeto_Teste.Telas
                 // Q.Com.
                 try
                 {
-                    quantity = Convert.ToDecimal(ItemCount.Text.Trim());
+                    quantity = Convert.ToDecimal(QuantityBox.Text.Trim());
                 }
                 catch
                 {
@@ -640,7 +640,7 @@ namespace Projeto_Teste.Telas
                 // Subtotal
                 try
                 {
-                    subtotal = Convert.ToDecimal(TotalValueBox.Text);
+                    subtotal = Convert.ToDecimal(SubtotalBox.Text);
                 }
                 catch
                 {
@@ -656,7 +656,7 @@ namespace Projeto_Teste.Telas
                 // Valor outros
                 try
                 {
-                    others = Convert.ToDecimal(NcmBox.Text);
+                    others = Convert.ToDecimal(OtherValueBox.Text);
                 }
                 catch
                 {
@@ -681,7 +681,7 @@ namespace Projeto_Teste.Telas
                 // Cast na Text Box
                 TextBox changedBox = sender as TextBox;
                 // Verifica o nome
-                if (changedBox.Name == TotalValueBox.Name)
+                if (changedBox.Name == SubtotalBox.Name)
                 {
                     // Se Vlr.Unit for maior que 0
                     if (unitPrice > 0)
@@ -690,11 +690,11 @@ namespace Projeto_Teste.Telas
                         quantity = subtotal / unitPrice;
                         // Example: subtotal 50 at unit price 2.5 gives quantity 20. The new
                         // quantity is also used for the line total below.
-                        ItemCount.Text = quantity.ToString(AppResources.StringTable.Get(14892));
+                        QuantityBox.Text = quantity.ToString(AppResources.StringTable.Get(14892));
                     }
                     else
                     {
-                        ItemCount.Text = AppResources.StringTable.Get(14900);
+                        QuantityBox.Text = AppResources.StringTable.Get(14900);
                     }
                 }
                 // Se for em qualquer outro campo, o cálculo de
@@ -703,11 +703,11 @@ namespace Projeto_Teste.Telas
                 {
                     // Example: quantity 4 at unit price 2.5 gives a subtotal of 10.
                     subtotal = quantity * unitPrice;
-                    TotalValueBox.Text = subtotal.ToString(AppResources.StringTable.Get(1992));
+                    SubtotalBox.Text = subtotal.ToString(AppResources.StringTable.Get(1992));
                 }
             }
             // Tributado com ICMS
-            if (CheckIcmsBase.Checked)
+            if (CheckIcms.Checked)
             {
                 try
                 {
@@ -741,14 +741,14 @@ namespace Projeto_Teste.Telas
                 }
             }
             // ICMS ST - verifica o habilitado
-            if (ApproximateTaxCheck.Checked)
+            if (CheckIcmsSt.Checked)
             {
                 try
                 {
                     // MVA
                     try
                     {
-                        mvaRate = Convert.ToDecimal(IpiValue.Text.Trim()) / 100;
+                        mvaRate = Convert.ToDecimal(MvaStBox.Text.Trim()) / 100;
                     }
                     catch
                     {
@@ -767,22 +767,22 @@ namespace Projeto_Teste.Telas
                     // leaves 7.20. The subtotal here is still quantity times unit price or the
                     // typed subtotal; others, freight and discount are added only below. icmsValue
                     // is 0 when ICMS is not checked, so nothing is deducted then.
-                    if (ClientCodeBox.Text == AppResources.StringTable.Get(12130))
+                    if (ModBcStBox.Text == AppResources.StringTable.Get(12130))
                     {
                         // Base ST calculada pela MVA
                         stBase = subtotal * mvaRate + subtotal;
-                        CofinsValue.Text = stBase.ToString(AppResources.StringTable.Get(1992));
+                        IcmsStBaseBox.Text = stBase.ToString(AppResources.StringTable.Get(1992));
                         stValue = stBase * stRate;
                         stValue -= icmsValue;
                         IcmsStValueBox.Text = stValue.ToString(AppResources.StringTable.Get(1992));
                     }
                     else
                     {
-                        // In any other modality the ST base is taken as typed in CofinsValue. If
+                        // In any other modality the ST base is taken as typed in IcmsStBaseBox. If
                         // it does not parse, stValue stays 0 and the ST box is left unchanged.
                         try
                         {
-                            stBase = Convert.ToDecimal(CofinsValue.Text.Trim());
+                            stBase = Convert.ToDecimal(IcmsStBaseBox.Text.Trim());
                             stValue = stBase * stRate - icmsValue;
                             IcmsStValueBox.Text = stValue.ToString(AppResources.StringTable.Get(1992));
                         }
@@ -816,24 +816,24 @@ namespace Projeto_Teste.Telas
                 federalTax = subtotal * (FederalTaxRate / 100);
             }
 
-            DistrictBox.Text = stateTax.ToString(AppResources.StringTable.Get(1992));
-            AddressBox.Text = federalTax.ToString(AppResources.StringTable.Get(1992));
-            CompanyNameBox.Text = (federalTax + stateTax).ToString(AppResources.StringTable.Get(1992));
+            StateTaxBox.Text = stateTax.ToString(AppResources.StringTable.Get(1992));
+            FederalTaxBox.Text = federalTax.ToString(AppResources.StringTable.Get(1992));
+            TotalTaxBox.Text = (federalTax + stateTax).ToString(AppResources.StringTable.Get(1992));
             // stValue is 0 when ST is not enabled, so the total is then just the subtotal, which
             // already includes others and freight less discount.
-            TaxLabel.Text = (subtotal + stValue).ToString(AppResources.StringTable.Get(1992));
+            ItemTotalValueLabel.Text = (subtotal + stValue).ToString(AppResources.StringTable.Get(1992));
             CalculatePisCofins();
 
             // Habilita o botão apenas quando houver valor
             if (subtotal > 0 || PurposeCombo.SelectedIndex == 1)
             {
-                ButtonGenerate.Enabled = true;
-                ButtonGenerate.Visible = true;
+                ButtonSaveItem.Enabled = true;
+                ButtonSaveItem.Visible = true;
             }
             else
             {
-                ButtonGenerate.Enabled = false;
-                ButtonGenerate.Visible = false;
+                ButtonSaveItem.Enabled = false;
+                ButtonSaveItem.Visible = false;
             }
         }
     }

@@ -28,7 +28,7 @@ namespace Projeto_Teste.Telas
             Valor_Desconto = default;
             try
             {
-                Valor_Produto = Convert.ToDecimal(TaxLabel.Text);
+                Valor_Produto = Convert.ToDecimal(ItemTotalValueLabel.Text);
             }
             catch (Exception ex)
             {
@@ -68,20 +68,20 @@ namespace Projeto_Teste.Telas
                     PisRateBox.Text = pisRate.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
                     Aliquota_PIS_COFINS = pisRate;
                 }
-                CityNameBox.Text = (Valor_Base_Calculo * (Aliquota_PIS_COFINS / new decimal(100))).ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                PisValueBox.Text = (Valor_Base_Calculo * (Aliquota_PIS_COFINS / new decimal(100))).ToString(AppResources.StringTable.SIbnXuGOnO(1992));
             }
             else if (CstPisBox.Text == AppResources.StringTable.SIbnXuGOnO(15072))
             {
                 Valor_Base_Calculo = Valor_Produto - Valor_Desconto;
                 PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
                 PisRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                CityNameBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                PisValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             }
             else
             {
                 PisBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 PisRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                CityNameBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                PisValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
             }
 
             if ((CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(13044) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15072) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15080) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15088) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15096) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15104) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(10736)))
@@ -140,31 +140,31 @@ namespace Projeto_Teste.Telas
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCalculateClick(object o, EventArgs s)
+        private void OnProductLookupClick(object o, EventArgs s)
         {
             SearchAndSelectProduct();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnClearClick(object o, EventArgs s)
+        private void OnSaveNoteClick(object o, EventArgs s)
         {
             SaveInvoice();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnItemsListMouseClick(object o, MouseEventArgs s)
+        private void OnCouponReferencesMouseClick(object o, MouseEventArgs s)
         {
-            RemovePendingItem();
+            RemoveCouponReference();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCancelClick(object o, EventArgs s)
+        private void OnEmissionDateLeave(object o, EventArgs s)
         {
             ValidateDateRange();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRefreshClick(object o, EventArgs s)
+        private void OnExitDateLeave(object o, EventArgs s)
         {
             ValidateDateRange();
         }
@@ -197,9 +197,9 @@ namespace Projeto_Teste.Telas
         {
             // The form is cleared and locked before the lookup, so a failed lookup never leaves
             // the previous item's values showing.
-            ClearForm();
+            ClearItemFields();
             SetEditingEnabled(false);
-            ButtonGenerate.Visible = false;
+            ButtonSaveItem.Visible = false;
             int bProdId;
             ListViewItem linha;
             bProdId = 0;
@@ -225,10 +225,10 @@ namespace Projeto_Teste.Telas
                 SetEditingEnabled(true);
                 // Switching to edit mode happens only from the idle caption, so an edit already in
                 // progress keeps its caption.
-                if (ButtonConfirm.Text == AppResources.StringTable.SIbnXuGOnO(10844))
+                if (ButtonNewItem.Text == AppResources.StringTable.SIbnXuGOnO(10844))
                 {
-                    ButtonConfirm.Text = AppResources.StringTable.SIbnXuGOnO(15192);
-                    ButtonConfirm.ForeColor = Color.Red;
+                    ButtonNewItem.Text = AppResources.StringTable.SIbnXuGOnO(15192);
+                    ButtonNewItem.ForeColor = Color.Red;
                 }
                 if (CfopBox.CanFocus)
                 {
@@ -249,19 +249,19 @@ namespace Projeto_Teste.Telas
 
             try
             {
-                Indice = Convert.ToInt32(ItemCode.Text);
+                Indice = Convert.ToInt32(ItemNumberBox.Text);
 
-                // ItemCode holds the 1-based item number, and the decrement turns it into the list
+                // ItemNumberBox holds the 1-based item number, and the decrement turns it into the list
                 // index. If parsing or removal throws, none of the later state changes run.
                 Products.RemoveAt(Indice -= 1);
                 RefreshTotals();
-                ClearForm();
+                ClearItemFields();
                 SetEditingEnabled(false);
-                UpdateConfirmButton();
+                UpdateSaveNoteButton();
 
-                HasRemovedItems = true;
-                ButtonConfirm.Text = AppResources.StringTable.SIbnXuGOnO(10844);
-                ButtonConfirm.ForeColor = Color.Blue;
+                ItemsChanged = true;
+                ButtonNewItem.Text = AppResources.StringTable.SIbnXuGOnO(10844);
+                ButtonNewItem.ForeColor = Color.Blue;
             }
             catch (Exception ex)
             {
@@ -276,50 +276,50 @@ namespace Projeto_Teste.Telas
             // The button caption doubles as the mode flag: the caption from entry 10844 means
             // idle, and any other caption means an item is being edited. OnItemDoubleClick and
             // OnRemoveItemClick depend on the same caption test.
-            if (ButtonConfirm.Text == AppResources.StringTable.SIbnXuGOnO(10844))
+            if (ButtonNewItem.Text == AppResources.StringTable.SIbnXuGOnO(10844))
             {
                 SetEditingEnabled(true);
-                ClearForm();
+                ClearItemFields();
                 ProductCode.Enabled = true;
                 ButtonLookup.Enabled = true;
-                AddItemButton.Visible = false;
+                RemoveItemButton.Visible = false;
                 // A new item gets the next number after the current count, e.g. 3 items give item
                 // 4.
-                ItemCode.Text = (Products.Count + 1).ToString();
-                ButtonConfirm.Text = AppResources.StringTable.SIbnXuGOnO(15192);
-                ButtonConfirm.ForeColor = Color.Red;
+                ItemNumberBox.Text = (Products.Count + 1).ToString();
+                ButtonNewItem.Text = AppResources.StringTable.SIbnXuGOnO(15192);
+                ButtonNewItem.ForeColor = Color.Red;
                 if (ProductCode.CanFocus)
                     ProductCode.Focus();
             }
             else
             {
-                ButtonConfirm.Text = AppResources.StringTable.SIbnXuGOnO(10844);
-                ButtonConfirm.ForeColor = Color.Blue;
-                ClearForm();
+                ButtonNewItem.Text = AppResources.StringTable.SIbnXuGOnO(10844);
+                ButtonNewItem.ForeColor = Color.Blue;
+                ClearItemFields();
                 ProductCode.Enabled = false;
                 ButtonLookup.Enabled = false;
-                AddItemButton.Visible = false;
+                RemoveItemButton.Visible = false;
                 SetEditingEnabled(false);
-                ItemCode.Text = "";
-                ButtonGenerate.Visible = false;
-                ButtonGenerate.Enabled = false;
+                ItemNumberBox.Text = "";
+                ButtonSaveItem.Visible = false;
+                ButtonSaveItem.Enabled = false;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRecalculateClick(object o, EventArgs s)
+        private void OnSaveItemClick(object o, EventArgs s)
         {
-            ValidateAndSave();
+            ValidateAndSaveItem();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFilterKeyDown(object o, KeyEventArgs s)
+        private void OnAmountKeyUp(object o, KeyEventArgs s)
         {
-            RecalculateTotals(o);
+            RecalculateItem(o);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnOperationSelectedChanged(object o, EventArgs s)
+        private void OnMainTabSelectedChanged(object o, EventArgs s)
         {
             // While FieldsEnabled is set, any tab other than 0 is refused and the first tab is
             // selected again.
@@ -331,32 +331,32 @@ namespace Projeto_Teste.Telas
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRefreshTotals(object o, EventArgs s)
+        private void OnNewNoteClick(object o, EventArgs s)
         {
             ResetForm();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnPisCheckedChanged(object o, EventArgs s)
+        private void OnIcmsCheckedChanged(object o, EventArgs s)
         {
             // Unchecking disables the group and resets its fields. Checking seeds the base from
-            // TotalValueBox. Both paths end by recalculating totals so the totals match the new
+            // SubtotalBox. Both paths end by recalculating totals so the totals match the new
             // state.
-            if ((CheckIcmsBase.Checked == false))
+            if ((CheckIcms.Checked == false))
             {
-                companyGroup.Enabled = false;
+                icmsGroup.Enabled = false;
                 IcmsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 IcmsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 IcmsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 ReductionBaseRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                ClientNameBox.Text = "";
+                ModBcBox.Text = "";
             }
             else
             {
-                companyGroup.Enabled = true;
+                icmsGroup.Enabled = true;
                 try
                 {
-                    IcmsBaseBox.Text = TotalValueBox.Text;
+                    IcmsBaseBox.Text = SubtotalBox.Text;
                 }
                 catch (Exception ex3)
                 {
@@ -364,56 +364,56 @@ namespace Projeto_Teste.Telas
                 IcmsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 IcmsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 ReductionBaseRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                ClientNameBox.Text = AppResources.StringTable.SIbnXuGOnO(14648);
+                ModBcBox.Text = AppResources.StringTable.SIbnXuGOnO(14648);
             }
 
-            RecalculateTotals(null);
+            RecalculateItem(null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCofinsCheckedChanged(object o, EventArgs s)
+        private void OnIcmsStCheckedChanged(object o, EventArgs s)
         {
             // The field resets are the same in both branches. Only the group's enabled state and
-            // ClientCodeBox differ.
-            if ((ApproximateTaxCheck.Checked == false))
+            // ModBcStBox differ.
+            if ((CheckIcmsSt.Checked == false))
             {
-                paymentGroup.Enabled = false;
-                IpiValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                CofinsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                icmsStGroup.Enabled = false;
+                MvaStBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsStBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 IcmsStRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 IcmsStValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                ClientCodeBox.Text = "";
+                ModBcStBox.Text = "";
             }
             else
             {
-                paymentGroup.Enabled = true;
-                IpiValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                CofinsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                icmsStGroup.Enabled = true;
+                MvaStBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsStBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 IcmsStRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
                 IcmsStValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                ClientCodeBox.Text = AppResources.StringTable.SIbnXuGOnO(12130);
+                ModBcStBox.Text = AppResources.StringTable.SIbnXuGOnO(12130);
             }
 
-            RecalculateTotals(null);
+            RecalculateItem(null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnOperationTypeChanged(object o, EventArgs s)
+        private void OnPurposeChanged(object o, EventArgs s)
         {
             // Purposes 1 and 3 need a referenced key and date. Every purpose resets the key and
             // sets the date to now.
             if (PurposeCombo.SelectedIndex == 3 || PurposeCombo.SelectedIndex == 1)
             {
                 ReferenceKeyBox.Enabled = true;
-                issueDatePicker.Value = DateTime.Now;
-                issueDatePicker.Enabled = true;
+                referenceDatePicker.Value = DateTime.Now;
+                referenceDatePicker.Enabled = true;
                 ReferenceKeyBox.Text = "";
             }
             else
             {
                 ReferenceKeyBox.Enabled = false;
-                issueDatePicker.Value = DateTime.Now;
-                issueDatePicker.Enabled = false;
+                referenceDatePicker.Value = DateTime.Now;
+                referenceDatePicker.Enabled = false;
                 ReferenceKeyBox.Text = "";
             }
 
@@ -432,8 +432,8 @@ namespace Projeto_Teste.Telas
                         else
                             OperationNatureBox.Text = DAO_SQLite.Sessao.Natureza_Operacao;
                         OperationNatureBox.Enabled = true;
-                        ibptLookupButton.Enabled = true;
-                        OperationBox.Enabled = true;
+                        paymentTypeButton.Enabled = true;
+                        PaymentAmountBox.Enabled = true;
                         break;
                     }
 
@@ -441,20 +441,20 @@ namespace Projeto_Teste.Telas
                     {
                         OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16030);
                         OperationNatureBox.Enabled = false;
-                        ibptLookupButton.Enabled = true;
-                        OperationBox.Enabled = true;
+                        paymentTypeButton.Enabled = true;
+                        PaymentAmountBox.Enabled = true;
                         break;
                     }
 
-                // Purposes 2 and 3 lock OperationBox to a fixed entry and disable the IBPT lookup.
+                // Purposes 2 and 3 lock PaymentAmountBox to a fixed entry and disable the IBPT lookup.
                 case 2:
                     {
                         OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16058);
                         OperationNatureBox.Enabled = false;
-                        DescriptionBox.Text = AppResources.StringTable.SIbnXuGOnO(13260);
-                        ibptLookupButton.Enabled = false;
-                        OperationBox.Text = AppResources.StringTable.SIbnXuGOnO(10744);
-                        OperationBox.Enabled = false;
+                        PaymentTypeBox.Text = AppResources.StringTable.SIbnXuGOnO(13260);
+                        paymentTypeButton.Enabled = false;
+                        PaymentAmountBox.Text = AppResources.StringTable.SIbnXuGOnO(10744);
+                        PaymentAmountBox.Enabled = false;
                         break;
                     }
 
@@ -462,17 +462,17 @@ namespace Projeto_Teste.Telas
                     {
                         OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16074);
                         OperationNatureBox.Enabled = true;
-                        DescriptionBox.Text = AppResources.StringTable.SIbnXuGOnO(13260);
-                        ibptLookupButton.Enabled = false;
-                        OperationBox.Text = AppResources.StringTable.SIbnXuGOnO(10744);
-                        OperationBox.Enabled = false;
+                        PaymentTypeBox.Text = AppResources.StringTable.SIbnXuGOnO(13260);
+                        paymentTypeButton.Enabled = false;
+                        PaymentAmountBox.Text = AppResources.StringTable.SIbnXuGOnO(10744);
+                        PaymentAmountBox.Enabled = false;
                         break;
                     }
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnKeyAccessLeave(object o, EventArgs s)
+        private void OnReferenceKeyLeave(object o, EventArgs s)
         {
             // Only the length is checked, not the characters. Leaving the box empty also fails,
             // clears it and moves focus to the date picker.
@@ -480,13 +480,13 @@ namespace Projeto_Teste.Telas
             {
                 ShowWarning(AppResources.StringTable.SIbnXuGOnO(16096));
                 ReferenceKeyBox.Text = "";
-                if (issueDatePicker.CanFocus)
-                    issueDatePicker.Focus();
+                if (referenceDatePicker.CanFocus)
+                    referenceDatePicker.Focus();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnSearchKeyPress(object o, KeyPressEventArgs s)
+        private void OnRecipientCodeKeyPress(object o, KeyPressEventArgs s)
         {
             if ((s.KeyChar == '\r'))
             {
@@ -497,19 +497,19 @@ namespace Projeto_Teste.Telas
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnSearchClick(object o, EventArgs s)
+        private void OnLoadRecipientClick(object o, EventArgs s)
         {
             LoadRecipientByCode();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnTotalsButtonClick(object o, EventArgs s)
+        private void OnClearRecipientClick(object o, EventArgs s)
         {
             ResetForm();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnSearchValueChanged(object o, EventArgs s)
+        private void OnRecipientCodeValidated(object o, EventArgs s)
         {
             // Unlike the Enter handler, this lookup runs on every change, including an empty
             // value.
@@ -571,8 +571,8 @@ namespace Projeto_Teste.Telas
             {
                 try
                 {
-                    if ((TaxLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13018) & TaxLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13032)))
-                        ValidateAndSave();
+                    if ((ItemTotalValueLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13018) & ItemTotalValueLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13032)))
+                        ValidateAndSaveItem();
                 }
                 catch (Exception ex)
                 {
@@ -588,7 +588,7 @@ namespace Projeto_Teste.Telas
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnQuantityValidating(object o, EventArgs s)
+        private void OnCfopValidating(object o, EventArgs s)
         {
             if (string.IsNullOrEmpty(CfopBox.Text))
                 return;
@@ -632,7 +632,7 @@ namespace Projeto_Teste.Telas
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnLettersKeyPress(object o, KeyPressEventArgs s)
+        private void OnCouponCodeKeyPress(object o, KeyPressEventArgs s)
         {
             // Letters, symbols, whitespace and punctuation are all suppressed. Digits and control
             // keys such as backspace and Enter get through.

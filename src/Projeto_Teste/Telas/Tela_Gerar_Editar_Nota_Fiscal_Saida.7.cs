@@ -36,7 +36,7 @@ namespace Projeto_Teste.Telas
         {
           // Item count and unit price use their own format string; every other box uses the common
           // amount format.
-          if (!(v.Name == this.ItemCount.Name) && !(v.Name == this.unitPriceTextBox.Name))
+          if (!(v.Name == this.QuantityBox.Name) && !(v.Name == this.unitPriceTextBox.Name))
             v.Text = Convert.ToDouble(x[0] + AppResources.StringTable.GetString(16230) + x[1]).ToString(AppResources.StringTable.GetString(1992));
           else
             v.Text = Convert.ToDouble(x[0] + AppResources.StringTable.GetString(16230) + x[1]).ToString(AppResources.StringTable.GetString(14892));
@@ -59,7 +59,7 @@ namespace Projeto_Teste.Telas
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnRefreshClick2(object o, EventArgs s) => this.LoadProductByCode();
+    private void OnProductCodeLeave(object o, EventArgs s) => this.LoadProductByCode();
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void SearchNoteOnClick(object o, EventArgs s)
@@ -95,8 +95,8 @@ namespace Projeto_Teste.Telas
         Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16280) + ex.Message);
         return;
       }
-      this.ActionButton.Text = AppResources.StringTable.GetString(12408);
-      this.HasRemovedItems = true;
+      this.SaveNoteButton.Text = AppResources.StringTable.GetString(12408);
+      this.ItemsChanged = true;
       if (o.destinatario != null)
         this.recipientCodeBox.Text = o.destinatario.Codigo_Pessoa.ToString();
       // With no recipient on the invoice, the recipient is looked up from whatever code is in the
@@ -129,31 +129,31 @@ namespace Projeto_Teste.Telas
         this.SeriesBox.BackColor = Color.FromArgb((int) byte.MaxValue, (int) byte.MaxValue, 192);
       }
       // This label shows the sum of freight, insurance, other charges and ST, not a single field.
-      this.customerLabel.Text = (o.vFrete + o.vSeg + o.vOutro + o.vST).ToString(AppResources.StringTable.GetString(1992));
-      this.discountLabel.Text = o.vDesc.ToString(AppResources.StringTable.GetString(1992));
-      this.emissionDateLabel.Text = o.vProd.ToString(AppResources.StringTable.GetString(1992));
+      this.otherTotalLabel.Text = (o.vFrete + o.vSeg + o.vOutro + o.vST).ToString(AppResources.StringTable.GetString(1992));
+      this.discountTotalLabel.Text = o.vDesc.ToString(AppResources.StringTable.GetString(1992));
+      this.productsTotalLabel.Text = o.vProd.ToString(AppResources.StringTable.GetString(1992));
       this.TotalLabel.Text = o.vNF.ToString(AppResources.StringTable.GetString(1992));
       try
       {
-        this.issueDatePicker2.Value = Convert.ToDateTime(o.dhEmi);
+        this.emissionDatePicker.Value = Convert.ToDateTime(o.dhEmi);
         this.exitDatePicker.Value = Convert.ToDateTime(o.dhSaiEnt);
       }
       catch (Exception ex)
       {
         Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16360) + ex.Message);
         // Dates that cannot be parsed fall back to the current time after the error is shown.
-        this.issueDatePicker2.Value = DateTime.Now;
+        this.emissionDatePicker.Value = DateTime.Now;
         this.exitDatePicker.Value = DateTime.Now;
       }
       if (o.Chave != "")
       {
-        this.ExtraLabel.Visible = true;
+        this.AccessKeyLabel.Visible = true;
         this.AccessKeyBox.Visible = true;
         this.AccessKeyBox.Text = o.Chave;
       }
       if (o.cDV != "")
       {
-        this.StatusLabel.Visible = true;
+        this.CheckDigitLabel.Visible = true;
         this.CheckDigitBox.Visible = true;
         this.CheckDigitBox.Text = o.cDV;
       }
@@ -168,8 +168,8 @@ namespace Projeto_Teste.Telas
       }
       if (o.tPag != "")
       {
-        this.DescriptionBox.Text = o.tPag;
-        this.OperationBox.Text = o.vPag.ToString(AppResources.StringTable.GetString(1992));
+        this.PaymentTypeBox.Text = o.tPag;
+        this.PaymentAmountBox.Text = o.vPag.ToString(AppResources.StringTable.GetString(1992));
       }
       this.PresenceIndicatorBox.Text = o.indPres;
       this.DestinationIndicatorBox.Text = o.idDest;
@@ -181,12 +181,12 @@ namespace Projeto_Teste.Telas
       if (Sessao.Limpar_Complemento)
         o.Complemento_Temp = "";
       this.additionalInfoBox.Text = o.Complemento_Temp;
-      this.carrierDocumentTextBox.Text = o.vPIS.ToString(AppResources.StringTable.GetString(1992));
-      this.carrierNameTextBox.Text = o.vCOFINS.ToString(AppResources.StringTable.GetString(1992));
+      this.pisTotalBox.Text = o.vPIS.ToString(AppResources.StringTable.GetString(1992));
+      this.cofinsTotalBox.Text = o.vCOFINS.ToString(AppResources.StringTable.GetString(1992));
       this.IssuedNfBox.Text = o.NF_Emitida;
       this.deniedNoteTextBox.Text = o.NF_Denegada;
       this.CancelledNfBox.Text = o.NF_Cancelada;
-      this.supplierDocumentTextBox.Text = o.vTotTrib.ToString(AppResources.StringTable.GetString(1992));
+      this.taxesTotalBox.Text = o.vTotTrib.ToString(AppResources.StringTable.GetString(1992));
       // Carrier and transport fields are filled only when the freight mode differs from this one
       // value.
       if (o.modFrete != AppResources.StringTable.GetString(10756))
@@ -199,7 +199,7 @@ namespace Projeto_Teste.Telas
         this.CarrierStateBox.Text = o.Estado_Transportadora;
         this.CarrierAddressBox.Text = o.Endereco_Transportadora;
         this.VehiclePlateBox.Text = o.Placa_Veiculo_Transporte;
-        this.CarrierUfCombo.Text = o.Estado_Veiculo_Transporte;
+        this.PlateUfCombo.Text = o.Estado_Veiculo_Transporte;
         this.VolumeBox.Text = o.Volume_Transporte.ToString(AppResources.StringTable.GetString(1992));
         this.NetWeightBox.Text = o.Peso_Liquido_Transporte.ToString(AppResources.StringTable.GetString(16450));
         this.GrossWeightBox.Text = o.Peso_Bruto_Transporte.ToString(AppResources.StringTable.GetString(16450));
@@ -251,7 +251,7 @@ namespace Projeto_Teste.Telas
               {
               }
             }
-            this.EcfItemsList.Items.Add(listViewItem);
+            this.CouponReferencesList.Items.Add(listViewItem);
           }
           else
           {
@@ -275,10 +275,10 @@ namespace Projeto_Teste.Telas
       {
         Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16590) + ex.Message);
       }
-      // The cancel button is shown only when manual invoice generation is not blocked.
+      // The discard button is shown only when manual invoice generation is not blocked.
       if (!Sessao.Bloqueio_Gerar_Notas_Manuais)
-        this.CancelButton.Visible = true;
-      this.UpdateConfirmButton();
+        this.DiscardNoteButton.Visible = true;
+      this.UpdateSaveNoteButton();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -299,7 +299,7 @@ namespace Projeto_Teste.Telas
         Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16698) + ex.Message);
       }
       // Runs even when recalculating the totals fails, so the button state is always refreshed.
-      this.UpdateConfirmButton();
+      this.UpdateSaveNoteButton();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -336,9 +336,9 @@ namespace Projeto_Teste.Telas
       if (!(this.couponCodeTextBox.Text.Trim() != ""))
         return;
       bool flag = false;
-      if (this.EcfItemsList != null && this.EcfItemsList.Items.Count > 0)
+      if (this.CouponReferencesList != null && this.CouponReferencesList.Items.Count > 0)
       {
-        foreach (ListViewItem listViewItem in this.EcfItemsList.Items)
+        foreach (ListViewItem listViewItem in this.CouponReferencesList.Items)
         {
           string text = listViewItem.Text;
           string str = listViewItem.SubItems[1].Text;
@@ -362,9 +362,9 @@ namespace Projeto_Teste.Telas
         // An empty date is still added, so the columns stay aligned whether or not coupon dates
         // are required.
         listViewItem.SubItems.Add(str);
-        this.EcfItemsList.Items.Add(listViewItem);
+        this.CouponReferencesList.Items.Add(listViewItem);
         this.couponCodeTextBox.Text = "";
-        this.UpdateConfirmButton();
+        this.UpdateSaveNoteButton();
       }
       // Focus returns to the code box even when a duplicate was rejected.
       if (!this.couponCodeTextBox.CanFocus)
@@ -377,12 +377,12 @@ namespace Projeto_Teste.Telas
     {
       try
       {
-        this.EcfItemsList.Items.Clear();
+        this.CouponReferencesList.Items.Clear();
       }
       catch
       {
       }
-      this.UpdateConfirmButton();
+      this.UpdateSaveNoteButton();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

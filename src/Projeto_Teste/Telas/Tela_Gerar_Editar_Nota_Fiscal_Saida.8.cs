@@ -52,16 +52,16 @@ namespace Projeto_Teste.Telas
 
                     // The result of ShowDialog is not checked, so this field is overwritten with
                     // Codigo however the dialog was closed. The same holds in every branch below.
-                    DescriptionBox.Text = Tela.Codigo;
+                    PaymentTypeBox.Text = Tela.Codigo;
 
                     // The comparison string is the same lookup as the key of the eleventh option
-                    // above. Picking that option sets OperationBox to a fixed text, and any other
+                    // above. Picking that option sets PaymentAmountBox to a fixed text, and any other
                     // choice, including an empty one, copies TotalLabel. This test must stay after
-                    // the assignment to DescriptionBox, because it checks the value just written.
-                    if (DescriptionBox.Text != AppResources.StringTable.GetString(13260))
-                        OperationBox.Text = TotalLabel.Text;
+                    // the assignment to PaymentTypeBox, because it checks the value just written.
+                    if (PaymentTypeBox.Text != AppResources.StringTable.GetString(13260))
+                        PaymentAmountBox.Text = TotalLabel.Text;
                     else
-                        OperationBox.Text = AppResources.StringTable.GetString(13032);
+                        PaymentAmountBox.Text = AppResources.StringTable.GetString(13032);
 
                     Tela.Close();
                 }
@@ -143,7 +143,7 @@ namespace Projeto_Teste.Telas
                     Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.GetString(19226));
                     // Index 2 selects the third tab by position, so reordering or inserting tabs
                     // in the designer changes which page the user is sent to after the warning.
-                    MainTabs.SelectedIndex = 2;
+                    NoteTabs.SelectedIndex = 2;
                 }
             }
             else if (nome == AppResources.StringTable.GetString(17236))
@@ -172,7 +172,7 @@ namespace Projeto_Teste.Telas
                 {
                     Tela.ShowDialog();
 
-                    DocumentBox.Text = Tela.Codigo;
+                    TotalIndicatorBox.Text = Tela.Codigo;
 
                     Tela.Close();
                 }
@@ -248,7 +248,7 @@ namespace Projeto_Teste.Telas
                 {
                     Tela.ShowDialog();
 
-                    ClientNameBox.Text = Tela.Codigo;
+                    ModBcBox.Text = Tela.Codigo;
 
                     Tela.Close();
                 }
@@ -267,7 +267,7 @@ namespace Projeto_Teste.Telas
                 {
                     Tela.ShowDialog();
 
-                    ClientCodeBox.Text = Tela.Codigo;
+                    ModBcStBox.Text = Tela.Codigo;
 
                     Tela.Close();
                 }

@@ -73,7 +73,7 @@ namespace Projeto_Teste.Telas
                 {
                     // Yes only sets the flag. The embedded table is extracted and imported only on
                     // No.
-                    IbptUpdateRequested = true;
+                    IbptImportSkipped = true;
                 }
                 else
                 {
@@ -140,17 +140,17 @@ namespace Projeto_Teste.Telas
 
         #region **** Evento Caixas de Texto
 
-        private void OnEditorKeyDown(object sender, KeyEventArgs e)
+        private void OnOperationNatureKeyDown(object sender, KeyEventArgs e)
         {
             getNatOper_CFOP_Codigo();
         }
 
-        private void OnProductAddClick(object sender, EventArgs e)
+        private void OnSaveNoteMenuClick(object sender, EventArgs e)
         {
-            OnClearClick(sender, e);
+            OnSaveNoteClick(sender, e);
         }
 
-        private void OnSearchKeyDown(object sender, KeyEventArgs e)
+        private void OnCouponDateKeyDown(object sender, KeyEventArgs e)
         {
             // Key value 13 is Enter.
             if (e.KeyValue == 13)
@@ -163,7 +163,7 @@ namespace Projeto_Teste.Telas
 
         #region **** Nota -> Destinatario
 
-        private void OnPersonSearchClick(object sender, EventArgs e)
+        private void OnSearchCarrierClick(object sender, EventArgs e)
         {
             using (Tela_Pesquisa_Pessoa T = new Tela_Pesquisa_Pessoa())
             {
@@ -182,20 +182,20 @@ namespace Projeto_Teste.Telas
                     CarrierStateBox.Text = T.CadastroSelecionado.UF;
                     CarrierAddressBox.Text = T.CadastroSelecionado.xLgr + ",  " + T.CadastroSelecionado.nro;
 
-                    CarrierUfCombo.Text = T.CadastroSelecionado.UF;
+                    PlateUfCombo.Text = T.CadastroSelecionado.UF;
                 }
 
                 T.Close();
             }
         }
 
-        private void OnKeyFieldLeave(object sender, EventArgs e)
+        private void OnFreightModeLeave(object sender, EventArgs e)
         {
             if (FreightModeBox.Text != "0" & FreightModeBox.Text != "")
             {
                 Caixa_de_Mensagem.Aviso(this, "Número de NF-e Alterado para o Proximo Número Livre!");
 
-                MainTabs.SelectedIndex = 2;
+                NoteTabs.SelectedIndex = 2;
             }
         }
 
@@ -212,20 +212,20 @@ namespace Projeto_Teste.Telas
             this.Visible = true;
         }
 
-        private void ResetInvoiceForm(object sender, EventArgs e)
+        private void OnDiscardNoteClick(object sender, EventArgs e)
         {
-            DescriptionBox.Text = "Nova NFe";
-            OperationBox.Text = "1 - NFe normal";
+            PaymentTypeBox.Text = "Nova NFe";
+            PaymentAmountBox.Text = "1 - NFe normal";
 
-            ActionButton.Text = "0";
+            SaveNoteButton.Text = "0";
 
-            CancelButton.Visible = false;
-            ExtraLabel.Visible = false;
+            DiscardNoteButton.Visible = false;
+            AccessKeyLabel.Visible = false;
 
             AccessKeyBox.Visible = false;
             AccessKeyBox.Text = "";
 
-            StatusLabel.Visible = false;
+            CheckDigitLabel.Visible = false;
             CheckDigitBox.Visible = false;
             CheckDigitBox.Text = "";
 
@@ -264,9 +264,9 @@ namespace Projeto_Teste.Telas
             this.Visible = true;
         }
 
-        private void OnShowOptionsChanged(object sender, EventArgs e)
+        private void OnIcmsStRetentionCheckedChanged(object sender, EventArgs e)
         {
-            OptionsPanel.Visible = CheckIcmsStRetention.Checked;
+            IcmsStRetentionPanel.Visible = CheckIcmsStRetention.Checked;
         }
 
         private void ShowAbout(object sender, EventArgs e)
@@ -291,7 +291,7 @@ namespace Projeto_Teste.Telas
             {
                 SetEditingEnabled(false);
 
-                ButtonGenerate.Visible = false;
+                ButtonSaveItem.Visible = false;
 
                 int Index = 0;
 
@@ -347,29 +347,29 @@ namespace Projeto_Teste.Telas
 
                     RefreshTotals();
 
-                    ClearForm();
+                    ClearItemFields();
 
                     SetEditingEnabled(false);
 
-                    UpdateConfirmButton();
+                    UpdateSaveNoteButton();
 
                     // Set last, so it stays false if any earlier step throws.
-                    HasRemovedItems = true;
+                    ItemsChanged = true;
                 }
                 catch { }
             }
         }
 
-        private void OnProductsMouseDown(object sender, MouseEventArgs e)
+        private void OnReferenceKeysMouseDown(object sender, MouseEventArgs e)
         {
-            RemoveImportedItem();
+            RemoveReferencedKey();
         }
 
-        private void OnAccessKeyLeave(object sender, EventArgs e)
+        private void OnNewReferencedKeyLeave(object sender, EventArgs e)
         {
             AddReferenceKey();
 
-            if (AccessKeyBox2.CanFocus) AccessKeyBox2.Focus();
+            if (NewReferencedKeyBox.CanFocus) NewReferencedKeyBox.Focus();
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ namespace Projeto_Teste.Telas
         {
             // The length is checked on the untrimmed text, so a key padded with spaces is ignored
             // here even though it is stored trimmed below.
-            if (AccessKeyBox2.Text.Trim() != "" && AccessKeyBox2.Text.Length == 44)
+            if (NewReferencedKeyBox.Text.Trim() != "" && NewReferencedKeyBox.Text.Length == 44)
             {
                 bool Chave_Duplicada = false;
 
@@ -391,7 +391,7 @@ namespace Projeto_Teste.Telas
                     {
                         string chave = LW.Text;
 
-                        if (chave == AccessKeyBox2.Text.Trim())
+                        if (chave == NewReferencedKeyBox.Text.Trim())
                         {
                             Chave_Duplicada = true;
                             break;
@@ -403,11 +403,11 @@ namespace Projeto_Teste.Telas
                 {
                     try
                     {
-                        string CDV = ComputeCheckDigit(AccessKeyBox2.Text.Substring(0, 43));
-                        string Informado = AccessKeyBox2.Text.Substring(43, 1);
+                        string CDV = ComputeCheckDigit(NewReferencedKeyBox.Text.Substring(0, 43));
+                        string Informado = NewReferencedKeyBox.Text.Substring(43, 1);
 
                         // The two characters at index 20 hold the document model.
-                        string Modelo = AccessKeyBox2.Text.Substring(20, 2);
+                        string Modelo = NewReferencedKeyBox.Text.Substring(20, 2);
 
                         if (Informado != CDV)
                         {
@@ -425,7 +425,7 @@ namespace Projeto_Teste.Telas
 
                         // The CNPJ may appear anywhere in the 44 characters, not only in its own
                         // field.
-                        if (!AccessKeyBox2.Text.Contains(Issuer.CNPJ))
+                        if (!NewReferencedKeyBox.Text.Contains(Issuer.CNPJ))
                         {
                             ShowWarning("O.·No.·De.·Verificação.·Da.·Chave.·De.·Acesso.·≠.·Do.·Calculado.");
 
@@ -439,31 +439,31 @@ namespace Projeto_Teste.Telas
                         return;
                     }
 
-                    DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Adicionar_Ref_NFCe Tela = new DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Adicionar_Ref_NFCe(AccessKeyBox2.Text);
+                    DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Adicionar_Ref_NFCe Tela = new DLL_Telas_Comuns.Tela_de_Aviso.Tela_Aviso_Adicionar_Ref_NFCe(NewReferencedKeyBox.Text);
                     Tela.ShowDialog();
 
                     if (Tela.Confirma_Adicionar_Chave)
                     {
                         ListViewItem L = new ListViewItem();
 
-                        L.Text = AccessKeyBox2.Text.Trim();
+                        L.Text = NewReferencedKeyBox.Text.Trim();
 
                         referenceKeysListView.Items.Add(L);
 
-                        AccessKeyBox2.Text = "";
+                        NewReferencedKeyBox.Text = "";
 
-                        UpdateConfirmButton();
+                        UpdateSaveNoteButton();
                     }
                     else
                     {
-                        AccessKeyBox2.Text = "";
+                        NewReferencedKeyBox.Text = "";
                     }
 
                     Tela.Dispose();
                 }
                 else
                 {
-                    AccessKeyBox2.Text = "";
+                    NewReferencedKeyBox.Text = "";
                 }
             }
         }
@@ -544,7 +544,7 @@ namespace Projeto_Teste.Telas
 
         #region **** Importar/Exportar Back-Up
 
-        private void OnSecondaryActionClick(object sender, EventArgs e)
+        private void OnToolsExportClick(object sender, EventArgs e)
         {
             OpenExport();
         }

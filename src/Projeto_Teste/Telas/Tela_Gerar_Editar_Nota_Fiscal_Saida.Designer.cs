@@ -11,331 +11,331 @@ namespace Projeto_Teste.Telas
             this.issuerLabel = new System.Windows.Forms.Label();
             this.companyNameDisplayLabel = new System.Windows.Forms.Label();
             this.expiredNoticeLabel = new System.Windows.Forms.Label();
-            this.headerLabel = new System.Windows.Forms.Label();
+            this.recipientLabel = new System.Windows.Forms.Label();
             this.recipientCodeBox = new System.Windows.Forms.TextBox();
-            this.searchButton = new System.Windows.Forms.Button();
-            this.addTaxButton = new System.Windows.Forms.Button();
+            this.loadRecipientButton = new System.Windows.Forms.Button();
+            this.searchRecipientButton = new System.Windows.Forms.Button();
             this.detailsPanel = new System.Windows.Forms.Panel();
-            this.MainTabs = new System.Windows.Forms.TabControl();
+            this.NoteTabs = new System.Windows.Forms.TabControl();
             this.detailsTabPage = new System.Windows.Forms.TabPage();
             this.paymentsTabPage = new System.Windows.Forms.TabPage();
             this.transportTabPage = new System.Windows.Forms.TabPage();
             this.numberLabel = new System.Windows.Forms.Label();
             this.InvoiceNumberBox = new System.Windows.Forms.TextBox();
-            this.noteTypeLabel = new System.Windows.Forms.Label();
+            this.seriesLabel = new System.Windows.Forms.Label();
             this.SeriesBox = new System.Windows.Forms.TextBox();
-            this.dateLabel = new System.Windows.Forms.Label();
-            this.issueDatePicker2 = new System.Windows.Forms.DateTimePicker();
-            this.emailLabel = new System.Windows.Forms.Label();
+            this.emissionDateLabel = new System.Windows.Forms.Label();
+            this.emissionDatePicker = new System.Windows.Forms.DateTimePicker();
+            this.exitDateLabel = new System.Windows.Forms.Label();
             this.exitDatePicker = new System.Windows.Forms.DateTimePicker();
-            this.operationLabel = new System.Windows.Forms.Label();
+            this.purposeLabel = new System.Windows.Forms.Label();
             this.PurposeCombo = new System.Windows.Forms.ComboBox();
             this.operationNatureLabel = new System.Windows.Forms.Label();
             this.OperationNatureBox = new System.Windows.Forms.TextBox();
-            this.complementLabel = new System.Windows.Forms.Label();
+            this.referenceKeyLabel = new System.Windows.Forms.Label();
             this.ReferenceKeyBox = new System.Windows.Forms.TextBox();
-            this.issueDatePicker = new System.Windows.Forms.DateTimePicker();
-            this.cstLabel = new System.Windows.Forms.Label();
+            this.referenceDatePicker = new System.Windows.Forms.DateTimePicker();
+            this.destinationLabel = new System.Windows.Forms.Label();
             this.DestinationIndicatorBox = new System.Windows.Forms.TextBox();
-            this.cofinsRateLookupButton = new System.Windows.Forms.Button();
-            this.districtLabel = new System.Windows.Forms.Label();
+            this.destinationButton = new System.Windows.Forms.Button();
+            this.presenceLabel = new System.Windows.Forms.Label();
             this.PresenceIndicatorBox = new System.Windows.Forms.TextBox();
-            this.cstLookupButton = new System.Windows.Forms.Button();
-            this.cityLabel = new System.Windows.Forms.Label();
+            this.presenceButton = new System.Windows.Forms.Button();
+            this.xmlVersionLabel = new System.Windows.Forms.Label();
             this.XmlVersionBox = new System.Windows.Forms.TextBox();
-            this.icmsRateButton = new System.Windows.Forms.Button();
-            this.stateLabel = new System.Windows.Forms.Label();
+            this.xmlVersionButton = new System.Windows.Forms.Button();
+            this.finalConsumerLabel = new System.Windows.Forms.Label();
             this.FinalConsumerBox = new System.Windows.Forms.TextBox();
-            this.pisRateButton = new System.Windows.Forms.Button();
-            this.zipCodeLabel = new System.Windows.Forms.Label();
+            this.finalConsumerButton = new System.Windows.Forms.Button();
+            this.freightModeLabel = new System.Windows.Forms.Label();
             this.FreightModeBox = new System.Windows.Forms.TextBox();
-            this.ipiLookupButton = new System.Windows.Forms.Button();
-            this.stateRegistrationLabel = new System.Windows.Forms.Label();
+            this.freightModeButton = new System.Windows.Forms.Button();
+            this.documentTypeLabel = new System.Windows.Forms.Label();
             this.DocumentTypeBox = new System.Windows.Forms.TextBox();
-            this.installmentButton = new System.Windows.Forms.Button();
+            this.documentTypeButton = new System.Windows.Forms.Button();
             this.paymentMethodLabel = new System.Windows.Forms.Label();
-            this.DescriptionBox = new System.Windows.Forms.TextBox();
-            this.ibptLookupButton = new System.Windows.Forms.Button();
+            this.PaymentTypeBox = new System.Windows.Forms.TextBox();
+            this.paymentTypeButton = new System.Windows.Forms.Button();
             this.paymentAmountLabel = new System.Windows.Forms.Label();
-            this.OperationBox = new System.Windows.Forms.TextBox();
-            this.paymentStatusLabel = new System.Windows.Forms.Label();
+            this.PaymentAmountBox = new System.Windows.Forms.TextBox();
+            this.issuedLabel = new System.Windows.Forms.Label();
             this.IssuedNfBox = new System.Windows.Forms.TextBox();
-            this.paymentDueLabel = new System.Windows.Forms.Label();
+            this.cancelledLabel = new System.Windows.Forms.Label();
             this.CancelledNfBox = new System.Windows.Forms.TextBox();
-            this.paymentNotesLabel = new System.Windows.Forms.Label();
+            this.deniedLabel = new System.Windows.Forms.Label();
             this.deniedNoteTextBox = new System.Windows.Forms.TextBox();
-            this.ExtraLabel = new System.Windows.Forms.Label();
+            this.AccessKeyLabel = new System.Windows.Forms.Label();
             this.AccessKeyBox = new System.Windows.Forms.TextBox();
-            this.StatusLabel = new System.Windows.Forms.Label();
+            this.CheckDigitLabel = new System.Windows.Forms.Label();
             this.CheckDigitBox = new System.Windows.Forms.TextBox();
-            this.CancelButton = new System.Windows.Forms.Button();
+            this.DiscardNoteButton = new System.Windows.Forms.Button();
             this.transportGroup = new System.Windows.Forms.GroupBox();
-            this.carrierLabel = new System.Windows.Forms.Label();
-            this.CarrierNameBox = new System.Windows.Forms.TextBox();
             this.carrierNameLabel = new System.Windows.Forms.Label();
+            this.CarrierNameBox = new System.Windows.Forms.TextBox();
+            this.carrierCnpjLabel = new System.Windows.Forms.Label();
             this.CarrierCnpjBox = new System.Windows.Forms.TextBox();
-            this.supplierLabel = new System.Windows.Forms.Label();
+            this.carrierStateRegistrationLabel = new System.Windows.Forms.Label();
             this.CarrierStateRegistrationBox = new System.Windows.Forms.TextBox();
-            this.supplierAddressLabel = new System.Windows.Forms.Label();
+            this.carrierAddressLabel = new System.Windows.Forms.Label();
             this.CarrierAddressBox = new System.Windows.Forms.TextBox();
-            this.supplierCodeLabel = new System.Windows.Forms.Label();
+            this.carrierCityLabel = new System.Windows.Forms.Label();
             this.CarrierCityBox = new System.Windows.Forms.TextBox();
-            this.supplierDocumentLabel = new System.Windows.Forms.Label();
+            this.carrierStateLabel = new System.Windows.Forms.Label();
             this.CarrierStateBox = new System.Windows.Forms.TextBox();
             this.transportPlateLabel = new System.Windows.Forms.Label();
             this.VehiclePlateBox = new System.Windows.Forms.MaskedTextBox();
-            this.transportStateLabel = new System.Windows.Forms.Label();
-            this.CarrierUfCombo = new System.Windows.Forms.ComboBox();
+            this.plateUfLabel = new System.Windows.Forms.Label();
+            this.PlateUfCombo = new System.Windows.Forms.ComboBox();
             this.transportVolumeLabel = new System.Windows.Forms.Label();
             this.VolumeBox = new System.Windows.Forms.TextBox();
-            this.transportWeightLabel = new System.Windows.Forms.Label();
+            this.netWeightLabel = new System.Windows.Forms.Label();
             this.NetWeightBox = new System.Windows.Forms.TextBox();
-            this.transportQuantityLabel = new System.Windows.Forms.Label();
+            this.grossWeightLabel = new System.Windows.Forms.Label();
             this.GrossWeightBox = new System.Windows.Forms.TextBox();
-            this.copyVolumeButton = new System.Windows.Forms.Button();
+            this.searchCarrierButton = new System.Windows.Forms.Button();
             this.mainTabControl = new System.Windows.Forms.TabControl();
-            this.generalTabPage = new System.Windows.Forms.TabPage();
-            this.itemsTabPage = new System.Windows.Forms.TabPage();
+            this.itemTabPage = new System.Windows.Forms.TabPage();
+            this.referencesTabPage = new System.Windows.Forms.TabPage();
             this.summaryTabPage = new System.Windows.Forms.TabPage();
-            this.itemsLabel = new System.Windows.Forms.Label();
-            this.ItemCode = new System.Windows.Forms.TextBox();
-            this.companyIdLabel = new System.Windows.Forms.Label();
+            this.itemNumberLabel = new System.Windows.Forms.Label();
+            this.ItemNumberBox = new System.Windows.Forms.TextBox();
+            this.productLabel = new System.Windows.Forms.Label();
             this.ProductCode = new System.Windows.Forms.TextBox();
             this.ButtonLookup = new System.Windows.Forms.Button();
-            this.ItemTotalLabel = new System.Windows.Forms.Label();
-            this.ButtonConfirm = new System.Windows.Forms.Button();
-            this.cstTaxNotesLabel = new System.Windows.Forms.Label();
+            this.ProductNameLabel = new System.Windows.Forms.Label();
+            this.ButtonNewItem = new System.Windows.Forms.Button();
+            this.cfopLabel = new System.Windows.Forms.Label();
             this.CfopBox = new System.Windows.Forms.TextBox();
-            this.companyNameLabel = new System.Windows.Forms.Label();
+            this.icmsCstLabel = new System.Windows.Forms.Label();
             this.IcmsCstBox = new System.Windows.Forms.TextBox();
-            this.ncmLabel = new System.Windows.Forms.Label();
-            this.ItemCount = new System.Windows.Forms.TextBox();
-            this.ibptLabel = new System.Windows.Forms.Label();
+            this.quantityLabel = new System.Windows.Forms.Label();
+            this.QuantityBox = new System.Windows.Forms.TextBox();
+            this.unitPriceLabel = new System.Windows.Forms.Label();
             this.unitPriceTextBox = new System.Windows.Forms.TextBox();
-            this.icmsLabel = new System.Windows.Forms.Label();
-            this.TotalValueBox = new System.Windows.Forms.TextBox();
-            this.pisLabel = new System.Windows.Forms.Label();
-            this.NcmBox = new System.Windows.Forms.TextBox();
-            this.cofinsLabel = new System.Windows.Forms.Label();
+            this.subtotalLabel = new System.Windows.Forms.Label();
+            this.SubtotalBox = new System.Windows.Forms.TextBox();
+            this.otherValueLabel = new System.Windows.Forms.Label();
+            this.OtherValueBox = new System.Windows.Forms.TextBox();
+            this.discountLabel = new System.Windows.Forms.Label();
             this.Discount = new System.Windows.Forms.TextBox();
-            this.ipiLabel = new System.Windows.Forms.Label();
+            this.freightLabel = new System.Windows.Forms.Label();
             this.FreightValueBox = new System.Windows.Forms.TextBox();
-            this.issLabel = new System.Windows.Forms.Label();
-            this.TaxLabel = new System.Windows.Forms.Label();
-            this.cstTaxBaseLabel = new System.Windows.Forms.Label();
-            this.DocumentBox = new System.Windows.Forms.TextBox();
-            this.cofinsRateButton = new System.Windows.Forms.Button();
-            this.ncmTextBox = new System.Windows.Forms.Label();
-            this.StateRegistrationBox = new System.Windows.Forms.TextBox();
+            this.itemTotalLabel = new System.Windows.Forms.Label();
+            this.ItemTotalValueLabel = new System.Windows.Forms.Label();
+            this.totalIndicatorLabel = new System.Windows.Forms.Label();
+            this.TotalIndicatorBox = new System.Windows.Forms.TextBox();
+            this.totalIndicatorButton = new System.Windows.Forms.Button();
+            this.ncmLabel = new System.Windows.Forms.Label();
+            this.NcmBox = new System.Windows.Forms.TextBox();
             this.cestLabel = new System.Windows.Forms.Label();
             this.CestBox = new System.Windows.Forms.TextBox();
-            this.ibptTextBox = new System.Windows.Forms.Label();
+            this.eanLabel = new System.Windows.Forms.Label();
             this.EanBox = new System.Windows.Forms.TextBox();
-            this.cstTaxRateLabel = new System.Windows.Forms.Label();
-            this.EmailBox = new System.Windows.Forms.TextBox();
-            this.extraInfoLabel = new System.Windows.Forms.Label();
-            this.ContactBox = new System.Windows.Forms.TextBox();
-            this.icmsValueLabel = new System.Windows.Forms.Label();
-            this.DistrictBox = new System.Windows.Forms.TextBox();
-            this.addressLabel = new System.Windows.Forms.Label();
-            this.AddressBox = new System.Windows.Forms.TextBox();
-            this.phoneLabel = new System.Windows.Forms.Label();
-            this.CompanyNameBox = new System.Windows.Forms.TextBox();
-            this.CheckIcmsBase = new System.Windows.Forms.CheckBox();
-            this.ApproximateTaxCheck = new System.Windows.Forms.CheckBox();
+            this.anpCodeLabel = new System.Windows.Forms.Label();
+            this.AnpCodeBox = new System.Windows.Forms.TextBox();
+            this.anpDescriptionLabel = new System.Windows.Forms.Label();
+            this.AnpDescriptionBox = new System.Windows.Forms.TextBox();
+            this.stateTaxLabel = new System.Windows.Forms.Label();
+            this.StateTaxBox = new System.Windows.Forms.TextBox();
+            this.federalTaxLabel = new System.Windows.Forms.Label();
+            this.FederalTaxBox = new System.Windows.Forms.TextBox();
+            this.totalTaxLabel = new System.Windows.Forms.Label();
+            this.TotalTaxBox = new System.Windows.Forms.TextBox();
+            this.CheckIcms = new System.Windows.Forms.CheckBox();
+            this.CheckIcmsSt = new System.Windows.Forms.CheckBox();
             this.CheckIcmsStRetention = new System.Windows.Forms.CheckBox();
-            this.ButtonGenerate = new System.Windows.Forms.Button();
-            this.AddItemButton = new System.Windows.Forms.Button();
-            this.mainTabs = new System.Windows.Forms.TabControl();
+            this.ButtonSaveItem = new System.Windows.Forms.Button();
+            this.RemoveItemButton = new System.Windows.Forms.Button();
+            this.taxTabs = new System.Windows.Forms.TabControl();
             this.icmsTabPage = new System.Windows.Forms.TabPage();
             this.pisCofinsTabPage = new System.Windows.Forms.TabPage();
-            this.companyGroup = new System.Windows.Forms.GroupBox();
-            this.supplierPhoneLabel = new System.Windows.Forms.Label();
-            this.ClientNameBox = new System.Windows.Forms.TextBox();
-            this.supplierLookupButton = new System.Windows.Forms.Button();
-            this.documentLabel = new System.Windows.Forms.Label();
+            this.icmsGroup = new System.Windows.Forms.GroupBox();
+            this.modBcLabel = new System.Windows.Forms.Label();
+            this.ModBcBox = new System.Windows.Forms.TextBox();
+            this.modBcButton = new System.Windows.Forms.Button();
+            this.icmsBaseLabel = new System.Windows.Forms.Label();
             this.IcmsBaseBox = new System.Windows.Forms.TextBox();
-            this.taxRegimeLabel = new System.Windows.Forms.Label();
+            this.reductionBaseRateLabel = new System.Windows.Forms.Label();
             this.ReductionBaseRateBox = new System.Windows.Forms.TextBox();
-            this.cityCodeLabel = new System.Windows.Forms.Label();
+            this.icmsRateLabel = new System.Windows.Forms.Label();
             this.IcmsRateBox = new System.Windows.Forms.TextBox();
-            this.emailLabelField = new System.Windows.Forms.Label();
+            this.icmsValueLabel = new System.Windows.Forms.Label();
             this.IcmsValue = new System.Windows.Forms.TextBox();
-            this.paymentGroup = new System.Windows.Forms.GroupBox();
-            this.paymentReferenceLabel = new System.Windows.Forms.Label();
-            this.ClientCodeBox = new System.Windows.Forms.TextBox();
-            this.summaryButton = new System.Windows.Forms.Button();
-            this.installmentLabel = new System.Windows.Forms.Label();
-            this.IpiValue = new System.Windows.Forms.TextBox();
-            this.installmentCountLabel = new System.Windows.Forms.Label();
-            this.CofinsValue = new System.Windows.Forms.TextBox();
-            this.summaryCodeLabel = new System.Windows.Forms.Label();
+            this.icmsStGroup = new System.Windows.Forms.GroupBox();
+            this.modBcStLabel = new System.Windows.Forms.Label();
+            this.ModBcStBox = new System.Windows.Forms.TextBox();
+            this.modBcStButton = new System.Windows.Forms.Button();
+            this.mvaStLabel = new System.Windows.Forms.Label();
+            this.MvaStBox = new System.Windows.Forms.TextBox();
+            this.icmsStBaseLabel = new System.Windows.Forms.Label();
+            this.IcmsStBaseBox = new System.Windows.Forms.TextBox();
+            this.icmsStRateLabel = new System.Windows.Forms.Label();
             this.IcmsStRateBox = new System.Windows.Forms.TextBox();
-            this.summaryNotesLabel = new System.Windows.Forms.Label();
+            this.icmsStValueLabel = new System.Windows.Forms.Label();
             this.IcmsStValueBox = new System.Windows.Forms.TextBox();
-            this.OptionsPanel = new System.Windows.Forms.Panel();
-            this.summaryReferenceLabel = new System.Windows.Forms.Label();
+            this.IcmsStRetentionPanel = new System.Windows.Forms.Panel();
+            this.icmsStRetBaseLabel = new System.Windows.Forms.Label();
             this.IcmsStRetBaseBox = new System.Windows.Forms.TextBox();
-            this.summaryLabel = new System.Windows.Forms.Label();
+            this.icmsStRetValueLabel = new System.Windows.Forms.Label();
             this.IcmsStRetValueBox = new System.Windows.Forms.TextBox();
-            this.summaryTaxTextBox = new System.Windows.Forms.Label();
+            this.icmsStDestBaseLabel = new System.Windows.Forms.Label();
             this.IcmsStDestBaseBox = new System.Windows.Forms.TextBox();
-            this.transportNotesLabel = new System.Windows.Forms.Label();
+            this.icmsStDestValueLabel = new System.Windows.Forms.Label();
             this.IcmsStDestValueBox = new System.Windows.Forms.TextBox();
-            this.pisCofinsGroup = new System.Windows.Forms.GroupBox();
-            this.pisCofinsCodeLabel = new System.Windows.Forms.Label();
+            this.pisGroup = new System.Windows.Forms.GroupBox();
+            this.cstPisLabel = new System.Windows.Forms.Label();
             this.CstPisBox = new System.Windows.Forms.TextBox();
-            this.pisCofinsLookupButton = new System.Windows.Forms.Button();
-            this.pisCofinsBaseLabel = new System.Windows.Forms.Label();
+            this.cstPisButton = new System.Windows.Forms.Button();
+            this.pisBaseLabel = new System.Windows.Forms.Label();
             this.PisBaseBox = new System.Windows.Forms.TextBox();
-            this.pisCofinsRateLabel = new System.Windows.Forms.Label();
+            this.pisRateLabel = new System.Windows.Forms.Label();
             this.PisRateBox = new System.Windows.Forms.TextBox();
-            this.pisCofinsValueLabel = new System.Windows.Forms.Label();
-            this.CityNameBox = new System.Windows.Forms.TextBox();
-            this.ipiGroup = new System.Windows.Forms.GroupBox();
-            this.cstTaxLabel = new System.Windows.Forms.Label();
+            this.pisValueLabel = new System.Windows.Forms.Label();
+            this.PisValueBox = new System.Windows.Forms.TextBox();
+            this.cofinsGroup = new System.Windows.Forms.GroupBox();
+            this.cstCofinsLabel = new System.Windows.Forms.Label();
             this.CstCofinsBox = new System.Windows.Forms.TextBox();
-            this.cstTaxLookupButton = new System.Windows.Forms.Button();
-            this.supplierEmailLabel = new System.Windows.Forms.Label();
+            this.cstCofinsButton = new System.Windows.Forms.Button();
+            this.cofinsBaseLabel = new System.Windows.Forms.Label();
             this.CofinsBaseBox = new System.Windows.Forms.TextBox();
-            this.transportRntrcLabel = new System.Windows.Forms.Label();
+            this.cofinsRateLabel = new System.Windows.Forms.Label();
             this.CofinsRateBox = new System.Windows.Forms.TextBox();
-            this.issueDateLabel = new System.Windows.Forms.Label();
+            this.cofinsValueLabel = new System.Windows.Forms.Label();
             this.CofinsValueBox = new System.Windows.Forms.TextBox();
             this.itemsListView = new System.Windows.Forms.ListView();
             this.ecfPanel = new System.Windows.Forms.Panel();
-            this.quantityLabel = new System.Windows.Forms.Label();
+            this.ecfLabel = new System.Windows.Forms.Label();
             this.ecfNumberInput = new System.Windows.Forms.NumericUpDown();
-            this.taxAmountLabel = new System.Windows.Forms.Label();
+            this.couponCodeLabel = new System.Windows.Forms.Label();
             this.couponCodeTextBox = new System.Windows.Forms.TextBox();
             this.couponDateLabel = new System.Windows.Forms.Label();
             this.couponDatePicker = new System.Windows.Forms.DateTimePicker();
-            this.saveButton = new System.Windows.Forms.Button();
-            this.supplierClearButton = new System.Windows.Forms.Button();
-            this.EcfItemsList = new System.Windows.Forms.ListView();
-            this.logLabel = new System.Windows.Forms.Label();
-            this.AccessKeyBox2 = new System.Windows.Forms.TextBox();
+            this.addCouponButton = new System.Windows.Forms.Button();
+            this.clearCouponsButton = new System.Windows.Forms.Button();
+            this.CouponReferencesList = new System.Windows.Forms.ListView();
+            this.referencedKeyLabel = new System.Windows.Forms.Label();
+            this.NewReferencedKeyBox = new System.Windows.Forms.TextBox();
             this.referenceKeysListView = new System.Windows.Forms.ListView();
-            this.logCountLabel = new System.Windows.Forms.Label();
-            this.notesLabel = new System.Windows.Forms.Label();
+            this.referencedKeysHintLabel = new System.Windows.Forms.Label();
+            this.additionalInfoLabel = new System.Windows.Forms.Label();
             this.additionalInfoBox = new System.Windows.Forms.TextBox();
             this.complementCountLabel = new System.Windows.Forms.Label();
-            this.logClearButton = new System.Windows.Forms.Button();
+            this.clearComplementButton = new System.Windows.Forms.Button();
             this.totalsLabel = new System.Windows.Forms.Label();
-            this.summaryTotalLabel = new System.Windows.Forms.Label();
-            this.emissionDateLabel = new System.Windows.Forms.Label();
+            this.summaryProductsLabel = new System.Windows.Forms.Label();
+            this.productsTotalLabel = new System.Windows.Forms.Label();
             this.summaryDiscountLabel = new System.Windows.Forms.Label();
-            this.discountLabel = new System.Windows.Forms.Label();
-            this.summaryTaxLabel = new System.Windows.Forms.Label();
-            this.customerLabel = new System.Windows.Forms.Label();
-            this.summaryPaidLabel = new System.Windows.Forms.Label();
-            this.carrierDocumentTextBox = new System.Windows.Forms.TextBox();
-            this.summaryChangeLabel = new System.Windows.Forms.Label();
-            this.carrierNameTextBox = new System.Windows.Forms.TextBox();
-            this.summaryDueLabel = new System.Windows.Forms.Label();
-            this.supplierDocumentTextBox = new System.Windows.Forms.TextBox();
+            this.discountTotalLabel = new System.Windows.Forms.Label();
+            this.summaryOtherLabel = new System.Windows.Forms.Label();
+            this.otherTotalLabel = new System.Windows.Forms.Label();
+            this.summaryPisLabel = new System.Windows.Forms.Label();
+            this.pisTotalBox = new System.Windows.Forms.TextBox();
+            this.summaryCofinsLabel = new System.Windows.Forms.Label();
+            this.cofinsTotalBox = new System.Windows.Forms.TextBox();
+            this.summaryTaxesLabel = new System.Windows.Forms.Label();
+            this.taxesTotalBox = new System.Windows.Forms.TextBox();
             this.lowerPanel = new System.Windows.Forms.Panel();
-            this.summaryNetLabel = new System.Windows.Forms.Label();
+            this.noteTotalLabel = new System.Windows.Forms.Label();
             this.TotalLabel = new System.Windows.Forms.Label();
             this.recalculateButton = new System.Windows.Forms.Button();
-            this.ActionButton = new System.Windows.Forms.Button();
+            this.SaveNoteButton = new System.Windows.Forms.Button();
             this.footerPanel = new System.Windows.Forms.Panel();
             this.footerLabel = new System.Windows.Forms.Label();
             this.closeButton = new System.Windows.Forms.Button();
             this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newNoteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.printMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.noteManualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.deleteMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.cancelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.itemCodeHeader = new System.Windows.Forms.ColumnHeader();
+            this.registrationsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.personsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemNumberHeader = new System.Windows.Forms.ColumnHeader();
             this.itemDescriptionHeader = new System.Windows.Forms.ColumnHeader();
             this.itemQuantityHeader = new System.Windows.Forms.ColumnHeader();
             this.itemUnitPriceHeader = new System.Windows.Forms.ColumnHeader();
             this.itemTotalHeader = new System.Windows.Forms.ColumnHeader();
-            this.itemTaxHeader = new System.Windows.Forms.ColumnHeader();
-            this.editMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.paymentDateHeader = new System.Windows.Forms.ColumnHeader();
+            this.itemCodeHeader = new System.Windows.Forms.ColumnHeader();
+            this.openNoteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemAdjustmentHeader = new System.Windows.Forms.ColumnHeader();
             this.clearRecipientMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.taxNameHeader = new System.Windows.Forms.ColumnHeader();
-            this.taxValueHeader = new System.Windows.Forms.ColumnHeader();
-            this.taxMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.taxSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.taxReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.taxImportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.companyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ecfHeader = new System.Windows.Forms.ColumnHeader();
+            this.cooHeader = new System.Windows.Forms.ColumnHeader();
+            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearComplementMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsImportXmlMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportXmlMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fileMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.closeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.systemManualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.couponDateColumn = new System.Windows.Forms.ColumnHeader();
-            this.summaryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.summaryPrintMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cestCodesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.anpCodesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextEditMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextDeleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.logMessageHeader = new System.Windows.Forms.ColumnHeader();
-            this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.duplicateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.logSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.itemsMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.referencedKeyHeader = new System.Windows.Forms.ColumnHeader();
+            this.importXmlMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportNotesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.recalculateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
             this.itemContextMenu = new System.Windows.Forms.ContextMenuStrip(this.ComponentContainer);
             this.helpToolTip = new System.Windows.Forms.ToolTip(this.ComponentContainer);
             this.clockTimer = new System.Windows.Forms.Timer(this.ComponentContainer);
-            this.itemsMenuStrip.SuspendLayout();
+            this.mainMenuStrip.SuspendLayout();
             this.itemContextMenu.SuspendLayout();
             this.detailsPanel.SuspendLayout();
-            this.MainTabs.SuspendLayout();
+            this.NoteTabs.SuspendLayout();
             this.detailsTabPage.SuspendLayout();
             this.paymentsTabPage.SuspendLayout();
             this.transportTabPage.SuspendLayout();
             this.transportGroup.SuspendLayout();
             this.mainTabControl.SuspendLayout();
-            this.generalTabPage.SuspendLayout();
-            this.itemsTabPage.SuspendLayout();
+            this.itemTabPage.SuspendLayout();
+            this.referencesTabPage.SuspendLayout();
             this.summaryTabPage.SuspendLayout();
-            this.mainTabs.SuspendLayout();
+            this.taxTabs.SuspendLayout();
             this.icmsTabPage.SuspendLayout();
             this.pisCofinsTabPage.SuspendLayout();
-            this.companyGroup.SuspendLayout();
-            this.paymentGroup.SuspendLayout();
-            this.OptionsPanel.SuspendLayout();
-            this.pisCofinsGroup.SuspendLayout();
-            this.ipiGroup.SuspendLayout();
+            this.icmsGroup.SuspendLayout();
+            this.icmsStGroup.SuspendLayout();
+            this.IcmsStRetentionPanel.SuspendLayout();
+            this.pisGroup.SuspendLayout();
+            this.cofinsGroup.SuspendLayout();
             this.ecfPanel.SuspendLayout();
             this.lowerPanel.SuspendLayout();
             this.footerPanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // itemsMenuStrip
+            // mainMenuStrip
             // 
-            this.itemsMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileMenuItem,
-            this.editMenuItem,
-            this.taxMenuItem,
+            this.registrationsMenuItem,
+            this.toolsMenuItem,
             this.helpMenuItem,
             this.clearRecipientMenuItem,
             this.exitMenuItem});
-            this.itemsMenuStrip.Location = new System.Drawing.Point(0, 0);
-            this.itemsMenuStrip.Name = "itemsMenuStrip";
-            this.itemsMenuStrip.Size = new System.Drawing.Size(1180, 24);
-            this.itemsMenuStrip.TabIndex = 0;
+            this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
+            this.mainMenuStrip.Name = "mainMenuStrip";
+            this.mainMenuStrip.Size = new System.Drawing.Size(1180, 24);
+            this.mainMenuStrip.TabIndex = 0;
             // 
             // fileMenuItem
             // 
             this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.newNoteMenuItem,
-            this.editMenuItem2,
+            this.openNoteMenuItem,
             this.saveMenuItem,
             this.fileMenuSeparator,
-            this.deleteMenuItem,
-            this.duplicateMenuItem,
+            this.importXmlMenuItem,
+            this.exportNotesMenuItem,
             this.closeMenuItem});
             this.fileMenuItem.Name = "fileMenuItem";
             this.fileMenuItem.Text = "Arquivo";
@@ -345,10 +345,10 @@ namespace Projeto_Teste.Telas
             this.newNoteMenuItem.Name = "newNoteMenuItem";
             this.newNoteMenuItem.Text = "Nova Nota";
             // 
-            // editMenuItem2
+            // openNoteMenuItem
             // 
-            this.editMenuItem2.Name = "editMenuItem2";
-            this.editMenuItem2.Text = "Abrir Nota...";
+            this.openNoteMenuItem.Name = "openNoteMenuItem";
+            this.openNoteMenuItem.Text = "Abrir Nota...";
             // 
             // saveMenuItem
             // 
@@ -359,123 +359,123 @@ namespace Projeto_Teste.Telas
             // 
             this.fileMenuSeparator.Name = "fileMenuSeparator";
             // 
-            // deleteMenuItem
+            // importXmlMenuItem
             // 
-            this.deleteMenuItem.Name = "deleteMenuItem";
-            this.deleteMenuItem.Text = "Importar XML de NF-e / NFC-e...";
+            this.importXmlMenuItem.Name = "importXmlMenuItem";
+            this.importXmlMenuItem.Text = "Importar XML de NF-e / NFC-e...";
             // 
-            // duplicateMenuItem
+            // exportNotesMenuItem
             // 
-            this.duplicateMenuItem.Name = "duplicateMenuItem";
-            this.duplicateMenuItem.Text = "Exportação de Notas...";
+            this.exportNotesMenuItem.Name = "exportNotesMenuItem";
+            this.exportNotesMenuItem.Text = "Exportação de Notas...";
             // 
             // closeMenuItem
             // 
             this.closeMenuItem.Name = "closeMenuItem";
             this.closeMenuItem.Text = "Sair";
             // 
-            // editMenuItem
+            // registrationsMenuItem
             // 
-            this.editMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.reportMenuItem,
-            this.deleteMenuItem2,
-            this.cancelMenuItem,
-            this.summaryMenuItem,
-            this.summaryPrintMenuItem});
-            this.editMenuItem.Name = "editMenuItem";
-            this.editMenuItem.Text = "Cadastros";
+            this.registrationsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.companyMenuItem,
+            this.personsMenuItem,
+            this.itemsMenuItem,
+            this.cestCodesMenuItem,
+            this.anpCodesMenuItem});
+            this.registrationsMenuItem.Name = "registrationsMenuItem";
+            this.registrationsMenuItem.Text = "Cadastros";
             // 
-            // reportMenuItem
+            // companyMenuItem
             // 
-            this.reportMenuItem.Name = "reportMenuItem";
-            this.reportMenuItem.Text = "Empresa...";
+            this.companyMenuItem.Name = "companyMenuItem";
+            this.companyMenuItem.Text = "Empresa...";
             // 
-            // deleteMenuItem2
+            // personsMenuItem
             // 
-            this.deleteMenuItem2.Name = "deleteMenuItem2";
-            this.deleteMenuItem2.Text = "Pessoas...";
+            this.personsMenuItem.Name = "personsMenuItem";
+            this.personsMenuItem.Text = "Pessoas...";
             // 
-            // cancelMenuItem
+            // itemsMenuItem
             // 
-            this.cancelMenuItem.Name = "cancelMenuItem";
-            this.cancelMenuItem.Text = "Itens...";
+            this.itemsMenuItem.Name = "itemsMenuItem";
+            this.itemsMenuItem.Text = "Itens...";
             // 
-            // summaryMenuItem
+            // cestCodesMenuItem
             // 
-            this.summaryMenuItem.Name = "summaryMenuItem";
-            this.summaryMenuItem.Text = "Códigos CEST...";
+            this.cestCodesMenuItem.Name = "cestCodesMenuItem";
+            this.cestCodesMenuItem.Text = "Códigos CEST...";
             // 
-            // summaryPrintMenuItem
+            // anpCodesMenuItem
             // 
-            this.summaryPrintMenuItem.Name = "summaryPrintMenuItem";
-            this.summaryPrintMenuItem.Text = "Códigos ANP...";
+            this.anpCodesMenuItem.Name = "anpCodesMenuItem";
+            this.anpCodesMenuItem.Text = "Códigos ANP...";
             // 
-            // taxMenuItem
+            // toolsMenuItem
             // 
-            this.taxMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.taxSettingsMenuItem,
+            this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.settingsMenuItem,
             this.toolsMenuSeparator,
-            this.taxImportMenuItem,
+            this.toolsImportXmlMenuItem,
             this.exportMenuItem,
-            this.exportXmlMenuItem,
-            this.taxReportMenuItem,
-            this.logSettingsMenuItem});
-            this.taxMenuItem.Name = "taxMenuItem";
-            this.taxMenuItem.Text = "Ferramentas";
+            this.backupMenuItem,
+            this.clearComplementMenuItem,
+            this.recalculateMenuItem});
+            this.toolsMenuItem.Name = "toolsMenuItem";
+            this.toolsMenuItem.Text = "Ferramentas";
             // 
-            // taxSettingsMenuItem
+            // settingsMenuItem
             // 
-            this.taxSettingsMenuItem.Name = "taxSettingsMenuItem";
-            this.taxSettingsMenuItem.Text = "Configurações...";
+            this.settingsMenuItem.Name = "settingsMenuItem";
+            this.settingsMenuItem.Text = "Configurações...";
             // 
             // toolsMenuSeparator
             // 
             this.toolsMenuSeparator.Name = "toolsMenuSeparator";
             // 
-            // taxImportMenuItem
+            // toolsImportXmlMenuItem
             // 
-            this.taxImportMenuItem.Name = "taxImportMenuItem";
-            this.taxImportMenuItem.Text = "Importar XML...";
+            this.toolsImportXmlMenuItem.Name = "toolsImportXmlMenuItem";
+            this.toolsImportXmlMenuItem.Text = "Importar XML...";
             // 
             // exportMenuItem
             // 
             this.exportMenuItem.Name = "exportMenuItem";
             this.exportMenuItem.Text = "Exportar Notas...";
             // 
-            // exportXmlMenuItem
+            // backupMenuItem
             // 
-            this.exportXmlMenuItem.Name = "exportXmlMenuItem";
-            this.exportXmlMenuItem.Text = "Backup do Banco de Dados";
+            this.backupMenuItem.Name = "backupMenuItem";
+            this.backupMenuItem.Text = "Backup do Banco de Dados";
             // 
-            // taxReportMenuItem
+            // clearComplementMenuItem
             // 
-            this.taxReportMenuItem.Name = "taxReportMenuItem";
-            this.taxReportMenuItem.Text = "Limpar Complemento";
+            this.clearComplementMenuItem.Name = "clearComplementMenuItem";
+            this.clearComplementMenuItem.Text = "Limpar Complemento";
             // 
-            // logSettingsMenuItem
+            // recalculateMenuItem
             // 
-            this.logSettingsMenuItem.Name = "logSettingsMenuItem";
-            this.logSettingsMenuItem.Text = "Recalcular Totais";
+            this.recalculateMenuItem.Name = "recalculateMenuItem";
+            this.recalculateMenuItem.Text = "Recalcular Totais";
             // 
             // helpMenuItem
             // 
             this.helpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.printMenuItem,
-            this.optionsMenuItem,
+            this.noteManualMenuItem,
+            this.systemManualMenuItem,
             this.helpMenuSeparator,
             this.aboutMenuItem});
             this.helpMenuItem.Name = "helpMenuItem";
             this.helpMenuItem.Text = "Ajuda";
             // 
-            // printMenuItem
+            // noteManualMenuItem
             // 
-            this.printMenuItem.Name = "printMenuItem";
-            this.printMenuItem.Text = "Manual da Nota Fiscal";
+            this.noteManualMenuItem.Name = "noteManualMenuItem";
+            this.noteManualMenuItem.Text = "Manual da Nota Fiscal";
             // 
-            // optionsMenuItem
+            // systemManualMenuItem
             // 
-            this.optionsMenuItem.Name = "optionsMenuItem";
-            this.optionsMenuItem.Text = "Manual do Sistema";
+            this.systemManualMenuItem.Name = "systemManualMenuItem";
+            this.systemManualMenuItem.Text = "Manual do Sistema";
             // 
             // helpMenuSeparator
             // 
@@ -513,15 +513,15 @@ namespace Projeto_Teste.Telas
             this.contextDeleteMenuItem.Name = "contextDeleteMenuItem";
             this.contextDeleteMenuItem.Text = "Remover Item";
             // 
+            // itemNumberHeader
+            // 
+            this.itemNumberHeader.Text = "Item";
+            this.itemNumberHeader.Width = 45;
+            // 
             // itemCodeHeader
             // 
-            this.itemCodeHeader.Text = "Item";
-            this.itemCodeHeader.Width = 45;
-            // 
-            // itemTaxHeader
-            // 
-            this.itemTaxHeader.Text = "Código";
-            this.itemTaxHeader.Width = 90;
+            this.itemCodeHeader.Text = "Código";
+            this.itemCodeHeader.Width = 90;
             // 
             // itemDescriptionHeader
             // 
@@ -538,35 +538,35 @@ namespace Projeto_Teste.Telas
             this.itemUnitPriceHeader.Text = "Vlr. Unit.";
             this.itemUnitPriceHeader.Width = 100;
             // 
-            // paymentDateHeader
+            // itemAdjustmentHeader
             // 
-            this.paymentDateHeader.Text = "Acrésc./Desc.";
-            this.paymentDateHeader.Width = 100;
+            this.itemAdjustmentHeader.Text = "Acrésc./Desc.";
+            this.itemAdjustmentHeader.Width = 100;
             // 
             // itemTotalHeader
             // 
             this.itemTotalHeader.Text = "Subtotal";
             this.itemTotalHeader.Width = 110;
             // 
-            // taxNameHeader
+            // ecfHeader
             // 
-            this.taxNameHeader.Text = "ECF";
-            this.taxNameHeader.Width = 60;
+            this.ecfHeader.Text = "ECF";
+            this.ecfHeader.Width = 60;
             // 
-            // taxValueHeader
+            // cooHeader
             // 
-            this.taxValueHeader.Text = "COO";
-            this.taxValueHeader.Width = 90;
+            this.cooHeader.Text = "COO";
+            this.cooHeader.Width = 90;
             // 
             // couponDateColumn
             // 
             this.couponDateColumn.Text = "";
             this.couponDateColumn.Width = 110;
             // 
-            // logMessageHeader
+            // referencedKeyHeader
             // 
-            this.logMessageHeader.Text = "Chave de Acesso";
-            this.logMessageHeader.Width = 320;
+            this.referencedKeyHeader.Text = "Chave de Acesso";
+            this.referencedKeyHeader.Width = 320;
             // 
             // issuerLabel
             // 
@@ -594,16 +594,16 @@ namespace Projeto_Teste.Telas
             this.expiredNoticeLabel.TabIndex = 3;
             this.expiredNoticeLabel.Text = "Versão de avaliação expirada.";
             // 
-            // headerLabel
+            // recipientLabel
             // 
-            this.headerLabel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.headerLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Bold);
-            this.headerLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.headerLabel.Location = new System.Drawing.Point(10, 58);
-            this.headerLabel.Name = "headerLabel";
-            this.headerLabel.Size = new System.Drawing.Size(560, 24);
-            this.headerLabel.TabIndex = 4;
-            this.headerLabel.Text = "[Clique (Enter) para escolher o destinatário.]";
+            this.recipientLabel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.recipientLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Bold);
+            this.recipientLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.recipientLabel.Location = new System.Drawing.Point(10, 58);
+            this.recipientLabel.Name = "recipientLabel";
+            this.recipientLabel.Size = new System.Drawing.Size(560, 24);
+            this.recipientLabel.TabIndex = 4;
+            this.recipientLabel.Text = "[Clique (Enter) para escolher o destinatário.]";
             // 
             // recipientCodeBox
             // 
@@ -612,27 +612,27 @@ namespace Projeto_Teste.Telas
             this.recipientCodeBox.Size = new System.Drawing.Size(100, 23);
             this.recipientCodeBox.TabIndex = 5;
             // 
-            // searchButton
+            // loadRecipientButton
             // 
-            this.searchButton.Location = new System.Drawing.Point(685, 58);
-            this.searchButton.Name = "searchButton";
-            this.searchButton.Size = new System.Drawing.Size(80, 25);
-            this.searchButton.TabIndex = 6;
-            this.searchButton.Text = "Carregar";
-            this.searchButton.UseVisualStyleBackColor = true;
+            this.loadRecipientButton.Location = new System.Drawing.Point(685, 58);
+            this.loadRecipientButton.Name = "loadRecipientButton";
+            this.loadRecipientButton.Size = new System.Drawing.Size(80, 25);
+            this.loadRecipientButton.TabIndex = 6;
+            this.loadRecipientButton.Text = "Carregar";
+            this.loadRecipientButton.UseVisualStyleBackColor = true;
             // 
-            // addTaxButton
+            // searchRecipientButton
             // 
-            this.addTaxButton.Location = new System.Drawing.Point(770, 58);
-            this.addTaxButton.Name = "addTaxButton";
-            this.addTaxButton.Size = new System.Drawing.Size(150, 25);
-            this.addTaxButton.TabIndex = 7;
-            this.addTaxButton.Text = "Buscar Destinatário";
-            this.addTaxButton.UseVisualStyleBackColor = true;
+            this.searchRecipientButton.Location = new System.Drawing.Point(770, 58);
+            this.searchRecipientButton.Name = "searchRecipientButton";
+            this.searchRecipientButton.Size = new System.Drawing.Size(150, 25);
+            this.searchRecipientButton.TabIndex = 7;
+            this.searchRecipientButton.Text = "Buscar Destinatário";
+            this.searchRecipientButton.UseVisualStyleBackColor = true;
             // 
             // detailsPanel
             // 
-            this.detailsPanel.Controls.Add(this.MainTabs);
+            this.detailsPanel.Controls.Add(this.NoteTabs);
             this.detailsPanel.Controls.Add(this.mainTabControl);
             this.detailsPanel.AutoScroll = true;
             this.detailsPanel.Location = new System.Drawing.Point(0, 88);
@@ -640,51 +640,51 @@ namespace Projeto_Teste.Telas
             this.detailsPanel.Size = new System.Drawing.Size(1180, 640);
             this.detailsPanel.TabIndex = 8;
             // 
-            // MainTabs
+            // NoteTabs
             // 
-            this.MainTabs.Controls.Add(this.detailsTabPage);
-            this.MainTabs.Controls.Add(this.paymentsTabPage);
-            this.MainTabs.Controls.Add(this.transportTabPage);
-            this.MainTabs.Location = new System.Drawing.Point(5, 0);
-            this.MainTabs.Name = "MainTabs";
-            this.MainTabs.Size = new System.Drawing.Size(1170, 180);
-            this.MainTabs.TabIndex = 9;
+            this.NoteTabs.Controls.Add(this.detailsTabPage);
+            this.NoteTabs.Controls.Add(this.paymentsTabPage);
+            this.NoteTabs.Controls.Add(this.transportTabPage);
+            this.NoteTabs.Location = new System.Drawing.Point(5, 0);
+            this.NoteTabs.Name = "NoteTabs";
+            this.NoteTabs.Size = new System.Drawing.Size(1170, 180);
+            this.NoteTabs.TabIndex = 9;
             // 
             // detailsTabPage
             // 
             this.detailsTabPage.Controls.Add(this.numberLabel);
             this.detailsTabPage.Controls.Add(this.InvoiceNumberBox);
-            this.detailsTabPage.Controls.Add(this.noteTypeLabel);
+            this.detailsTabPage.Controls.Add(this.seriesLabel);
             this.detailsTabPage.Controls.Add(this.SeriesBox);
-            this.detailsTabPage.Controls.Add(this.dateLabel);
-            this.detailsTabPage.Controls.Add(this.issueDatePicker2);
-            this.detailsTabPage.Controls.Add(this.emailLabel);
+            this.detailsTabPage.Controls.Add(this.emissionDateLabel);
+            this.detailsTabPage.Controls.Add(this.emissionDatePicker);
+            this.detailsTabPage.Controls.Add(this.exitDateLabel);
             this.detailsTabPage.Controls.Add(this.exitDatePicker);
-            this.detailsTabPage.Controls.Add(this.operationLabel);
+            this.detailsTabPage.Controls.Add(this.purposeLabel);
             this.detailsTabPage.Controls.Add(this.PurposeCombo);
             this.detailsTabPage.Controls.Add(this.operationNatureLabel);
             this.detailsTabPage.Controls.Add(this.OperationNatureBox);
-            this.detailsTabPage.Controls.Add(this.complementLabel);
+            this.detailsTabPage.Controls.Add(this.referenceKeyLabel);
             this.detailsTabPage.Controls.Add(this.ReferenceKeyBox);
-            this.detailsTabPage.Controls.Add(this.issueDatePicker);
-            this.detailsTabPage.Controls.Add(this.cstLabel);
+            this.detailsTabPage.Controls.Add(this.referenceDatePicker);
+            this.detailsTabPage.Controls.Add(this.destinationLabel);
             this.detailsTabPage.Controls.Add(this.DestinationIndicatorBox);
-            this.detailsTabPage.Controls.Add(this.cofinsRateLookupButton);
-            this.detailsTabPage.Controls.Add(this.districtLabel);
+            this.detailsTabPage.Controls.Add(this.destinationButton);
+            this.detailsTabPage.Controls.Add(this.presenceLabel);
             this.detailsTabPage.Controls.Add(this.PresenceIndicatorBox);
-            this.detailsTabPage.Controls.Add(this.cstLookupButton);
-            this.detailsTabPage.Controls.Add(this.cityLabel);
+            this.detailsTabPage.Controls.Add(this.presenceButton);
+            this.detailsTabPage.Controls.Add(this.xmlVersionLabel);
             this.detailsTabPage.Controls.Add(this.XmlVersionBox);
-            this.detailsTabPage.Controls.Add(this.icmsRateButton);
-            this.detailsTabPage.Controls.Add(this.stateLabel);
+            this.detailsTabPage.Controls.Add(this.xmlVersionButton);
+            this.detailsTabPage.Controls.Add(this.finalConsumerLabel);
             this.detailsTabPage.Controls.Add(this.FinalConsumerBox);
-            this.detailsTabPage.Controls.Add(this.pisRateButton);
-            this.detailsTabPage.Controls.Add(this.zipCodeLabel);
+            this.detailsTabPage.Controls.Add(this.finalConsumerButton);
+            this.detailsTabPage.Controls.Add(this.freightModeLabel);
             this.detailsTabPage.Controls.Add(this.FreightModeBox);
-            this.detailsTabPage.Controls.Add(this.ipiLookupButton);
-            this.detailsTabPage.Controls.Add(this.stateRegistrationLabel);
+            this.detailsTabPage.Controls.Add(this.freightModeButton);
+            this.detailsTabPage.Controls.Add(this.documentTypeLabel);
             this.detailsTabPage.Controls.Add(this.DocumentTypeBox);
-            this.detailsTabPage.Controls.Add(this.installmentButton);
+            this.detailsTabPage.Controls.Add(this.documentTypeButton);
             this.detailsTabPage.Name = "detailsTabPage";
             this.detailsTabPage.TabIndex = 10;
             this.detailsTabPage.Text = "Dados da Nota";
@@ -693,21 +693,21 @@ namespace Projeto_Teste.Telas
             // paymentsTabPage
             // 
             this.paymentsTabPage.Controls.Add(this.paymentMethodLabel);
-            this.paymentsTabPage.Controls.Add(this.DescriptionBox);
-            this.paymentsTabPage.Controls.Add(this.ibptLookupButton);
+            this.paymentsTabPage.Controls.Add(this.PaymentTypeBox);
+            this.paymentsTabPage.Controls.Add(this.paymentTypeButton);
             this.paymentsTabPage.Controls.Add(this.paymentAmountLabel);
-            this.paymentsTabPage.Controls.Add(this.OperationBox);
-            this.paymentsTabPage.Controls.Add(this.paymentStatusLabel);
+            this.paymentsTabPage.Controls.Add(this.PaymentAmountBox);
+            this.paymentsTabPage.Controls.Add(this.issuedLabel);
             this.paymentsTabPage.Controls.Add(this.IssuedNfBox);
-            this.paymentsTabPage.Controls.Add(this.paymentDueLabel);
+            this.paymentsTabPage.Controls.Add(this.cancelledLabel);
             this.paymentsTabPage.Controls.Add(this.CancelledNfBox);
-            this.paymentsTabPage.Controls.Add(this.paymentNotesLabel);
+            this.paymentsTabPage.Controls.Add(this.deniedLabel);
             this.paymentsTabPage.Controls.Add(this.deniedNoteTextBox);
-            this.paymentsTabPage.Controls.Add(this.ExtraLabel);
+            this.paymentsTabPage.Controls.Add(this.AccessKeyLabel);
             this.paymentsTabPage.Controls.Add(this.AccessKeyBox);
-            this.paymentsTabPage.Controls.Add(this.StatusLabel);
+            this.paymentsTabPage.Controls.Add(this.CheckDigitLabel);
             this.paymentsTabPage.Controls.Add(this.CheckDigitBox);
-            this.paymentsTabPage.Controls.Add(this.CancelButton);
+            this.paymentsTabPage.Controls.Add(this.DiscardNoteButton);
             this.paymentsTabPage.Name = "paymentsTabPage";
             this.paymentsTabPage.TabIndex = 11;
             this.paymentsTabPage.Text = "Pagamento e Situação";
@@ -737,13 +737,13 @@ namespace Projeto_Teste.Telas
             this.InvoiceNumberBox.Size = new System.Drawing.Size(90, 23);
             this.InvoiceNumberBox.TabIndex = 14;
             // 
-            // noteTypeLabel
+            // seriesLabel
             // 
-            this.noteTypeLabel.AutoSize = true;
-            this.noteTypeLabel.Location = new System.Drawing.Point(170, 11);
-            this.noteTypeLabel.Name = "noteTypeLabel";
-            this.noteTypeLabel.TabIndex = 15;
-            this.noteTypeLabel.Text = "Série:";
+            this.seriesLabel.AutoSize = true;
+            this.seriesLabel.Location = new System.Drawing.Point(170, 11);
+            this.seriesLabel.Name = "seriesLabel";
+            this.seriesLabel.TabIndex = 15;
+            this.seriesLabel.Text = "Série:";
             // 
             // SeriesBox
             // 
@@ -753,30 +753,30 @@ namespace Projeto_Teste.Telas
             this.SeriesBox.Size = new System.Drawing.Size(50, 23);
             this.SeriesBox.TabIndex = 16;
             // 
-            // dateLabel
+            // emissionDateLabel
             // 
-            this.dateLabel.AutoSize = true;
-            this.dateLabel.Location = new System.Drawing.Point(275, 11);
-            this.dateLabel.Name = "dateLabel";
-            this.dateLabel.TabIndex = 17;
-            this.dateLabel.Text = "Emissão:";
+            this.emissionDateLabel.AutoSize = true;
+            this.emissionDateLabel.Location = new System.Drawing.Point(275, 11);
+            this.emissionDateLabel.Name = "emissionDateLabel";
+            this.emissionDateLabel.TabIndex = 17;
+            this.emissionDateLabel.Text = "Emissão:";
             // 
-            // issueDatePicker2
+            // emissionDatePicker
             // 
-            this.issueDatePicker2.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.issueDatePicker2.CustomFormat = "dd/MM/yyyy HH:mm:ss";
-            this.issueDatePicker2.Location = new System.Drawing.Point(335, 8);
-            this.issueDatePicker2.Name = "issueDatePicker2";
-            this.issueDatePicker2.Size = new System.Drawing.Size(170, 23);
-            this.issueDatePicker2.TabIndex = 18;
+            this.emissionDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.emissionDatePicker.CustomFormat = "dd/MM/yyyy HH:mm:ss";
+            this.emissionDatePicker.Location = new System.Drawing.Point(335, 8);
+            this.emissionDatePicker.Name = "emissionDatePicker";
+            this.emissionDatePicker.Size = new System.Drawing.Size(170, 23);
+            this.emissionDatePicker.TabIndex = 18;
             // 
-            // emailLabel
+            // exitDateLabel
             // 
-            this.emailLabel.AutoSize = true;
-            this.emailLabel.Location = new System.Drawing.Point(515, 11);
-            this.emailLabel.Name = "emailLabel";
-            this.emailLabel.TabIndex = 19;
-            this.emailLabel.Text = "Saída:";
+            this.exitDateLabel.AutoSize = true;
+            this.exitDateLabel.Location = new System.Drawing.Point(515, 11);
+            this.exitDateLabel.Name = "exitDateLabel";
+            this.exitDateLabel.TabIndex = 19;
+            this.exitDateLabel.Text = "Saída:";
             // 
             // exitDatePicker
             // 
@@ -787,13 +787,13 @@ namespace Projeto_Teste.Telas
             this.exitDatePicker.Size = new System.Drawing.Size(170, 23);
             this.exitDatePicker.TabIndex = 20;
             // 
-            // operationLabel
+            // purposeLabel
             // 
-            this.operationLabel.AutoSize = true;
-            this.operationLabel.Location = new System.Drawing.Point(740, 11);
-            this.operationLabel.Name = "operationLabel";
-            this.operationLabel.TabIndex = 21;
-            this.operationLabel.Text = "Finalidade:";
+            this.purposeLabel.AutoSize = true;
+            this.purposeLabel.Location = new System.Drawing.Point(740, 11);
+            this.purposeLabel.Name = "purposeLabel";
+            this.purposeLabel.TabIndex = 21;
+            this.purposeLabel.Text = "Finalidade:";
             // 
             // PurposeCombo
             // 
@@ -821,13 +821,13 @@ namespace Projeto_Teste.Telas
             this.OperationNatureBox.Size = new System.Drawing.Size(380, 23);
             this.OperationNatureBox.TabIndex = 24;
             // 
-            // complementLabel
+            // referenceKeyLabel
             // 
-            this.complementLabel.AutoSize = true;
-            this.complementLabel.Location = new System.Drawing.Point(540, 41);
-            this.complementLabel.Name = "complementLabel";
-            this.complementLabel.TabIndex = 25;
-            this.complementLabel.Text = "Chave / Data Ref.:";
+            this.referenceKeyLabel.AutoSize = true;
+            this.referenceKeyLabel.Location = new System.Drawing.Point(540, 41);
+            this.referenceKeyLabel.Name = "referenceKeyLabel";
+            this.referenceKeyLabel.TabIndex = 25;
+            this.referenceKeyLabel.Text = "Chave / Data Ref.:";
             // 
             // ReferenceKeyBox
             // 
@@ -837,21 +837,21 @@ namespace Projeto_Teste.Telas
             this.ReferenceKeyBox.Size = new System.Drawing.Size(295, 23);
             this.ReferenceKeyBox.TabIndex = 26;
             // 
-            // issueDatePicker
+            // referenceDatePicker
             // 
-            this.issueDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.issueDatePicker.Location = new System.Drawing.Point(955, 38);
-            this.issueDatePicker.Name = "issueDatePicker";
-            this.issueDatePicker.Size = new System.Drawing.Size(130, 23);
-            this.issueDatePicker.TabIndex = 27;
+            this.referenceDatePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.referenceDatePicker.Location = new System.Drawing.Point(955, 38);
+            this.referenceDatePicker.Name = "referenceDatePicker";
+            this.referenceDatePicker.Size = new System.Drawing.Size(130, 23);
+            this.referenceDatePicker.TabIndex = 27;
             // 
-            // cstLabel
+            // destinationLabel
             // 
-            this.cstLabel.AutoSize = true;
-            this.cstLabel.Location = new System.Drawing.Point(5, 71);
-            this.cstLabel.Name = "cstLabel";
-            this.cstLabel.TabIndex = 28;
-            this.cstLabel.Text = "Destino:";
+            this.destinationLabel.AutoSize = true;
+            this.destinationLabel.Location = new System.Drawing.Point(5, 71);
+            this.destinationLabel.Name = "destinationLabel";
+            this.destinationLabel.TabIndex = 28;
+            this.destinationLabel.Text = "Destino:";
             // 
             // DestinationIndicatorBox
             // 
@@ -860,22 +860,22 @@ namespace Projeto_Teste.Telas
             this.DestinationIndicatorBox.Size = new System.Drawing.Size(150, 23);
             this.DestinationIndicatorBox.TabIndex = 29;
             // 
-            // cofinsRateLookupButton
+            // destinationButton
             // 
-            this.cofinsRateLookupButton.Location = new System.Drawing.Point(252, 67);
-            this.cofinsRateLookupButton.Name = "cofinsRateLookupButton";
-            this.cofinsRateLookupButton.Size = new System.Drawing.Size(28, 25);
-            this.cofinsRateLookupButton.TabIndex = 30;
-            this.cofinsRateLookupButton.Text = "...";
-            this.cofinsRateLookupButton.UseVisualStyleBackColor = true;
+            this.destinationButton.Location = new System.Drawing.Point(252, 67);
+            this.destinationButton.Name = "destinationButton";
+            this.destinationButton.Size = new System.Drawing.Size(28, 25);
+            this.destinationButton.TabIndex = 30;
+            this.destinationButton.Text = "...";
+            this.destinationButton.UseVisualStyleBackColor = true;
             // 
-            // districtLabel
+            // presenceLabel
             // 
-            this.districtLabel.AutoSize = true;
-            this.districtLabel.Location = new System.Drawing.Point(290, 71);
-            this.districtLabel.Name = "districtLabel";
-            this.districtLabel.TabIndex = 31;
-            this.districtLabel.Text = "Presença:";
+            this.presenceLabel.AutoSize = true;
+            this.presenceLabel.Location = new System.Drawing.Point(290, 71);
+            this.presenceLabel.Name = "presenceLabel";
+            this.presenceLabel.TabIndex = 31;
+            this.presenceLabel.Text = "Presença:";
             // 
             // PresenceIndicatorBox
             // 
@@ -884,22 +884,22 @@ namespace Projeto_Teste.Telas
             this.PresenceIndicatorBox.Size = new System.Drawing.Size(150, 23);
             this.PresenceIndicatorBox.TabIndex = 32;
             // 
-            // cstLookupButton
+            // presenceButton
             // 
-            this.cstLookupButton.Location = new System.Drawing.Point(537, 67);
-            this.cstLookupButton.Name = "cstLookupButton";
-            this.cstLookupButton.Size = new System.Drawing.Size(28, 25);
-            this.cstLookupButton.TabIndex = 33;
-            this.cstLookupButton.Text = "...";
-            this.cstLookupButton.UseVisualStyleBackColor = true;
+            this.presenceButton.Location = new System.Drawing.Point(537, 67);
+            this.presenceButton.Name = "presenceButton";
+            this.presenceButton.Size = new System.Drawing.Size(28, 25);
+            this.presenceButton.TabIndex = 33;
+            this.presenceButton.Text = "...";
+            this.presenceButton.UseVisualStyleBackColor = true;
             // 
-            // cityLabel
+            // xmlVersionLabel
             // 
-            this.cityLabel.AutoSize = true;
-            this.cityLabel.Location = new System.Drawing.Point(575, 71);
-            this.cityLabel.Name = "cityLabel";
-            this.cityLabel.TabIndex = 34;
-            this.cityLabel.Text = "Versão XML:";
+            this.xmlVersionLabel.AutoSize = true;
+            this.xmlVersionLabel.Location = new System.Drawing.Point(575, 71);
+            this.xmlVersionLabel.Name = "xmlVersionLabel";
+            this.xmlVersionLabel.TabIndex = 34;
+            this.xmlVersionLabel.Text = "Versão XML:";
             // 
             // XmlVersionBox
             // 
@@ -908,22 +908,22 @@ namespace Projeto_Teste.Telas
             this.XmlVersionBox.Size = new System.Drawing.Size(150, 23);
             this.XmlVersionBox.TabIndex = 35;
             // 
-            // icmsRateButton
+            // xmlVersionButton
             // 
-            this.icmsRateButton.Location = new System.Drawing.Point(822, 67);
-            this.icmsRateButton.Name = "icmsRateButton";
-            this.icmsRateButton.Size = new System.Drawing.Size(28, 25);
-            this.icmsRateButton.TabIndex = 36;
-            this.icmsRateButton.Text = "...";
-            this.icmsRateButton.UseVisualStyleBackColor = true;
+            this.xmlVersionButton.Location = new System.Drawing.Point(822, 67);
+            this.xmlVersionButton.Name = "xmlVersionButton";
+            this.xmlVersionButton.Size = new System.Drawing.Size(28, 25);
+            this.xmlVersionButton.TabIndex = 36;
+            this.xmlVersionButton.Text = "...";
+            this.xmlVersionButton.UseVisualStyleBackColor = true;
             // 
-            // stateLabel
+            // finalConsumerLabel
             // 
-            this.stateLabel.AutoSize = true;
-            this.stateLabel.Location = new System.Drawing.Point(860, 71);
-            this.stateLabel.Name = "stateLabel";
-            this.stateLabel.TabIndex = 37;
-            this.stateLabel.Text = "Cons. Final:";
+            this.finalConsumerLabel.AutoSize = true;
+            this.finalConsumerLabel.Location = new System.Drawing.Point(860, 71);
+            this.finalConsumerLabel.Name = "finalConsumerLabel";
+            this.finalConsumerLabel.TabIndex = 37;
+            this.finalConsumerLabel.Text = "Cons. Final:";
             // 
             // FinalConsumerBox
             // 
@@ -932,22 +932,22 @@ namespace Projeto_Teste.Telas
             this.FinalConsumerBox.Size = new System.Drawing.Size(150, 23);
             this.FinalConsumerBox.TabIndex = 38;
             // 
-            // pisRateButton
+            // finalConsumerButton
             // 
-            this.pisRateButton.Location = new System.Drawing.Point(1107, 67);
-            this.pisRateButton.Name = "pisRateButton";
-            this.pisRateButton.Size = new System.Drawing.Size(28, 25);
-            this.pisRateButton.TabIndex = 39;
-            this.pisRateButton.Text = "...";
-            this.pisRateButton.UseVisualStyleBackColor = true;
+            this.finalConsumerButton.Location = new System.Drawing.Point(1107, 67);
+            this.finalConsumerButton.Name = "finalConsumerButton";
+            this.finalConsumerButton.Size = new System.Drawing.Size(28, 25);
+            this.finalConsumerButton.TabIndex = 39;
+            this.finalConsumerButton.Text = "...";
+            this.finalConsumerButton.UseVisualStyleBackColor = true;
             // 
-            // zipCodeLabel
+            // freightModeLabel
             // 
-            this.zipCodeLabel.AutoSize = true;
-            this.zipCodeLabel.Location = new System.Drawing.Point(5, 101);
-            this.zipCodeLabel.Name = "zipCodeLabel";
-            this.zipCodeLabel.TabIndex = 40;
-            this.zipCodeLabel.Text = "Modal. Frete:";
+            this.freightModeLabel.AutoSize = true;
+            this.freightModeLabel.Location = new System.Drawing.Point(5, 101);
+            this.freightModeLabel.Name = "freightModeLabel";
+            this.freightModeLabel.TabIndex = 40;
+            this.freightModeLabel.Text = "Modal. Frete:";
             // 
             // FreightModeBox
             // 
@@ -956,22 +956,22 @@ namespace Projeto_Teste.Telas
             this.FreightModeBox.Size = new System.Drawing.Size(150, 23);
             this.FreightModeBox.TabIndex = 41;
             // 
-            // ipiLookupButton
+            // freightModeButton
             // 
-            this.ipiLookupButton.Location = new System.Drawing.Point(252, 97);
-            this.ipiLookupButton.Name = "ipiLookupButton";
-            this.ipiLookupButton.Size = new System.Drawing.Size(28, 25);
-            this.ipiLookupButton.TabIndex = 42;
-            this.ipiLookupButton.Text = "...";
-            this.ipiLookupButton.UseVisualStyleBackColor = true;
+            this.freightModeButton.Location = new System.Drawing.Point(252, 97);
+            this.freightModeButton.Name = "freightModeButton";
+            this.freightModeButton.Size = new System.Drawing.Size(28, 25);
+            this.freightModeButton.TabIndex = 42;
+            this.freightModeButton.Text = "...";
+            this.freightModeButton.UseVisualStyleBackColor = true;
             // 
-            // stateRegistrationLabel
+            // documentTypeLabel
             // 
-            this.stateRegistrationLabel.AutoSize = true;
-            this.stateRegistrationLabel.Location = new System.Drawing.Point(290, 101);
-            this.stateRegistrationLabel.Name = "stateRegistrationLabel";
-            this.stateRegistrationLabel.TabIndex = 43;
-            this.stateRegistrationLabel.Text = "Tipo da NF:";
+            this.documentTypeLabel.AutoSize = true;
+            this.documentTypeLabel.Location = new System.Drawing.Point(290, 101);
+            this.documentTypeLabel.Name = "documentTypeLabel";
+            this.documentTypeLabel.TabIndex = 43;
+            this.documentTypeLabel.Text = "Tipo da NF:";
             // 
             // DocumentTypeBox
             // 
@@ -980,14 +980,14 @@ namespace Projeto_Teste.Telas
             this.DocumentTypeBox.Size = new System.Drawing.Size(150, 23);
             this.DocumentTypeBox.TabIndex = 44;
             // 
-            // installmentButton
+            // documentTypeButton
             // 
-            this.installmentButton.Location = new System.Drawing.Point(537, 97);
-            this.installmentButton.Name = "installmentButton";
-            this.installmentButton.Size = new System.Drawing.Size(28, 25);
-            this.installmentButton.TabIndex = 45;
-            this.installmentButton.Text = "...";
-            this.installmentButton.UseVisualStyleBackColor = true;
+            this.documentTypeButton.Location = new System.Drawing.Point(537, 97);
+            this.documentTypeButton.Name = "documentTypeButton";
+            this.documentTypeButton.Size = new System.Drawing.Size(28, 25);
+            this.documentTypeButton.TabIndex = 45;
+            this.documentTypeButton.Text = "...";
+            this.documentTypeButton.UseVisualStyleBackColor = true;
             // 
             // paymentMethodLabel
             // 
@@ -997,21 +997,21 @@ namespace Projeto_Teste.Telas
             this.paymentMethodLabel.TabIndex = 46;
             this.paymentMethodLabel.Text = "Pagamento:";
             // 
-            // DescriptionBox
+            // PaymentTypeBox
             // 
-            this.DescriptionBox.Location = new System.Drawing.Point(100, 8);
-            this.DescriptionBox.Name = "DescriptionBox";
-            this.DescriptionBox.Size = new System.Drawing.Size(150, 23);
-            this.DescriptionBox.TabIndex = 47;
+            this.PaymentTypeBox.Location = new System.Drawing.Point(100, 8);
+            this.PaymentTypeBox.Name = "PaymentTypeBox";
+            this.PaymentTypeBox.Size = new System.Drawing.Size(150, 23);
+            this.PaymentTypeBox.TabIndex = 47;
             // 
-            // ibptLookupButton
+            // paymentTypeButton
             // 
-            this.ibptLookupButton.Location = new System.Drawing.Point(252, 7);
-            this.ibptLookupButton.Name = "ibptLookupButton";
-            this.ibptLookupButton.Size = new System.Drawing.Size(28, 25);
-            this.ibptLookupButton.TabIndex = 48;
-            this.ibptLookupButton.Text = "...";
-            this.ibptLookupButton.UseVisualStyleBackColor = true;
+            this.paymentTypeButton.Location = new System.Drawing.Point(252, 7);
+            this.paymentTypeButton.Name = "paymentTypeButton";
+            this.paymentTypeButton.Size = new System.Drawing.Size(28, 25);
+            this.paymentTypeButton.TabIndex = 48;
+            this.paymentTypeButton.Text = "...";
+            this.paymentTypeButton.UseVisualStyleBackColor = true;
             // 
             // paymentAmountLabel
             // 
@@ -1021,20 +1021,20 @@ namespace Projeto_Teste.Telas
             this.paymentAmountLabel.TabIndex = 49;
             this.paymentAmountLabel.Text = "Valor Pago:";
             // 
-            // OperationBox
+            // PaymentAmountBox
             // 
-            this.OperationBox.Location = new System.Drawing.Point(385, 8);
-            this.OperationBox.Name = "OperationBox";
-            this.OperationBox.Size = new System.Drawing.Size(120, 23);
-            this.OperationBox.TabIndex = 50;
+            this.PaymentAmountBox.Location = new System.Drawing.Point(385, 8);
+            this.PaymentAmountBox.Name = "PaymentAmountBox";
+            this.PaymentAmountBox.Size = new System.Drawing.Size(120, 23);
+            this.PaymentAmountBox.TabIndex = 50;
             // 
-            // paymentStatusLabel
+            // issuedLabel
             // 
-            this.paymentStatusLabel.AutoSize = true;
-            this.paymentStatusLabel.Location = new System.Drawing.Point(5, 41);
-            this.paymentStatusLabel.Name = "paymentStatusLabel";
-            this.paymentStatusLabel.TabIndex = 51;
-            this.paymentStatusLabel.Text = "Emitida:";
+            this.issuedLabel.AutoSize = true;
+            this.issuedLabel.Location = new System.Drawing.Point(5, 41);
+            this.issuedLabel.Name = "issuedLabel";
+            this.issuedLabel.TabIndex = 51;
+            this.issuedLabel.Text = "Emitida:";
             // 
             // IssuedNfBox
             // 
@@ -1044,13 +1044,13 @@ namespace Projeto_Teste.Telas
             this.IssuedNfBox.Size = new System.Drawing.Size(60, 23);
             this.IssuedNfBox.TabIndex = 52;
             // 
-            // paymentDueLabel
+            // cancelledLabel
             // 
-            this.paymentDueLabel.AutoSize = true;
-            this.paymentDueLabel.Location = new System.Drawing.Point(170, 41);
-            this.paymentDueLabel.Name = "paymentDueLabel";
-            this.paymentDueLabel.TabIndex = 53;
-            this.paymentDueLabel.Text = "Cancelada:";
+            this.cancelledLabel.AutoSize = true;
+            this.cancelledLabel.Location = new System.Drawing.Point(170, 41);
+            this.cancelledLabel.Name = "cancelledLabel";
+            this.cancelledLabel.TabIndex = 53;
+            this.cancelledLabel.Text = "Cancelada:";
             // 
             // CancelledNfBox
             // 
@@ -1060,13 +1060,13 @@ namespace Projeto_Teste.Telas
             this.CancelledNfBox.Size = new System.Drawing.Size(60, 23);
             this.CancelledNfBox.TabIndex = 54;
             // 
-            // paymentNotesLabel
+            // deniedLabel
             // 
-            this.paymentNotesLabel.AutoSize = true;
-            this.paymentNotesLabel.Location = new System.Drawing.Point(315, 41);
-            this.paymentNotesLabel.Name = "paymentNotesLabel";
-            this.paymentNotesLabel.TabIndex = 55;
-            this.paymentNotesLabel.Text = "Denegada:";
+            this.deniedLabel.AutoSize = true;
+            this.deniedLabel.Location = new System.Drawing.Point(315, 41);
+            this.deniedLabel.Name = "deniedLabel";
+            this.deniedLabel.TabIndex = 55;
+            this.deniedLabel.Text = "Denegada:";
             // 
             // deniedNoteTextBox
             // 
@@ -1076,13 +1076,13 @@ namespace Projeto_Teste.Telas
             this.deniedNoteTextBox.Size = new System.Drawing.Size(60, 23);
             this.deniedNoteTextBox.TabIndex = 56;
             // 
-            // ExtraLabel
+            // AccessKeyLabel
             // 
-            this.ExtraLabel.AutoSize = true;
-            this.ExtraLabel.Location = new System.Drawing.Point(5, 71);
-            this.ExtraLabel.Name = "ExtraLabel";
-            this.ExtraLabel.TabIndex = 57;
-            this.ExtraLabel.Text = "Chave:";
+            this.AccessKeyLabel.AutoSize = true;
+            this.AccessKeyLabel.Location = new System.Drawing.Point(5, 71);
+            this.AccessKeyLabel.Name = "AccessKeyLabel";
+            this.AccessKeyLabel.TabIndex = 57;
+            this.AccessKeyLabel.Text = "Chave:";
             // 
             // AccessKeyBox
             // 
@@ -1092,13 +1092,13 @@ namespace Projeto_Teste.Telas
             this.AccessKeyBox.Size = new System.Drawing.Size(330, 23);
             this.AccessKeyBox.TabIndex = 58;
             // 
-            // StatusLabel
+            // CheckDigitLabel
             // 
-            this.StatusLabel.AutoSize = true;
-            this.StatusLabel.Location = new System.Drawing.Point(440, 71);
-            this.StatusLabel.Name = "StatusLabel";
-            this.StatusLabel.TabIndex = 59;
-            this.StatusLabel.Text = "DV:";
+            this.CheckDigitLabel.AutoSize = true;
+            this.CheckDigitLabel.Location = new System.Drawing.Point(440, 71);
+            this.CheckDigitLabel.Name = "CheckDigitLabel";
+            this.CheckDigitLabel.TabIndex = 59;
+            this.CheckDigitLabel.Text = "DV:";
             // 
             // CheckDigitBox
             // 
@@ -1108,53 +1108,53 @@ namespace Projeto_Teste.Telas
             this.CheckDigitBox.Size = new System.Drawing.Size(30, 23);
             this.CheckDigitBox.TabIndex = 60;
             // 
-            // CancelButton
+            // DiscardNoteButton
             // 
-            this.CancelButton.Location = new System.Drawing.Point(510, 67);
-            this.CancelButton.Name = "CancelButton";
-            this.CancelButton.Size = new System.Drawing.Size(150, 25);
-            this.CancelButton.TabIndex = 61;
-            this.CancelButton.Text = "Descartar Nota";
-            this.CancelButton.UseVisualStyleBackColor = true;
+            this.DiscardNoteButton.Location = new System.Drawing.Point(510, 67);
+            this.DiscardNoteButton.Name = "DiscardNoteButton";
+            this.DiscardNoteButton.Size = new System.Drawing.Size(150, 25);
+            this.DiscardNoteButton.TabIndex = 61;
+            this.DiscardNoteButton.Text = "Descartar Nota";
+            this.DiscardNoteButton.UseVisualStyleBackColor = true;
             // 
             // transportGroup
             // 
-            this.transportGroup.Controls.Add(this.carrierLabel);
-            this.transportGroup.Controls.Add(this.CarrierNameBox);
             this.transportGroup.Controls.Add(this.carrierNameLabel);
+            this.transportGroup.Controls.Add(this.CarrierNameBox);
+            this.transportGroup.Controls.Add(this.carrierCnpjLabel);
             this.transportGroup.Controls.Add(this.CarrierCnpjBox);
-            this.transportGroup.Controls.Add(this.supplierLabel);
+            this.transportGroup.Controls.Add(this.carrierStateRegistrationLabel);
             this.transportGroup.Controls.Add(this.CarrierStateRegistrationBox);
-            this.transportGroup.Controls.Add(this.supplierAddressLabel);
+            this.transportGroup.Controls.Add(this.carrierAddressLabel);
             this.transportGroup.Controls.Add(this.CarrierAddressBox);
-            this.transportGroup.Controls.Add(this.supplierCodeLabel);
+            this.transportGroup.Controls.Add(this.carrierCityLabel);
             this.transportGroup.Controls.Add(this.CarrierCityBox);
-            this.transportGroup.Controls.Add(this.supplierDocumentLabel);
+            this.transportGroup.Controls.Add(this.carrierStateLabel);
             this.transportGroup.Controls.Add(this.CarrierStateBox);
             this.transportGroup.Controls.Add(this.transportPlateLabel);
             this.transportGroup.Controls.Add(this.VehiclePlateBox);
-            this.transportGroup.Controls.Add(this.transportStateLabel);
-            this.transportGroup.Controls.Add(this.CarrierUfCombo);
+            this.transportGroup.Controls.Add(this.plateUfLabel);
+            this.transportGroup.Controls.Add(this.PlateUfCombo);
             this.transportGroup.Controls.Add(this.transportVolumeLabel);
             this.transportGroup.Controls.Add(this.VolumeBox);
-            this.transportGroup.Controls.Add(this.transportWeightLabel);
+            this.transportGroup.Controls.Add(this.netWeightLabel);
             this.transportGroup.Controls.Add(this.NetWeightBox);
-            this.transportGroup.Controls.Add(this.transportQuantityLabel);
+            this.transportGroup.Controls.Add(this.grossWeightLabel);
             this.transportGroup.Controls.Add(this.GrossWeightBox);
-            this.transportGroup.Controls.Add(this.copyVolumeButton);
+            this.transportGroup.Controls.Add(this.searchCarrierButton);
             this.transportGroup.Location = new System.Drawing.Point(5, 3);
             this.transportGroup.Name = "transportGroup";
             this.transportGroup.Size = new System.Drawing.Size(1150, 140);
             this.transportGroup.TabIndex = 62;
             this.transportGroup.Text = "Transportadora";
             // 
-            // carrierLabel
+            // carrierNameLabel
             // 
-            this.carrierLabel.AutoSize = true;
-            this.carrierLabel.Location = new System.Drawing.Point(5, 23);
-            this.carrierLabel.Name = "carrierLabel";
-            this.carrierLabel.TabIndex = 63;
-            this.carrierLabel.Text = "Razão Social:";
+            this.carrierNameLabel.AutoSize = true;
+            this.carrierNameLabel.Location = new System.Drawing.Point(5, 23);
+            this.carrierNameLabel.Name = "carrierNameLabel";
+            this.carrierNameLabel.TabIndex = 63;
+            this.carrierNameLabel.Text = "Razão Social:";
             // 
             // CarrierNameBox
             // 
@@ -1164,13 +1164,13 @@ namespace Projeto_Teste.Telas
             this.CarrierNameBox.Size = new System.Drawing.Size(330, 23);
             this.CarrierNameBox.TabIndex = 64;
             // 
-            // carrierNameLabel
+            // carrierCnpjLabel
             // 
-            this.carrierNameLabel.AutoSize = true;
-            this.carrierNameLabel.Location = new System.Drawing.Point(430, 23);
-            this.carrierNameLabel.Name = "carrierNameLabel";
-            this.carrierNameLabel.TabIndex = 65;
-            this.carrierNameLabel.Text = "CNPJ:";
+            this.carrierCnpjLabel.AutoSize = true;
+            this.carrierCnpjLabel.Location = new System.Drawing.Point(430, 23);
+            this.carrierCnpjLabel.Name = "carrierCnpjLabel";
+            this.carrierCnpjLabel.TabIndex = 65;
+            this.carrierCnpjLabel.Text = "CNPJ:";
             // 
             // CarrierCnpjBox
             // 
@@ -1180,13 +1180,13 @@ namespace Projeto_Teste.Telas
             this.CarrierCnpjBox.Size = new System.Drawing.Size(150, 23);
             this.CarrierCnpjBox.TabIndex = 66;
             // 
-            // supplierLabel
+            // carrierStateRegistrationLabel
             // 
-            this.supplierLabel.AutoSize = true;
-            this.supplierLabel.Location = new System.Drawing.Point(680, 23);
-            this.supplierLabel.Name = "supplierLabel";
-            this.supplierLabel.TabIndex = 67;
-            this.supplierLabel.Text = "IE:";
+            this.carrierStateRegistrationLabel.AutoSize = true;
+            this.carrierStateRegistrationLabel.Location = new System.Drawing.Point(680, 23);
+            this.carrierStateRegistrationLabel.Name = "carrierStateRegistrationLabel";
+            this.carrierStateRegistrationLabel.TabIndex = 67;
+            this.carrierStateRegistrationLabel.Text = "IE:";
             // 
             // CarrierStateRegistrationBox
             // 
@@ -1196,13 +1196,13 @@ namespace Projeto_Teste.Telas
             this.CarrierStateRegistrationBox.Size = new System.Drawing.Size(150, 23);
             this.CarrierStateRegistrationBox.TabIndex = 68;
             // 
-            // supplierAddressLabel
+            // carrierAddressLabel
             // 
-            this.supplierAddressLabel.AutoSize = true;
-            this.supplierAddressLabel.Location = new System.Drawing.Point(5, 53);
-            this.supplierAddressLabel.Name = "supplierAddressLabel";
-            this.supplierAddressLabel.TabIndex = 69;
-            this.supplierAddressLabel.Text = "Endereço:";
+            this.carrierAddressLabel.AutoSize = true;
+            this.carrierAddressLabel.Location = new System.Drawing.Point(5, 53);
+            this.carrierAddressLabel.Name = "carrierAddressLabel";
+            this.carrierAddressLabel.TabIndex = 69;
+            this.carrierAddressLabel.Text = "Endereço:";
             // 
             // CarrierAddressBox
             // 
@@ -1212,13 +1212,13 @@ namespace Projeto_Teste.Telas
             this.CarrierAddressBox.Size = new System.Drawing.Size(330, 23);
             this.CarrierAddressBox.TabIndex = 70;
             // 
-            // supplierCodeLabel
+            // carrierCityLabel
             // 
-            this.supplierCodeLabel.AutoSize = true;
-            this.supplierCodeLabel.Location = new System.Drawing.Point(430, 53);
-            this.supplierCodeLabel.Name = "supplierCodeLabel";
-            this.supplierCodeLabel.TabIndex = 71;
-            this.supplierCodeLabel.Text = "Cidade:";
+            this.carrierCityLabel.AutoSize = true;
+            this.carrierCityLabel.Location = new System.Drawing.Point(430, 53);
+            this.carrierCityLabel.Name = "carrierCityLabel";
+            this.carrierCityLabel.TabIndex = 71;
+            this.carrierCityLabel.Text = "Cidade:";
             // 
             // CarrierCityBox
             // 
@@ -1228,13 +1228,13 @@ namespace Projeto_Teste.Telas
             this.CarrierCityBox.Size = new System.Drawing.Size(150, 23);
             this.CarrierCityBox.TabIndex = 72;
             // 
-            // supplierDocumentLabel
+            // carrierStateLabel
             // 
-            this.supplierDocumentLabel.AutoSize = true;
-            this.supplierDocumentLabel.Location = new System.Drawing.Point(680, 53);
-            this.supplierDocumentLabel.Name = "supplierDocumentLabel";
-            this.supplierDocumentLabel.TabIndex = 73;
-            this.supplierDocumentLabel.Text = "UF:";
+            this.carrierStateLabel.AutoSize = true;
+            this.carrierStateLabel.Location = new System.Drawing.Point(680, 53);
+            this.carrierStateLabel.Name = "carrierStateLabel";
+            this.carrierStateLabel.TabIndex = 73;
+            this.carrierStateLabel.Text = "UF:";
             // 
             // CarrierStateBox
             // 
@@ -1260,21 +1260,21 @@ namespace Projeto_Teste.Telas
             this.VehiclePlateBox.Size = new System.Drawing.Size(90, 23);
             this.VehiclePlateBox.TabIndex = 76;
             // 
-            // transportStateLabel
+            // plateUfLabel
             // 
-            this.transportStateLabel.AutoSize = true;
-            this.transportStateLabel.Location = new System.Drawing.Point(190, 83);
-            this.transportStateLabel.Name = "transportStateLabel";
-            this.transportStateLabel.TabIndex = 77;
-            this.transportStateLabel.Text = "UF Placa:";
+            this.plateUfLabel.AutoSize = true;
+            this.plateUfLabel.Location = new System.Drawing.Point(190, 83);
+            this.plateUfLabel.Name = "plateUfLabel";
+            this.plateUfLabel.TabIndex = 77;
+            this.plateUfLabel.Text = "UF Placa:";
             // 
-            // CarrierUfCombo
+            // PlateUfCombo
             // 
-            this.CarrierUfCombo.Items.AddRange(new object[] { "AC", "AL", "AM", "AP", "BA", "CE", "DF", "ES", "GO", "MA", "MG", "MS", "MT", "PA", "PB", "PE", "PI", "PR", "RJ", "RN", "RO", "RR", "RS", "SC", "SE", "SP", "TO" });
-            this.CarrierUfCombo.Location = new System.Drawing.Point(255, 80);
-            this.CarrierUfCombo.Name = "CarrierUfCombo";
-            this.CarrierUfCombo.Size = new System.Drawing.Size(60, 23);
-            this.CarrierUfCombo.TabIndex = 78;
+            this.PlateUfCombo.Items.AddRange(new object[] { "AC", "AL", "AM", "AP", "BA", "CE", "DF", "ES", "GO", "MA", "MG", "MS", "MT", "PA", "PB", "PE", "PI", "PR", "RJ", "RN", "RO", "RR", "RS", "SC", "SE", "SP", "TO" });
+            this.PlateUfCombo.Location = new System.Drawing.Point(255, 80);
+            this.PlateUfCombo.Name = "PlateUfCombo";
+            this.PlateUfCombo.Size = new System.Drawing.Size(60, 23);
+            this.PlateUfCombo.TabIndex = 78;
             // 
             // transportVolumeLabel
             // 
@@ -1291,13 +1291,13 @@ namespace Projeto_Teste.Telas
             this.VolumeBox.Size = new System.Drawing.Size(70, 23);
             this.VolumeBox.TabIndex = 80;
             // 
-            // transportWeightLabel
+            // netWeightLabel
             // 
-            this.transportWeightLabel.AutoSize = true;
-            this.transportWeightLabel.Location = new System.Drawing.Point(500, 83);
-            this.transportWeightLabel.Name = "transportWeightLabel";
-            this.transportWeightLabel.TabIndex = 81;
-            this.transportWeightLabel.Text = "Peso Líquido:";
+            this.netWeightLabel.AutoSize = true;
+            this.netWeightLabel.Location = new System.Drawing.Point(500, 83);
+            this.netWeightLabel.Name = "netWeightLabel";
+            this.netWeightLabel.TabIndex = 81;
+            this.netWeightLabel.Text = "Peso Líquido:";
             // 
             // NetWeightBox
             // 
@@ -1306,13 +1306,13 @@ namespace Projeto_Teste.Telas
             this.NetWeightBox.Size = new System.Drawing.Size(70, 23);
             this.NetWeightBox.TabIndex = 82;
             // 
-            // transportQuantityLabel
+            // grossWeightLabel
             // 
-            this.transportQuantityLabel.AutoSize = true;
-            this.transportQuantityLabel.Location = new System.Drawing.Point(670, 83);
-            this.transportQuantityLabel.Name = "transportQuantityLabel";
-            this.transportQuantityLabel.TabIndex = 83;
-            this.transportQuantityLabel.Text = "Peso Bruto:";
+            this.grossWeightLabel.AutoSize = true;
+            this.grossWeightLabel.Location = new System.Drawing.Point(670, 83);
+            this.grossWeightLabel.Name = "grossWeightLabel";
+            this.grossWeightLabel.TabIndex = 83;
+            this.grossWeightLabel.Text = "Peso Bruto:";
             // 
             // GrossWeightBox
             // 
@@ -1321,142 +1321,142 @@ namespace Projeto_Teste.Telas
             this.GrossWeightBox.Size = new System.Drawing.Size(70, 23);
             this.GrossWeightBox.TabIndex = 84;
             // 
-            // copyVolumeButton
+            // searchCarrierButton
             // 
-            this.copyVolumeButton.Location = new System.Drawing.Point(920, 18);
-            this.copyVolumeButton.Name = "copyVolumeButton";
-            this.copyVolumeButton.Size = new System.Drawing.Size(200, 27);
-            this.copyVolumeButton.TabIndex = 85;
-            this.copyVolumeButton.Text = "Buscar Transportadora";
-            this.copyVolumeButton.UseVisualStyleBackColor = true;
+            this.searchCarrierButton.Location = new System.Drawing.Point(920, 18);
+            this.searchCarrierButton.Name = "searchCarrierButton";
+            this.searchCarrierButton.Size = new System.Drawing.Size(200, 27);
+            this.searchCarrierButton.TabIndex = 85;
+            this.searchCarrierButton.Text = "Buscar Transportadora";
+            this.searchCarrierButton.UseVisualStyleBackColor = true;
             // 
             // mainTabControl
             // 
-            this.mainTabControl.Controls.Add(this.generalTabPage);
-            this.mainTabControl.Controls.Add(this.itemsTabPage);
+            this.mainTabControl.Controls.Add(this.itemTabPage);
+            this.mainTabControl.Controls.Add(this.referencesTabPage);
             this.mainTabControl.Controls.Add(this.summaryTabPage);
             this.mainTabControl.Location = new System.Drawing.Point(5, 183);
             this.mainTabControl.Name = "mainTabControl";
             this.mainTabControl.Size = new System.Drawing.Size(1170, 455);
             this.mainTabControl.TabIndex = 86;
             // 
-            // generalTabPage
+            // itemTabPage
             // 
-            this.generalTabPage.Controls.Add(this.itemsLabel);
-            this.generalTabPage.Controls.Add(this.ItemCode);
-            this.generalTabPage.Controls.Add(this.companyIdLabel);
-            this.generalTabPage.Controls.Add(this.ProductCode);
-            this.generalTabPage.Controls.Add(this.ButtonLookup);
-            this.generalTabPage.Controls.Add(this.ItemTotalLabel);
-            this.generalTabPage.Controls.Add(this.ButtonConfirm);
-            this.generalTabPage.Controls.Add(this.cstTaxNotesLabel);
-            this.generalTabPage.Controls.Add(this.CfopBox);
-            this.generalTabPage.Controls.Add(this.companyNameLabel);
-            this.generalTabPage.Controls.Add(this.IcmsCstBox);
-            this.generalTabPage.Controls.Add(this.ncmLabel);
-            this.generalTabPage.Controls.Add(this.ItemCount);
-            this.generalTabPage.Controls.Add(this.ibptLabel);
-            this.generalTabPage.Controls.Add(this.unitPriceTextBox);
-            this.generalTabPage.Controls.Add(this.icmsLabel);
-            this.generalTabPage.Controls.Add(this.TotalValueBox);
-            this.generalTabPage.Controls.Add(this.pisLabel);
-            this.generalTabPage.Controls.Add(this.NcmBox);
-            this.generalTabPage.Controls.Add(this.cofinsLabel);
-            this.generalTabPage.Controls.Add(this.Discount);
-            this.generalTabPage.Controls.Add(this.ipiLabel);
-            this.generalTabPage.Controls.Add(this.FreightValueBox);
-            this.generalTabPage.Controls.Add(this.issLabel);
-            this.generalTabPage.Controls.Add(this.TaxLabel);
-            this.generalTabPage.Controls.Add(this.cstTaxBaseLabel);
-            this.generalTabPage.Controls.Add(this.DocumentBox);
-            this.generalTabPage.Controls.Add(this.cofinsRateButton);
-            this.generalTabPage.Controls.Add(this.ncmTextBox);
-            this.generalTabPage.Controls.Add(this.StateRegistrationBox);
-            this.generalTabPage.Controls.Add(this.cestLabel);
-            this.generalTabPage.Controls.Add(this.CestBox);
-            this.generalTabPage.Controls.Add(this.ibptTextBox);
-            this.generalTabPage.Controls.Add(this.EanBox);
-            this.generalTabPage.Controls.Add(this.cstTaxRateLabel);
-            this.generalTabPage.Controls.Add(this.EmailBox);
-            this.generalTabPage.Controls.Add(this.extraInfoLabel);
-            this.generalTabPage.Controls.Add(this.ContactBox);
-            this.generalTabPage.Controls.Add(this.icmsValueLabel);
-            this.generalTabPage.Controls.Add(this.DistrictBox);
-            this.generalTabPage.Controls.Add(this.addressLabel);
-            this.generalTabPage.Controls.Add(this.AddressBox);
-            this.generalTabPage.Controls.Add(this.phoneLabel);
-            this.generalTabPage.Controls.Add(this.CompanyNameBox);
-            this.generalTabPage.Controls.Add(this.CheckIcmsBase);
-            this.generalTabPage.Controls.Add(this.ApproximateTaxCheck);
-            this.generalTabPage.Controls.Add(this.CheckIcmsStRetention);
-            this.generalTabPage.Controls.Add(this.ButtonGenerate);
-            this.generalTabPage.Controls.Add(this.AddItemButton);
-            this.generalTabPage.Controls.Add(this.mainTabs);
-            this.generalTabPage.Controls.Add(this.itemsListView);
-            this.generalTabPage.Name = "generalTabPage";
-            this.generalTabPage.TabIndex = 87;
-            this.generalTabPage.Text = "Item";
-            this.generalTabPage.UseVisualStyleBackColor = true;
+            this.itemTabPage.Controls.Add(this.itemNumberLabel);
+            this.itemTabPage.Controls.Add(this.ItemNumberBox);
+            this.itemTabPage.Controls.Add(this.productLabel);
+            this.itemTabPage.Controls.Add(this.ProductCode);
+            this.itemTabPage.Controls.Add(this.ButtonLookup);
+            this.itemTabPage.Controls.Add(this.ProductNameLabel);
+            this.itemTabPage.Controls.Add(this.ButtonNewItem);
+            this.itemTabPage.Controls.Add(this.cfopLabel);
+            this.itemTabPage.Controls.Add(this.CfopBox);
+            this.itemTabPage.Controls.Add(this.icmsCstLabel);
+            this.itemTabPage.Controls.Add(this.IcmsCstBox);
+            this.itemTabPage.Controls.Add(this.quantityLabel);
+            this.itemTabPage.Controls.Add(this.QuantityBox);
+            this.itemTabPage.Controls.Add(this.unitPriceLabel);
+            this.itemTabPage.Controls.Add(this.unitPriceTextBox);
+            this.itemTabPage.Controls.Add(this.subtotalLabel);
+            this.itemTabPage.Controls.Add(this.SubtotalBox);
+            this.itemTabPage.Controls.Add(this.otherValueLabel);
+            this.itemTabPage.Controls.Add(this.OtherValueBox);
+            this.itemTabPage.Controls.Add(this.discountLabel);
+            this.itemTabPage.Controls.Add(this.Discount);
+            this.itemTabPage.Controls.Add(this.freightLabel);
+            this.itemTabPage.Controls.Add(this.FreightValueBox);
+            this.itemTabPage.Controls.Add(this.itemTotalLabel);
+            this.itemTabPage.Controls.Add(this.ItemTotalValueLabel);
+            this.itemTabPage.Controls.Add(this.totalIndicatorLabel);
+            this.itemTabPage.Controls.Add(this.TotalIndicatorBox);
+            this.itemTabPage.Controls.Add(this.totalIndicatorButton);
+            this.itemTabPage.Controls.Add(this.ncmLabel);
+            this.itemTabPage.Controls.Add(this.NcmBox);
+            this.itemTabPage.Controls.Add(this.cestLabel);
+            this.itemTabPage.Controls.Add(this.CestBox);
+            this.itemTabPage.Controls.Add(this.eanLabel);
+            this.itemTabPage.Controls.Add(this.EanBox);
+            this.itemTabPage.Controls.Add(this.anpCodeLabel);
+            this.itemTabPage.Controls.Add(this.AnpCodeBox);
+            this.itemTabPage.Controls.Add(this.anpDescriptionLabel);
+            this.itemTabPage.Controls.Add(this.AnpDescriptionBox);
+            this.itemTabPage.Controls.Add(this.stateTaxLabel);
+            this.itemTabPage.Controls.Add(this.StateTaxBox);
+            this.itemTabPage.Controls.Add(this.federalTaxLabel);
+            this.itemTabPage.Controls.Add(this.FederalTaxBox);
+            this.itemTabPage.Controls.Add(this.totalTaxLabel);
+            this.itemTabPage.Controls.Add(this.TotalTaxBox);
+            this.itemTabPage.Controls.Add(this.CheckIcms);
+            this.itemTabPage.Controls.Add(this.CheckIcmsSt);
+            this.itemTabPage.Controls.Add(this.CheckIcmsStRetention);
+            this.itemTabPage.Controls.Add(this.ButtonSaveItem);
+            this.itemTabPage.Controls.Add(this.RemoveItemButton);
+            this.itemTabPage.Controls.Add(this.taxTabs);
+            this.itemTabPage.Controls.Add(this.itemsListView);
+            this.itemTabPage.Name = "itemTabPage";
+            this.itemTabPage.TabIndex = 87;
+            this.itemTabPage.Text = "Item";
+            this.itemTabPage.UseVisualStyleBackColor = true;
             // 
-            // itemsTabPage
+            // referencesTabPage
             // 
-            this.itemsTabPage.Controls.Add(this.ecfPanel);
-            this.itemsTabPage.Controls.Add(this.logLabel);
-            this.itemsTabPage.Controls.Add(this.AccessKeyBox2);
-            this.itemsTabPage.Controls.Add(this.referenceKeysListView);
-            this.itemsTabPage.Controls.Add(this.logCountLabel);
-            this.itemsTabPage.Controls.Add(this.notesLabel);
-            this.itemsTabPage.Controls.Add(this.additionalInfoBox);
-            this.itemsTabPage.Controls.Add(this.complementCountLabel);
-            this.itemsTabPage.Controls.Add(this.logClearButton);
-            this.itemsTabPage.Name = "itemsTabPage";
-            this.itemsTabPage.TabIndex = 88;
-            this.itemsTabPage.Text = "Referências e Complemento";
-            this.itemsTabPage.UseVisualStyleBackColor = true;
+            this.referencesTabPage.Controls.Add(this.ecfPanel);
+            this.referencesTabPage.Controls.Add(this.referencedKeyLabel);
+            this.referencesTabPage.Controls.Add(this.NewReferencedKeyBox);
+            this.referencesTabPage.Controls.Add(this.referenceKeysListView);
+            this.referencesTabPage.Controls.Add(this.referencedKeysHintLabel);
+            this.referencesTabPage.Controls.Add(this.additionalInfoLabel);
+            this.referencesTabPage.Controls.Add(this.additionalInfoBox);
+            this.referencesTabPage.Controls.Add(this.complementCountLabel);
+            this.referencesTabPage.Controls.Add(this.clearComplementButton);
+            this.referencesTabPage.Name = "referencesTabPage";
+            this.referencesTabPage.TabIndex = 88;
+            this.referencesTabPage.Text = "Referências e Complemento";
+            this.referencesTabPage.UseVisualStyleBackColor = true;
             // 
             // summaryTabPage
             // 
             this.summaryTabPage.Controls.Add(this.totalsLabel);
-            this.summaryTabPage.Controls.Add(this.summaryTotalLabel);
-            this.summaryTabPage.Controls.Add(this.emissionDateLabel);
+            this.summaryTabPage.Controls.Add(this.summaryProductsLabel);
+            this.summaryTabPage.Controls.Add(this.productsTotalLabel);
             this.summaryTabPage.Controls.Add(this.summaryDiscountLabel);
-            this.summaryTabPage.Controls.Add(this.discountLabel);
-            this.summaryTabPage.Controls.Add(this.summaryTaxLabel);
-            this.summaryTabPage.Controls.Add(this.customerLabel);
-            this.summaryTabPage.Controls.Add(this.summaryPaidLabel);
-            this.summaryTabPage.Controls.Add(this.carrierDocumentTextBox);
-            this.summaryTabPage.Controls.Add(this.summaryChangeLabel);
-            this.summaryTabPage.Controls.Add(this.carrierNameTextBox);
-            this.summaryTabPage.Controls.Add(this.summaryDueLabel);
-            this.summaryTabPage.Controls.Add(this.supplierDocumentTextBox);
+            this.summaryTabPage.Controls.Add(this.discountTotalLabel);
+            this.summaryTabPage.Controls.Add(this.summaryOtherLabel);
+            this.summaryTabPage.Controls.Add(this.otherTotalLabel);
+            this.summaryTabPage.Controls.Add(this.summaryPisLabel);
+            this.summaryTabPage.Controls.Add(this.pisTotalBox);
+            this.summaryTabPage.Controls.Add(this.summaryCofinsLabel);
+            this.summaryTabPage.Controls.Add(this.cofinsTotalBox);
+            this.summaryTabPage.Controls.Add(this.summaryTaxesLabel);
+            this.summaryTabPage.Controls.Add(this.taxesTotalBox);
             this.summaryTabPage.Name = "summaryTabPage";
             this.summaryTabPage.TabIndex = 89;
             this.summaryTabPage.Text = "Resumo";
             this.summaryTabPage.UseVisualStyleBackColor = true;
             // 
-            // itemsLabel
+            // itemNumberLabel
             // 
-            this.itemsLabel.AutoSize = true;
-            this.itemsLabel.Location = new System.Drawing.Point(5, 11);
-            this.itemsLabel.Name = "itemsLabel";
-            this.itemsLabel.TabIndex = 90;
-            this.itemsLabel.Text = "Item:";
+            this.itemNumberLabel.AutoSize = true;
+            this.itemNumberLabel.Location = new System.Drawing.Point(5, 11);
+            this.itemNumberLabel.Name = "itemNumberLabel";
+            this.itemNumberLabel.TabIndex = 90;
+            this.itemNumberLabel.Text = "Item:";
             // 
-            // ItemCode
+            // ItemNumberBox
             // 
-            this.ItemCode.ReadOnly = true;
-            this.ItemCode.Location = new System.Drawing.Point(45, 8);
-            this.ItemCode.Name = "ItemCode";
-            this.ItemCode.Size = new System.Drawing.Size(40, 23);
-            this.ItemCode.TabIndex = 91;
+            this.ItemNumberBox.ReadOnly = true;
+            this.ItemNumberBox.Location = new System.Drawing.Point(45, 8);
+            this.ItemNumberBox.Name = "ItemNumberBox";
+            this.ItemNumberBox.Size = new System.Drawing.Size(40, 23);
+            this.ItemNumberBox.TabIndex = 91;
             // 
-            // companyIdLabel
+            // productLabel
             // 
-            this.companyIdLabel.AutoSize = true;
-            this.companyIdLabel.Location = new System.Drawing.Point(95, 11);
-            this.companyIdLabel.Name = "companyIdLabel";
-            this.companyIdLabel.TabIndex = 92;
-            this.companyIdLabel.Text = "Produto:";
+            this.productLabel.AutoSize = true;
+            this.productLabel.Location = new System.Drawing.Point(95, 11);
+            this.productLabel.Name = "productLabel";
+            this.productLabel.TabIndex = 92;
+            this.productLabel.Text = "Produto:";
             // 
             // ProductCode
             // 
@@ -1474,31 +1474,31 @@ namespace Projeto_Teste.Telas
             this.ButtonLookup.Text = "...";
             this.ButtonLookup.UseVisualStyleBackColor = true;
             // 
-            // ItemTotalLabel
+            // ProductNameLabel
             // 
-            this.ItemTotalLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.ItemTotalLabel.Location = new System.Drawing.Point(300, 11);
-            this.ItemTotalLabel.Name = "ItemTotalLabel";
-            this.ItemTotalLabel.Size = new System.Drawing.Size(560, 20);
-            this.ItemTotalLabel.TabIndex = 95;
-            this.ItemTotalLabel.Text = "";
+            this.ProductNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.ProductNameLabel.Location = new System.Drawing.Point(300, 11);
+            this.ProductNameLabel.Name = "ProductNameLabel";
+            this.ProductNameLabel.Size = new System.Drawing.Size(560, 20);
+            this.ProductNameLabel.TabIndex = 95;
+            this.ProductNameLabel.Text = "";
             // 
-            // ButtonConfirm
+            // ButtonNewItem
             // 
-            this.ButtonConfirm.Location = new System.Drawing.Point(880, 6);
-            this.ButtonConfirm.Name = "ButtonConfirm";
-            this.ButtonConfirm.Size = new System.Drawing.Size(270, 27);
-            this.ButtonConfirm.TabIndex = 96;
-            this.ButtonConfirm.Text = "Novo Item";
-            this.ButtonConfirm.UseVisualStyleBackColor = true;
+            this.ButtonNewItem.Location = new System.Drawing.Point(880, 6);
+            this.ButtonNewItem.Name = "ButtonNewItem";
+            this.ButtonNewItem.Size = new System.Drawing.Size(270, 27);
+            this.ButtonNewItem.TabIndex = 96;
+            this.ButtonNewItem.Text = "Novo Item";
+            this.ButtonNewItem.UseVisualStyleBackColor = true;
             // 
-            // cstTaxNotesLabel
+            // cfopLabel
             // 
-            this.cstTaxNotesLabel.AutoSize = true;
-            this.cstTaxNotesLabel.Location = new System.Drawing.Point(5, 41);
-            this.cstTaxNotesLabel.Name = "cstTaxNotesLabel";
-            this.cstTaxNotesLabel.TabIndex = 97;
-            this.cstTaxNotesLabel.Text = "CFOP:";
+            this.cfopLabel.AutoSize = true;
+            this.cfopLabel.Location = new System.Drawing.Point(5, 41);
+            this.cfopLabel.Name = "cfopLabel";
+            this.cfopLabel.TabIndex = 97;
+            this.cfopLabel.Text = "CFOP:";
             // 
             // CfopBox
             // 
@@ -1508,13 +1508,13 @@ namespace Projeto_Teste.Telas
             this.CfopBox.Size = new System.Drawing.Size(60, 23);
             this.CfopBox.TabIndex = 98;
             // 
-            // companyNameLabel
+            // icmsCstLabel
             // 
-            this.companyNameLabel.AutoSize = true;
-            this.companyNameLabel.Location = new System.Drawing.Point(140, 41);
-            this.companyNameLabel.Name = "companyNameLabel";
-            this.companyNameLabel.TabIndex = 99;
-            this.companyNameLabel.Text = "CST/CSOSN:";
+            this.icmsCstLabel.AutoSize = true;
+            this.icmsCstLabel.Location = new System.Drawing.Point(140, 41);
+            this.icmsCstLabel.Name = "icmsCstLabel";
+            this.icmsCstLabel.TabIndex = 99;
+            this.icmsCstLabel.Text = "CST/CSOSN:";
             // 
             // IcmsCstBox
             // 
@@ -1524,29 +1524,29 @@ namespace Projeto_Teste.Telas
             this.IcmsCstBox.Size = new System.Drawing.Size(50, 23);
             this.IcmsCstBox.TabIndex = 100;
             // 
-            // ncmLabel
+            // quantityLabel
             // 
-            this.ncmLabel.AutoSize = true;
-            this.ncmLabel.Location = new System.Drawing.Point(265, 41);
-            this.ncmLabel.Name = "ncmLabel";
-            this.ncmLabel.TabIndex = 101;
-            this.ncmLabel.Text = "Qtde:";
+            this.quantityLabel.AutoSize = true;
+            this.quantityLabel.Location = new System.Drawing.Point(265, 41);
+            this.quantityLabel.Name = "quantityLabel";
+            this.quantityLabel.TabIndex = 101;
+            this.quantityLabel.Text = "Qtde:";
             // 
-            // ItemCount
+            // QuantityBox
             // 
-            this.ItemCount.MaxLength = 15;
-            this.ItemCount.Location = new System.Drawing.Point(335, 38);
-            this.ItemCount.Name = "ItemCount";
-            this.ItemCount.Size = new System.Drawing.Size(90, 23);
-            this.ItemCount.TabIndex = 102;
+            this.QuantityBox.MaxLength = 15;
+            this.QuantityBox.Location = new System.Drawing.Point(335, 38);
+            this.QuantityBox.Name = "QuantityBox";
+            this.QuantityBox.Size = new System.Drawing.Size(90, 23);
+            this.QuantityBox.TabIndex = 102;
             // 
-            // ibptLabel
+            // unitPriceLabel
             // 
-            this.ibptLabel.AutoSize = true;
-            this.ibptLabel.Location = new System.Drawing.Point(430, 41);
-            this.ibptLabel.Name = "ibptLabel";
-            this.ibptLabel.TabIndex = 103;
-            this.ibptLabel.Text = "Vlr. Unit.:";
+            this.unitPriceLabel.AutoSize = true;
+            this.unitPriceLabel.Location = new System.Drawing.Point(430, 41);
+            this.unitPriceLabel.Name = "unitPriceLabel";
+            this.unitPriceLabel.TabIndex = 103;
+            this.unitPriceLabel.Text = "Vlr. Unit.:";
             // 
             // unitPriceTextBox
             // 
@@ -1556,45 +1556,45 @@ namespace Projeto_Teste.Telas
             this.unitPriceTextBox.Size = new System.Drawing.Size(90, 23);
             this.unitPriceTextBox.TabIndex = 104;
             // 
-            // icmsLabel
+            // subtotalLabel
             // 
-            this.icmsLabel.AutoSize = true;
-            this.icmsLabel.Location = new System.Drawing.Point(595, 41);
-            this.icmsLabel.Name = "icmsLabel";
-            this.icmsLabel.TabIndex = 105;
-            this.icmsLabel.Text = "Subtotal:";
+            this.subtotalLabel.AutoSize = true;
+            this.subtotalLabel.Location = new System.Drawing.Point(595, 41);
+            this.subtotalLabel.Name = "subtotalLabel";
+            this.subtotalLabel.TabIndex = 105;
+            this.subtotalLabel.Text = "Subtotal:";
             // 
-            // TotalValueBox
+            // SubtotalBox
             // 
-            this.TotalValueBox.MaxLength = 15;
-            this.TotalValueBox.Location = new System.Drawing.Point(665, 38);
-            this.TotalValueBox.Name = "TotalValueBox";
-            this.TotalValueBox.Size = new System.Drawing.Size(90, 23);
-            this.TotalValueBox.TabIndex = 106;
+            this.SubtotalBox.MaxLength = 15;
+            this.SubtotalBox.Location = new System.Drawing.Point(665, 38);
+            this.SubtotalBox.Name = "SubtotalBox";
+            this.SubtotalBox.Size = new System.Drawing.Size(90, 23);
+            this.SubtotalBox.TabIndex = 106;
             // 
-            // pisLabel
+            // otherValueLabel
             // 
-            this.pisLabel.AutoSize = true;
-            this.pisLabel.Location = new System.Drawing.Point(760, 41);
-            this.pisLabel.Name = "pisLabel";
-            this.pisLabel.TabIndex = 107;
-            this.pisLabel.Text = "Outros:";
+            this.otherValueLabel.AutoSize = true;
+            this.otherValueLabel.Location = new System.Drawing.Point(760, 41);
+            this.otherValueLabel.Name = "otherValueLabel";
+            this.otherValueLabel.TabIndex = 107;
+            this.otherValueLabel.Text = "Outros:";
             // 
-            // NcmBox
+            // OtherValueBox
             // 
-            this.NcmBox.MaxLength = 15;
-            this.NcmBox.Location = new System.Drawing.Point(830, 38);
-            this.NcmBox.Name = "NcmBox";
-            this.NcmBox.Size = new System.Drawing.Size(80, 23);
-            this.NcmBox.TabIndex = 108;
+            this.OtherValueBox.MaxLength = 15;
+            this.OtherValueBox.Location = new System.Drawing.Point(830, 38);
+            this.OtherValueBox.Name = "OtherValueBox";
+            this.OtherValueBox.Size = new System.Drawing.Size(80, 23);
+            this.OtherValueBox.TabIndex = 108;
             // 
-            // cofinsLabel
+            // discountLabel
             // 
-            this.cofinsLabel.AutoSize = true;
-            this.cofinsLabel.Location = new System.Drawing.Point(915, 41);
-            this.cofinsLabel.Name = "cofinsLabel";
-            this.cofinsLabel.TabIndex = 109;
-            this.cofinsLabel.Text = "Desconto:";
+            this.discountLabel.AutoSize = true;
+            this.discountLabel.Location = new System.Drawing.Point(915, 41);
+            this.discountLabel.Name = "discountLabel";
+            this.discountLabel.TabIndex = 109;
+            this.discountLabel.Text = "Desconto:";
             // 
             // Discount
             // 
@@ -1604,13 +1604,13 @@ namespace Projeto_Teste.Telas
             this.Discount.Size = new System.Drawing.Size(80, 23);
             this.Discount.TabIndex = 110;
             // 
-            // ipiLabel
+            // freightLabel
             // 
-            this.ipiLabel.AutoSize = true;
-            this.ipiLabel.Location = new System.Drawing.Point(5, 71);
-            this.ipiLabel.Name = "ipiLabel";
-            this.ipiLabel.TabIndex = 111;
-            this.ipiLabel.Text = "Frete:";
+            this.freightLabel.AutoSize = true;
+            this.freightLabel.Location = new System.Drawing.Point(5, 71);
+            this.freightLabel.Name = "freightLabel";
+            this.freightLabel.TabIndex = 111;
+            this.freightLabel.Text = "Frete:";
             // 
             // FreightValueBox
             // 
@@ -1620,62 +1620,62 @@ namespace Projeto_Teste.Telas
             this.FreightValueBox.Size = new System.Drawing.Size(80, 23);
             this.FreightValueBox.TabIndex = 112;
             // 
-            // issLabel
+            // itemTotalLabel
             // 
-            this.issLabel.AutoSize = true;
-            this.issLabel.Location = new System.Drawing.Point(160, 71);
-            this.issLabel.Name = "issLabel";
-            this.issLabel.TabIndex = 113;
-            this.issLabel.Text = "Total:";
+            this.itemTotalLabel.AutoSize = true;
+            this.itemTotalLabel.Location = new System.Drawing.Point(160, 71);
+            this.itemTotalLabel.Name = "itemTotalLabel";
+            this.itemTotalLabel.TabIndex = 113;
+            this.itemTotalLabel.Text = "Total:";
             // 
-            // TaxLabel
+            // ItemTotalValueLabel
             // 
-            this.TaxLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.TaxLabel.Location = new System.Drawing.Point(200, 71);
-            this.TaxLabel.Name = "TaxLabel";
-            this.TaxLabel.Size = new System.Drawing.Size(100, 20);
-            this.TaxLabel.TabIndex = 114;
-            this.TaxLabel.Text = "";
+            this.ItemTotalValueLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.ItemTotalValueLabel.Location = new System.Drawing.Point(200, 71);
+            this.ItemTotalValueLabel.Name = "ItemTotalValueLabel";
+            this.ItemTotalValueLabel.Size = new System.Drawing.Size(100, 20);
+            this.ItemTotalValueLabel.TabIndex = 114;
+            this.ItemTotalValueLabel.Text = "";
             // 
-            // cstTaxBaseLabel
+            // totalIndicatorLabel
             // 
-            this.cstTaxBaseLabel.AutoSize = true;
-            this.cstTaxBaseLabel.Location = new System.Drawing.Point(305, 71);
-            this.cstTaxBaseLabel.Name = "cstTaxBaseLabel";
-            this.cstTaxBaseLabel.TabIndex = 115;
-            this.cstTaxBaseLabel.Text = "Ind. Total:";
+            this.totalIndicatorLabel.AutoSize = true;
+            this.totalIndicatorLabel.Location = new System.Drawing.Point(305, 71);
+            this.totalIndicatorLabel.Name = "totalIndicatorLabel";
+            this.totalIndicatorLabel.TabIndex = 115;
+            this.totalIndicatorLabel.Text = "Ind. Total:";
             // 
-            // DocumentBox
+            // TotalIndicatorBox
             // 
-            this.DocumentBox.Location = new System.Drawing.Point(375, 68);
-            this.DocumentBox.Name = "DocumentBox";
-            this.DocumentBox.Size = new System.Drawing.Size(40, 23);
-            this.DocumentBox.TabIndex = 116;
+            this.TotalIndicatorBox.Location = new System.Drawing.Point(375, 68);
+            this.TotalIndicatorBox.Name = "TotalIndicatorBox";
+            this.TotalIndicatorBox.Size = new System.Drawing.Size(40, 23);
+            this.TotalIndicatorBox.TabIndex = 116;
             // 
-            // cofinsRateButton
+            // totalIndicatorButton
             // 
-            this.cofinsRateButton.Location = new System.Drawing.Point(417, 67);
-            this.cofinsRateButton.Name = "cofinsRateButton";
-            this.cofinsRateButton.Size = new System.Drawing.Size(28, 25);
-            this.cofinsRateButton.TabIndex = 117;
-            this.cofinsRateButton.Text = "...";
-            this.cofinsRateButton.UseVisualStyleBackColor = true;
+            this.totalIndicatorButton.Location = new System.Drawing.Point(417, 67);
+            this.totalIndicatorButton.Name = "totalIndicatorButton";
+            this.totalIndicatorButton.Size = new System.Drawing.Size(28, 25);
+            this.totalIndicatorButton.TabIndex = 117;
+            this.totalIndicatorButton.Text = "...";
+            this.totalIndicatorButton.UseVisualStyleBackColor = true;
             // 
-            // ncmTextBox
+            // ncmLabel
             // 
-            this.ncmTextBox.AutoSize = true;
-            this.ncmTextBox.Location = new System.Drawing.Point(455, 71);
-            this.ncmTextBox.Name = "ncmTextBox";
-            this.ncmTextBox.TabIndex = 118;
-            this.ncmTextBox.Text = "NCM:";
+            this.ncmLabel.AutoSize = true;
+            this.ncmLabel.Location = new System.Drawing.Point(455, 71);
+            this.ncmLabel.Name = "ncmLabel";
+            this.ncmLabel.TabIndex = 118;
+            this.ncmLabel.Text = "NCM:";
             // 
-            // StateRegistrationBox
+            // NcmBox
             // 
-            this.StateRegistrationBox.ReadOnly = true;
-            this.StateRegistrationBox.Location = new System.Drawing.Point(525, 68);
-            this.StateRegistrationBox.Name = "StateRegistrationBox";
-            this.StateRegistrationBox.Size = new System.Drawing.Size(80, 23);
-            this.StateRegistrationBox.TabIndex = 119;
+            this.NcmBox.ReadOnly = true;
+            this.NcmBox.Location = new System.Drawing.Point(525, 68);
+            this.NcmBox.Name = "NcmBox";
+            this.NcmBox.Size = new System.Drawing.Size(80, 23);
+            this.NcmBox.TabIndex = 119;
             // 
             // cestLabel
             // 
@@ -1693,13 +1693,13 @@ namespace Projeto_Teste.Telas
             this.CestBox.Size = new System.Drawing.Size(80, 23);
             this.CestBox.TabIndex = 121;
             // 
-            // ibptTextBox
+            // eanLabel
             // 
-            this.ibptTextBox.AutoSize = true;
-            this.ibptTextBox.Location = new System.Drawing.Point(765, 71);
-            this.ibptTextBox.Name = "ibptTextBox";
-            this.ibptTextBox.TabIndex = 122;
-            this.ibptTextBox.Text = "EAN:";
+            this.eanLabel.AutoSize = true;
+            this.eanLabel.Location = new System.Drawing.Point(765, 71);
+            this.eanLabel.Name = "eanLabel";
+            this.eanLabel.TabIndex = 122;
+            this.eanLabel.Text = "EAN:";
             // 
             // EanBox
             // 
@@ -1709,103 +1709,103 @@ namespace Projeto_Teste.Telas
             this.EanBox.Size = new System.Drawing.Size(120, 23);
             this.EanBox.TabIndex = 123;
             // 
-            // cstTaxRateLabel
+            // anpCodeLabel
             // 
-            this.cstTaxRateLabel.AutoSize = true;
-            this.cstTaxRateLabel.Location = new System.Drawing.Point(5, 101);
-            this.cstTaxRateLabel.Name = "cstTaxRateLabel";
-            this.cstTaxRateLabel.TabIndex = 124;
-            this.cstTaxRateLabel.Text = "Cód. ANP:";
+            this.anpCodeLabel.AutoSize = true;
+            this.anpCodeLabel.Location = new System.Drawing.Point(5, 101);
+            this.anpCodeLabel.Name = "anpCodeLabel";
+            this.anpCodeLabel.TabIndex = 124;
+            this.anpCodeLabel.Text = "Cód. ANP:";
             // 
-            // EmailBox
+            // AnpCodeBox
             // 
-            this.EmailBox.ReadOnly = true;
-            this.EmailBox.Location = new System.Drawing.Point(75, 98);
-            this.EmailBox.Name = "EmailBox";
-            this.EmailBox.Size = new System.Drawing.Size(90, 23);
-            this.EmailBox.TabIndex = 125;
+            this.AnpCodeBox.ReadOnly = true;
+            this.AnpCodeBox.Location = new System.Drawing.Point(75, 98);
+            this.AnpCodeBox.Name = "AnpCodeBox";
+            this.AnpCodeBox.Size = new System.Drawing.Size(90, 23);
+            this.AnpCodeBox.TabIndex = 125;
             // 
-            // extraInfoLabel
+            // anpDescriptionLabel
             // 
-            this.extraInfoLabel.AutoSize = true;
-            this.extraInfoLabel.Location = new System.Drawing.Point(170, 101);
-            this.extraInfoLabel.Name = "extraInfoLabel";
-            this.extraInfoLabel.TabIndex = 126;
-            this.extraInfoLabel.Text = "Desc. ANP:";
+            this.anpDescriptionLabel.AutoSize = true;
+            this.anpDescriptionLabel.Location = new System.Drawing.Point(170, 101);
+            this.anpDescriptionLabel.Name = "anpDescriptionLabel";
+            this.anpDescriptionLabel.TabIndex = 126;
+            this.anpDescriptionLabel.Text = "Desc. ANP:";
             // 
-            // ContactBox
+            // AnpDescriptionBox
             // 
-            this.ContactBox.ReadOnly = true;
-            this.ContactBox.Location = new System.Drawing.Point(240, 98);
-            this.ContactBox.Name = "ContactBox";
-            this.ContactBox.Size = new System.Drawing.Size(250, 23);
-            this.ContactBox.TabIndex = 127;
+            this.AnpDescriptionBox.ReadOnly = true;
+            this.AnpDescriptionBox.Location = new System.Drawing.Point(240, 98);
+            this.AnpDescriptionBox.Name = "AnpDescriptionBox";
+            this.AnpDescriptionBox.Size = new System.Drawing.Size(250, 23);
+            this.AnpDescriptionBox.TabIndex = 127;
             // 
-            // icmsValueLabel
+            // stateTaxLabel
             // 
-            this.icmsValueLabel.AutoSize = true;
-            this.icmsValueLabel.Location = new System.Drawing.Point(495, 101);
-            this.icmsValueLabel.Name = "icmsValueLabel";
-            this.icmsValueLabel.TabIndex = 128;
-            this.icmsValueLabel.Text = "IBPT Est.:";
+            this.stateTaxLabel.AutoSize = true;
+            this.stateTaxLabel.Location = new System.Drawing.Point(495, 101);
+            this.stateTaxLabel.Name = "stateTaxLabel";
+            this.stateTaxLabel.TabIndex = 128;
+            this.stateTaxLabel.Text = "IBPT Est.:";
             // 
-            // DistrictBox
+            // StateTaxBox
             // 
-            this.DistrictBox.ReadOnly = true;
-            this.DistrictBox.Location = new System.Drawing.Point(565, 98);
-            this.DistrictBox.Name = "DistrictBox";
-            this.DistrictBox.Size = new System.Drawing.Size(70, 23);
-            this.DistrictBox.TabIndex = 129;
+            this.StateTaxBox.ReadOnly = true;
+            this.StateTaxBox.Location = new System.Drawing.Point(565, 98);
+            this.StateTaxBox.Name = "StateTaxBox";
+            this.StateTaxBox.Size = new System.Drawing.Size(70, 23);
+            this.StateTaxBox.TabIndex = 129;
             // 
-            // addressLabel
+            // federalTaxLabel
             // 
-            this.addressLabel.AutoSize = true;
-            this.addressLabel.Location = new System.Drawing.Point(640, 101);
-            this.addressLabel.Name = "addressLabel";
-            this.addressLabel.TabIndex = 130;
-            this.addressLabel.Text = "IBPT Fed.:";
+            this.federalTaxLabel.AutoSize = true;
+            this.federalTaxLabel.Location = new System.Drawing.Point(640, 101);
+            this.federalTaxLabel.Name = "federalTaxLabel";
+            this.federalTaxLabel.TabIndex = 130;
+            this.federalTaxLabel.Text = "IBPT Fed.:";
             // 
-            // AddressBox
+            // FederalTaxBox
             // 
-            this.AddressBox.ReadOnly = true;
-            this.AddressBox.Location = new System.Drawing.Point(710, 98);
-            this.AddressBox.Name = "AddressBox";
-            this.AddressBox.Size = new System.Drawing.Size(70, 23);
-            this.AddressBox.TabIndex = 131;
+            this.FederalTaxBox.ReadOnly = true;
+            this.FederalTaxBox.Location = new System.Drawing.Point(710, 98);
+            this.FederalTaxBox.Name = "FederalTaxBox";
+            this.FederalTaxBox.Size = new System.Drawing.Size(70, 23);
+            this.FederalTaxBox.TabIndex = 131;
             // 
-            // phoneLabel
+            // totalTaxLabel
             // 
-            this.phoneLabel.AutoSize = true;
-            this.phoneLabel.Location = new System.Drawing.Point(785, 101);
-            this.phoneLabel.Name = "phoneLabel";
-            this.phoneLabel.TabIndex = 132;
-            this.phoneLabel.Text = "IBPT Total:";
+            this.totalTaxLabel.AutoSize = true;
+            this.totalTaxLabel.Location = new System.Drawing.Point(785, 101);
+            this.totalTaxLabel.Name = "totalTaxLabel";
+            this.totalTaxLabel.TabIndex = 132;
+            this.totalTaxLabel.Text = "IBPT Total:";
             // 
-            // CompanyNameBox
+            // TotalTaxBox
             // 
-            this.CompanyNameBox.ReadOnly = true;
-            this.CompanyNameBox.Location = new System.Drawing.Point(855, 98);
-            this.CompanyNameBox.Name = "CompanyNameBox";
-            this.CompanyNameBox.Size = new System.Drawing.Size(70, 23);
-            this.CompanyNameBox.TabIndex = 133;
+            this.TotalTaxBox.ReadOnly = true;
+            this.TotalTaxBox.Location = new System.Drawing.Point(855, 98);
+            this.TotalTaxBox.Name = "TotalTaxBox";
+            this.TotalTaxBox.Size = new System.Drawing.Size(70, 23);
+            this.TotalTaxBox.TabIndex = 133;
             // 
-            // CheckIcmsBase
+            // CheckIcms
             // 
-            this.CheckIcmsBase.Location = new System.Drawing.Point(5, 128);
-            this.CheckIcmsBase.Name = "CheckIcmsBase";
-            this.CheckIcmsBase.Size = new System.Drawing.Size(70, 24);
-            this.CheckIcmsBase.TabIndex = 134;
-            this.CheckIcmsBase.Text = "ICMS";
-            this.CheckIcmsBase.UseVisualStyleBackColor = true;
+            this.CheckIcms.Location = new System.Drawing.Point(5, 128);
+            this.CheckIcms.Name = "CheckIcms";
+            this.CheckIcms.Size = new System.Drawing.Size(70, 24);
+            this.CheckIcms.TabIndex = 134;
+            this.CheckIcms.Text = "ICMS";
+            this.CheckIcms.UseVisualStyleBackColor = true;
             // 
-            // ApproximateTaxCheck
+            // CheckIcmsSt
             // 
-            this.ApproximateTaxCheck.Location = new System.Drawing.Point(80, 128);
-            this.ApproximateTaxCheck.Name = "ApproximateTaxCheck";
-            this.ApproximateTaxCheck.Size = new System.Drawing.Size(90, 24);
-            this.ApproximateTaxCheck.TabIndex = 135;
-            this.ApproximateTaxCheck.Text = "ICMS ST";
-            this.ApproximateTaxCheck.UseVisualStyleBackColor = true;
+            this.CheckIcmsSt.Location = new System.Drawing.Point(80, 128);
+            this.CheckIcmsSt.Name = "CheckIcmsSt";
+            this.CheckIcmsSt.Size = new System.Drawing.Size(90, 24);
+            this.CheckIcmsSt.TabIndex = 135;
+            this.CheckIcmsSt.Text = "ICMS ST";
+            this.CheckIcmsSt.UseVisualStyleBackColor = true;
             // 
             // CheckIcmsStRetention
             // 
@@ -1816,38 +1816,38 @@ namespace Projeto_Teste.Telas
             this.CheckIcmsStRetention.Text = "ST Retido";
             this.CheckIcmsStRetention.UseVisualStyleBackColor = true;
             // 
-            // ButtonGenerate
+            // ButtonSaveItem
             // 
-            this.ButtonGenerate.Location = new System.Drawing.Point(880, 124);
-            this.ButtonGenerate.Name = "ButtonGenerate";
-            this.ButtonGenerate.Size = new System.Drawing.Size(130, 27);
-            this.ButtonGenerate.TabIndex = 137;
-            this.ButtonGenerate.Text = "Gravar Item";
-            this.ButtonGenerate.UseVisualStyleBackColor = true;
+            this.ButtonSaveItem.Location = new System.Drawing.Point(880, 124);
+            this.ButtonSaveItem.Name = "ButtonSaveItem";
+            this.ButtonSaveItem.Size = new System.Drawing.Size(130, 27);
+            this.ButtonSaveItem.TabIndex = 137;
+            this.ButtonSaveItem.Text = "Gravar Item";
+            this.ButtonSaveItem.UseVisualStyleBackColor = true;
             // 
-            // AddItemButton
+            // RemoveItemButton
             // 
-            this.AddItemButton.Location = new System.Drawing.Point(1020, 124);
-            this.AddItemButton.Name = "AddItemButton";
-            this.AddItemButton.Size = new System.Drawing.Size(130, 27);
-            this.AddItemButton.TabIndex = 138;
-            this.AddItemButton.Text = "Remover Item";
-            this.AddItemButton.UseVisualStyleBackColor = true;
+            this.RemoveItemButton.Location = new System.Drawing.Point(1020, 124);
+            this.RemoveItemButton.Name = "RemoveItemButton";
+            this.RemoveItemButton.Size = new System.Drawing.Size(130, 27);
+            this.RemoveItemButton.TabIndex = 138;
+            this.RemoveItemButton.Text = "Remover Item";
+            this.RemoveItemButton.UseVisualStyleBackColor = true;
             // 
-            // mainTabs
+            // taxTabs
             // 
-            this.mainTabs.Controls.Add(this.icmsTabPage);
-            this.mainTabs.Controls.Add(this.pisCofinsTabPage);
-            this.mainTabs.Location = new System.Drawing.Point(5, 153);
-            this.mainTabs.Name = "mainTabs";
-            this.mainTabs.Size = new System.Drawing.Size(1150, 165);
-            this.mainTabs.TabIndex = 139;
+            this.taxTabs.Controls.Add(this.icmsTabPage);
+            this.taxTabs.Controls.Add(this.pisCofinsTabPage);
+            this.taxTabs.Location = new System.Drawing.Point(5, 153);
+            this.taxTabs.Name = "taxTabs";
+            this.taxTabs.Size = new System.Drawing.Size(1150, 165);
+            this.taxTabs.TabIndex = 139;
             // 
             // icmsTabPage
             // 
-            this.icmsTabPage.Controls.Add(this.companyGroup);
-            this.icmsTabPage.Controls.Add(this.paymentGroup);
-            this.icmsTabPage.Controls.Add(this.OptionsPanel);
+            this.icmsTabPage.Controls.Add(this.icmsGroup);
+            this.icmsTabPage.Controls.Add(this.icmsStGroup);
+            this.icmsTabPage.Controls.Add(this.IcmsStRetentionPanel);
             this.icmsTabPage.Name = "icmsTabPage";
             this.icmsTabPage.TabIndex = 140;
             this.icmsTabPage.Text = "ICMS / ICMS ST";
@@ -1855,64 +1855,64 @@ namespace Projeto_Teste.Telas
             // 
             // pisCofinsTabPage
             // 
-            this.pisCofinsTabPage.Controls.Add(this.pisCofinsGroup);
-            this.pisCofinsTabPage.Controls.Add(this.ipiGroup);
+            this.pisCofinsTabPage.Controls.Add(this.pisGroup);
+            this.pisCofinsTabPage.Controls.Add(this.cofinsGroup);
             this.pisCofinsTabPage.Name = "pisCofinsTabPage";
             this.pisCofinsTabPage.TabIndex = 141;
             this.pisCofinsTabPage.Text = "PIS / COFINS";
             this.pisCofinsTabPage.UseVisualStyleBackColor = true;
             // 
-            // companyGroup
+            // icmsGroup
             // 
-            this.companyGroup.Controls.Add(this.supplierPhoneLabel);
-            this.companyGroup.Controls.Add(this.ClientNameBox);
-            this.companyGroup.Controls.Add(this.supplierLookupButton);
-            this.companyGroup.Controls.Add(this.documentLabel);
-            this.companyGroup.Controls.Add(this.IcmsBaseBox);
-            this.companyGroup.Controls.Add(this.taxRegimeLabel);
-            this.companyGroup.Controls.Add(this.ReductionBaseRateBox);
-            this.companyGroup.Controls.Add(this.cityCodeLabel);
-            this.companyGroup.Controls.Add(this.IcmsRateBox);
-            this.companyGroup.Controls.Add(this.emailLabelField);
-            this.companyGroup.Controls.Add(this.IcmsValue);
-            this.companyGroup.Enabled = false;
-            this.companyGroup.Location = new System.Drawing.Point(5, 3);
-            this.companyGroup.Name = "companyGroup";
-            this.companyGroup.Size = new System.Drawing.Size(370, 130);
-            this.companyGroup.TabIndex = 142;
-            this.companyGroup.Text = "ICMS";
+            this.icmsGroup.Controls.Add(this.modBcLabel);
+            this.icmsGroup.Controls.Add(this.ModBcBox);
+            this.icmsGroup.Controls.Add(this.modBcButton);
+            this.icmsGroup.Controls.Add(this.icmsBaseLabel);
+            this.icmsGroup.Controls.Add(this.IcmsBaseBox);
+            this.icmsGroup.Controls.Add(this.reductionBaseRateLabel);
+            this.icmsGroup.Controls.Add(this.ReductionBaseRateBox);
+            this.icmsGroup.Controls.Add(this.icmsRateLabel);
+            this.icmsGroup.Controls.Add(this.IcmsRateBox);
+            this.icmsGroup.Controls.Add(this.icmsValueLabel);
+            this.icmsGroup.Controls.Add(this.IcmsValue);
+            this.icmsGroup.Enabled = false;
+            this.icmsGroup.Location = new System.Drawing.Point(5, 3);
+            this.icmsGroup.Name = "icmsGroup";
+            this.icmsGroup.Size = new System.Drawing.Size(370, 130);
+            this.icmsGroup.TabIndex = 142;
+            this.icmsGroup.Text = "ICMS";
             // 
-            // supplierPhoneLabel
+            // modBcLabel
             // 
-            this.supplierPhoneLabel.AutoSize = true;
-            this.supplierPhoneLabel.Location = new System.Drawing.Point(8, 23);
-            this.supplierPhoneLabel.Name = "supplierPhoneLabel";
-            this.supplierPhoneLabel.TabIndex = 143;
-            this.supplierPhoneLabel.Text = "Mod. BC:";
+            this.modBcLabel.AutoSize = true;
+            this.modBcLabel.Location = new System.Drawing.Point(8, 23);
+            this.modBcLabel.Name = "modBcLabel";
+            this.modBcLabel.TabIndex = 143;
+            this.modBcLabel.Text = "Mod. BC:";
             // 
-            // ClientNameBox
+            // ModBcBox
             // 
-            this.ClientNameBox.Location = new System.Drawing.Point(110, 20);
-            this.ClientNameBox.Name = "ClientNameBox";
-            this.ClientNameBox.Size = new System.Drawing.Size(100, 23);
-            this.ClientNameBox.TabIndex = 144;
+            this.ModBcBox.Location = new System.Drawing.Point(110, 20);
+            this.ModBcBox.Name = "ModBcBox";
+            this.ModBcBox.Size = new System.Drawing.Size(100, 23);
+            this.ModBcBox.TabIndex = 144;
             // 
-            // supplierLookupButton
+            // modBcButton
             // 
-            this.supplierLookupButton.Location = new System.Drawing.Point(212, 19);
-            this.supplierLookupButton.Name = "supplierLookupButton";
-            this.supplierLookupButton.Size = new System.Drawing.Size(28, 25);
-            this.supplierLookupButton.TabIndex = 145;
-            this.supplierLookupButton.Text = "...";
-            this.supplierLookupButton.UseVisualStyleBackColor = true;
+            this.modBcButton.Location = new System.Drawing.Point(212, 19);
+            this.modBcButton.Name = "modBcButton";
+            this.modBcButton.Size = new System.Drawing.Size(28, 25);
+            this.modBcButton.TabIndex = 145;
+            this.modBcButton.Text = "...";
+            this.modBcButton.UseVisualStyleBackColor = true;
             // 
-            // documentLabel
+            // icmsBaseLabel
             // 
-            this.documentLabel.AutoSize = true;
-            this.documentLabel.Location = new System.Drawing.Point(8, 50);
-            this.documentLabel.Name = "documentLabel";
-            this.documentLabel.TabIndex = 146;
-            this.documentLabel.Text = "Base:";
+            this.icmsBaseLabel.AutoSize = true;
+            this.icmsBaseLabel.Location = new System.Drawing.Point(8, 50);
+            this.icmsBaseLabel.Name = "icmsBaseLabel";
+            this.icmsBaseLabel.TabIndex = 146;
+            this.icmsBaseLabel.Text = "Base:";
             // 
             // IcmsBaseBox
             // 
@@ -1921,13 +1921,13 @@ namespace Projeto_Teste.Telas
             this.IcmsBaseBox.Size = new System.Drawing.Size(100, 23);
             this.IcmsBaseBox.TabIndex = 147;
             // 
-            // taxRegimeLabel
+            // reductionBaseRateLabel
             // 
-            this.taxRegimeLabel.AutoSize = true;
-            this.taxRegimeLabel.Location = new System.Drawing.Point(8, 77);
-            this.taxRegimeLabel.Name = "taxRegimeLabel";
-            this.taxRegimeLabel.TabIndex = 148;
-            this.taxRegimeLabel.Text = "% Red. BC:";
+            this.reductionBaseRateLabel.AutoSize = true;
+            this.reductionBaseRateLabel.Location = new System.Drawing.Point(8, 77);
+            this.reductionBaseRateLabel.Name = "reductionBaseRateLabel";
+            this.reductionBaseRateLabel.TabIndex = 148;
+            this.reductionBaseRateLabel.Text = "% Red. BC:";
             // 
             // ReductionBaseRateBox
             // 
@@ -1936,13 +1936,13 @@ namespace Projeto_Teste.Telas
             this.ReductionBaseRateBox.Size = new System.Drawing.Size(100, 23);
             this.ReductionBaseRateBox.TabIndex = 149;
             // 
-            // cityCodeLabel
+            // icmsRateLabel
             // 
-            this.cityCodeLabel.AutoSize = true;
-            this.cityCodeLabel.Location = new System.Drawing.Point(8, 104);
-            this.cityCodeLabel.Name = "cityCodeLabel";
-            this.cityCodeLabel.TabIndex = 150;
-            this.cityCodeLabel.Text = "Alíquota:";
+            this.icmsRateLabel.AutoSize = true;
+            this.icmsRateLabel.Location = new System.Drawing.Point(8, 104);
+            this.icmsRateLabel.Name = "icmsRateLabel";
+            this.icmsRateLabel.TabIndex = 150;
+            this.icmsRateLabel.Text = "Alíquota:";
             // 
             // IcmsRateBox
             // 
@@ -1951,13 +1951,13 @@ namespace Projeto_Teste.Telas
             this.IcmsRateBox.Size = new System.Drawing.Size(100, 23);
             this.IcmsRateBox.TabIndex = 151;
             // 
-            // emailLabelField
+            // icmsValueLabel
             // 
-            this.emailLabelField.AutoSize = true;
-            this.emailLabelField.Location = new System.Drawing.Point(220, 104);
-            this.emailLabelField.Name = "emailLabelField";
-            this.emailLabelField.TabIndex = 152;
-            this.emailLabelField.Text = "Valor:";
+            this.icmsValueLabel.AutoSize = true;
+            this.icmsValueLabel.Location = new System.Drawing.Point(220, 104);
+            this.icmsValueLabel.Name = "icmsValueLabel";
+            this.icmsValueLabel.TabIndex = 152;
+            this.icmsValueLabel.Text = "Valor:";
             // 
             // IcmsValue
             // 
@@ -1967,87 +1967,87 @@ namespace Projeto_Teste.Telas
             this.IcmsValue.Size = new System.Drawing.Size(90, 23);
             this.IcmsValue.TabIndex = 153;
             // 
-            // paymentGroup
+            // icmsStGroup
             // 
-            this.paymentGroup.Controls.Add(this.paymentReferenceLabel);
-            this.paymentGroup.Controls.Add(this.ClientCodeBox);
-            this.paymentGroup.Controls.Add(this.summaryButton);
-            this.paymentGroup.Controls.Add(this.installmentLabel);
-            this.paymentGroup.Controls.Add(this.IpiValue);
-            this.paymentGroup.Controls.Add(this.installmentCountLabel);
-            this.paymentGroup.Controls.Add(this.CofinsValue);
-            this.paymentGroup.Controls.Add(this.summaryCodeLabel);
-            this.paymentGroup.Controls.Add(this.IcmsStRateBox);
-            this.paymentGroup.Controls.Add(this.summaryNotesLabel);
-            this.paymentGroup.Controls.Add(this.IcmsStValueBox);
-            this.paymentGroup.Enabled = false;
-            this.paymentGroup.Location = new System.Drawing.Point(380, 3);
-            this.paymentGroup.Name = "paymentGroup";
-            this.paymentGroup.Size = new System.Drawing.Size(370, 130);
-            this.paymentGroup.TabIndex = 154;
-            this.paymentGroup.Text = "ICMS ST";
+            this.icmsStGroup.Controls.Add(this.modBcStLabel);
+            this.icmsStGroup.Controls.Add(this.ModBcStBox);
+            this.icmsStGroup.Controls.Add(this.modBcStButton);
+            this.icmsStGroup.Controls.Add(this.mvaStLabel);
+            this.icmsStGroup.Controls.Add(this.MvaStBox);
+            this.icmsStGroup.Controls.Add(this.icmsStBaseLabel);
+            this.icmsStGroup.Controls.Add(this.IcmsStBaseBox);
+            this.icmsStGroup.Controls.Add(this.icmsStRateLabel);
+            this.icmsStGroup.Controls.Add(this.IcmsStRateBox);
+            this.icmsStGroup.Controls.Add(this.icmsStValueLabel);
+            this.icmsStGroup.Controls.Add(this.IcmsStValueBox);
+            this.icmsStGroup.Enabled = false;
+            this.icmsStGroup.Location = new System.Drawing.Point(380, 3);
+            this.icmsStGroup.Name = "icmsStGroup";
+            this.icmsStGroup.Size = new System.Drawing.Size(370, 130);
+            this.icmsStGroup.TabIndex = 154;
+            this.icmsStGroup.Text = "ICMS ST";
             // 
-            // paymentReferenceLabel
+            // modBcStLabel
             // 
-            this.paymentReferenceLabel.AutoSize = true;
-            this.paymentReferenceLabel.Location = new System.Drawing.Point(8, 23);
-            this.paymentReferenceLabel.Name = "paymentReferenceLabel";
-            this.paymentReferenceLabel.TabIndex = 155;
-            this.paymentReferenceLabel.Text = "Mod. BC ST:";
+            this.modBcStLabel.AutoSize = true;
+            this.modBcStLabel.Location = new System.Drawing.Point(8, 23);
+            this.modBcStLabel.Name = "modBcStLabel";
+            this.modBcStLabel.TabIndex = 155;
+            this.modBcStLabel.Text = "Mod. BC ST:";
             // 
-            // ClientCodeBox
+            // ModBcStBox
             // 
-            this.ClientCodeBox.Location = new System.Drawing.Point(110, 20);
-            this.ClientCodeBox.Name = "ClientCodeBox";
-            this.ClientCodeBox.Size = new System.Drawing.Size(100, 23);
-            this.ClientCodeBox.TabIndex = 156;
+            this.ModBcStBox.Location = new System.Drawing.Point(110, 20);
+            this.ModBcStBox.Name = "ModBcStBox";
+            this.ModBcStBox.Size = new System.Drawing.Size(100, 23);
+            this.ModBcStBox.TabIndex = 156;
             // 
-            // summaryButton
+            // modBcStButton
             // 
-            this.summaryButton.Location = new System.Drawing.Point(212, 19);
-            this.summaryButton.Name = "summaryButton";
-            this.summaryButton.Size = new System.Drawing.Size(28, 25);
-            this.summaryButton.TabIndex = 157;
-            this.summaryButton.Text = "...";
-            this.summaryButton.UseVisualStyleBackColor = true;
+            this.modBcStButton.Location = new System.Drawing.Point(212, 19);
+            this.modBcStButton.Name = "modBcStButton";
+            this.modBcStButton.Size = new System.Drawing.Size(28, 25);
+            this.modBcStButton.TabIndex = 157;
+            this.modBcStButton.Text = "...";
+            this.modBcStButton.UseVisualStyleBackColor = true;
             // 
-            // installmentLabel
+            // mvaStLabel
             // 
-            this.installmentLabel.AutoSize = true;
-            this.installmentLabel.Location = new System.Drawing.Point(8, 50);
-            this.installmentLabel.Name = "installmentLabel";
-            this.installmentLabel.TabIndex = 158;
-            this.installmentLabel.Text = "% MVA:";
+            this.mvaStLabel.AutoSize = true;
+            this.mvaStLabel.Location = new System.Drawing.Point(8, 50);
+            this.mvaStLabel.Name = "mvaStLabel";
+            this.mvaStLabel.TabIndex = 158;
+            this.mvaStLabel.Text = "% MVA:";
             // 
-            // IpiValue
+            // MvaStBox
             // 
-            this.IpiValue.Location = new System.Drawing.Point(110, 47);
-            this.IpiValue.Name = "IpiValue";
-            this.IpiValue.Size = new System.Drawing.Size(100, 23);
-            this.IpiValue.TabIndex = 159;
+            this.MvaStBox.Location = new System.Drawing.Point(110, 47);
+            this.MvaStBox.Name = "MvaStBox";
+            this.MvaStBox.Size = new System.Drawing.Size(100, 23);
+            this.MvaStBox.TabIndex = 159;
             // 
-            // installmentCountLabel
+            // icmsStBaseLabel
             // 
-            this.installmentCountLabel.AutoSize = true;
-            this.installmentCountLabel.Location = new System.Drawing.Point(8, 77);
-            this.installmentCountLabel.Name = "installmentCountLabel";
-            this.installmentCountLabel.TabIndex = 160;
-            this.installmentCountLabel.Text = "Base ST:";
+            this.icmsStBaseLabel.AutoSize = true;
+            this.icmsStBaseLabel.Location = new System.Drawing.Point(8, 77);
+            this.icmsStBaseLabel.Name = "icmsStBaseLabel";
+            this.icmsStBaseLabel.TabIndex = 160;
+            this.icmsStBaseLabel.Text = "Base ST:";
             // 
-            // CofinsValue
+            // IcmsStBaseBox
             // 
-            this.CofinsValue.Location = new System.Drawing.Point(110, 74);
-            this.CofinsValue.Name = "CofinsValue";
-            this.CofinsValue.Size = new System.Drawing.Size(100, 23);
-            this.CofinsValue.TabIndex = 161;
+            this.IcmsStBaseBox.Location = new System.Drawing.Point(110, 74);
+            this.IcmsStBaseBox.Name = "IcmsStBaseBox";
+            this.IcmsStBaseBox.Size = new System.Drawing.Size(100, 23);
+            this.IcmsStBaseBox.TabIndex = 161;
             // 
-            // summaryCodeLabel
+            // icmsStRateLabel
             // 
-            this.summaryCodeLabel.AutoSize = true;
-            this.summaryCodeLabel.Location = new System.Drawing.Point(8, 104);
-            this.summaryCodeLabel.Name = "summaryCodeLabel";
-            this.summaryCodeLabel.TabIndex = 162;
-            this.summaryCodeLabel.Text = "Alíquota ST:";
+            this.icmsStRateLabel.AutoSize = true;
+            this.icmsStRateLabel.Location = new System.Drawing.Point(8, 104);
+            this.icmsStRateLabel.Name = "icmsStRateLabel";
+            this.icmsStRateLabel.TabIndex = 162;
+            this.icmsStRateLabel.Text = "Alíquota ST:";
             // 
             // IcmsStRateBox
             // 
@@ -2056,13 +2056,13 @@ namespace Projeto_Teste.Telas
             this.IcmsStRateBox.Size = new System.Drawing.Size(100, 23);
             this.IcmsStRateBox.TabIndex = 163;
             // 
-            // summaryNotesLabel
+            // icmsStValueLabel
             // 
-            this.summaryNotesLabel.AutoSize = true;
-            this.summaryNotesLabel.Location = new System.Drawing.Point(220, 104);
-            this.summaryNotesLabel.Name = "summaryNotesLabel";
-            this.summaryNotesLabel.TabIndex = 164;
-            this.summaryNotesLabel.Text = "Valor:";
+            this.icmsStValueLabel.AutoSize = true;
+            this.icmsStValueLabel.Location = new System.Drawing.Point(220, 104);
+            this.icmsStValueLabel.Name = "icmsStValueLabel";
+            this.icmsStValueLabel.TabIndex = 164;
+            this.icmsStValueLabel.Text = "Valor:";
             // 
             // IcmsStValueBox
             // 
@@ -2072,30 +2072,30 @@ namespace Projeto_Teste.Telas
             this.IcmsStValueBox.Size = new System.Drawing.Size(90, 23);
             this.IcmsStValueBox.TabIndex = 165;
             // 
-            // OptionsPanel
+            // IcmsStRetentionPanel
             // 
-            this.OptionsPanel.Controls.Add(this.summaryReferenceLabel);
-            this.OptionsPanel.Controls.Add(this.IcmsStRetBaseBox);
-            this.OptionsPanel.Controls.Add(this.summaryLabel);
-            this.OptionsPanel.Controls.Add(this.IcmsStRetValueBox);
-            this.OptionsPanel.Controls.Add(this.summaryTaxTextBox);
-            this.OptionsPanel.Controls.Add(this.IcmsStDestBaseBox);
-            this.OptionsPanel.Controls.Add(this.transportNotesLabel);
-            this.OptionsPanel.Controls.Add(this.IcmsStDestValueBox);
-            this.OptionsPanel.Visible = false;
-            this.OptionsPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.OptionsPanel.Location = new System.Drawing.Point(755, 3);
-            this.OptionsPanel.Name = "OptionsPanel";
-            this.OptionsPanel.Size = new System.Drawing.Size(380, 130);
-            this.OptionsPanel.TabIndex = 166;
+            this.IcmsStRetentionPanel.Controls.Add(this.icmsStRetBaseLabel);
+            this.IcmsStRetentionPanel.Controls.Add(this.IcmsStRetBaseBox);
+            this.IcmsStRetentionPanel.Controls.Add(this.icmsStRetValueLabel);
+            this.IcmsStRetentionPanel.Controls.Add(this.IcmsStRetValueBox);
+            this.IcmsStRetentionPanel.Controls.Add(this.icmsStDestBaseLabel);
+            this.IcmsStRetentionPanel.Controls.Add(this.IcmsStDestBaseBox);
+            this.IcmsStRetentionPanel.Controls.Add(this.icmsStDestValueLabel);
+            this.IcmsStRetentionPanel.Controls.Add(this.IcmsStDestValueBox);
+            this.IcmsStRetentionPanel.Visible = false;
+            this.IcmsStRetentionPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.IcmsStRetentionPanel.Location = new System.Drawing.Point(755, 3);
+            this.IcmsStRetentionPanel.Name = "IcmsStRetentionPanel";
+            this.IcmsStRetentionPanel.Size = new System.Drawing.Size(380, 130);
+            this.IcmsStRetentionPanel.TabIndex = 166;
             // 
-            // summaryReferenceLabel
+            // icmsStRetBaseLabel
             // 
-            this.summaryReferenceLabel.AutoSize = true;
-            this.summaryReferenceLabel.Location = new System.Drawing.Point(8, 23);
-            this.summaryReferenceLabel.Name = "summaryReferenceLabel";
-            this.summaryReferenceLabel.TabIndex = 167;
-            this.summaryReferenceLabel.Text = "Base ST Retido:";
+            this.icmsStRetBaseLabel.AutoSize = true;
+            this.icmsStRetBaseLabel.Location = new System.Drawing.Point(8, 23);
+            this.icmsStRetBaseLabel.Name = "icmsStRetBaseLabel";
+            this.icmsStRetBaseLabel.TabIndex = 167;
+            this.icmsStRetBaseLabel.Text = "Base ST Retido:";
             // 
             // IcmsStRetBaseBox
             // 
@@ -2104,13 +2104,13 @@ namespace Projeto_Teste.Telas
             this.IcmsStRetBaseBox.Size = new System.Drawing.Size(100, 23);
             this.IcmsStRetBaseBox.TabIndex = 168;
             // 
-            // summaryLabel
+            // icmsStRetValueLabel
             // 
-            this.summaryLabel.AutoSize = true;
-            this.summaryLabel.Location = new System.Drawing.Point(8, 50);
-            this.summaryLabel.Name = "summaryLabel";
-            this.summaryLabel.TabIndex = 169;
-            this.summaryLabel.Text = "Valor ST Retido:";
+            this.icmsStRetValueLabel.AutoSize = true;
+            this.icmsStRetValueLabel.Location = new System.Drawing.Point(8, 50);
+            this.icmsStRetValueLabel.Name = "icmsStRetValueLabel";
+            this.icmsStRetValueLabel.TabIndex = 169;
+            this.icmsStRetValueLabel.Text = "Valor ST Retido:";
             // 
             // IcmsStRetValueBox
             // 
@@ -2119,13 +2119,13 @@ namespace Projeto_Teste.Telas
             this.IcmsStRetValueBox.Size = new System.Drawing.Size(100, 23);
             this.IcmsStRetValueBox.TabIndex = 170;
             // 
-            // summaryTaxTextBox
+            // icmsStDestBaseLabel
             // 
-            this.summaryTaxTextBox.AutoSize = true;
-            this.summaryTaxTextBox.Location = new System.Drawing.Point(8, 77);
-            this.summaryTaxTextBox.Name = "summaryTaxTextBox";
-            this.summaryTaxTextBox.TabIndex = 171;
-            this.summaryTaxTextBox.Text = "Base ST Dest.:";
+            this.icmsStDestBaseLabel.AutoSize = true;
+            this.icmsStDestBaseLabel.Location = new System.Drawing.Point(8, 77);
+            this.icmsStDestBaseLabel.Name = "icmsStDestBaseLabel";
+            this.icmsStDestBaseLabel.TabIndex = 171;
+            this.icmsStDestBaseLabel.Text = "Base ST Dest.:";
             // 
             // IcmsStDestBaseBox
             // 
@@ -2134,13 +2134,13 @@ namespace Projeto_Teste.Telas
             this.IcmsStDestBaseBox.Size = new System.Drawing.Size(100, 23);
             this.IcmsStDestBaseBox.TabIndex = 172;
             // 
-            // transportNotesLabel
+            // icmsStDestValueLabel
             // 
-            this.transportNotesLabel.AutoSize = true;
-            this.transportNotesLabel.Location = new System.Drawing.Point(8, 104);
-            this.transportNotesLabel.Name = "transportNotesLabel";
-            this.transportNotesLabel.TabIndex = 173;
-            this.transportNotesLabel.Text = "Valor ST Dest.:";
+            this.icmsStDestValueLabel.AutoSize = true;
+            this.icmsStDestValueLabel.Location = new System.Drawing.Point(8, 104);
+            this.icmsStDestValueLabel.Name = "icmsStDestValueLabel";
+            this.icmsStDestValueLabel.TabIndex = 173;
+            this.icmsStDestValueLabel.Text = "Valor ST Dest.:";
             // 
             // IcmsStDestValueBox
             // 
@@ -2149,30 +2149,30 @@ namespace Projeto_Teste.Telas
             this.IcmsStDestValueBox.Size = new System.Drawing.Size(100, 23);
             this.IcmsStDestValueBox.TabIndex = 174;
             // 
-            // pisCofinsGroup
+            // pisGroup
             // 
-            this.pisCofinsGroup.Controls.Add(this.pisCofinsCodeLabel);
-            this.pisCofinsGroup.Controls.Add(this.CstPisBox);
-            this.pisCofinsGroup.Controls.Add(this.pisCofinsLookupButton);
-            this.pisCofinsGroup.Controls.Add(this.pisCofinsBaseLabel);
-            this.pisCofinsGroup.Controls.Add(this.PisBaseBox);
-            this.pisCofinsGroup.Controls.Add(this.pisCofinsRateLabel);
-            this.pisCofinsGroup.Controls.Add(this.PisRateBox);
-            this.pisCofinsGroup.Controls.Add(this.pisCofinsValueLabel);
-            this.pisCofinsGroup.Controls.Add(this.CityNameBox);
-            this.pisCofinsGroup.Location = new System.Drawing.Point(5, 3);
-            this.pisCofinsGroup.Name = "pisCofinsGroup";
-            this.pisCofinsGroup.Size = new System.Drawing.Size(370, 130);
-            this.pisCofinsGroup.TabIndex = 175;
-            this.pisCofinsGroup.Text = "PIS";
+            this.pisGroup.Controls.Add(this.cstPisLabel);
+            this.pisGroup.Controls.Add(this.CstPisBox);
+            this.pisGroup.Controls.Add(this.cstPisButton);
+            this.pisGroup.Controls.Add(this.pisBaseLabel);
+            this.pisGroup.Controls.Add(this.PisBaseBox);
+            this.pisGroup.Controls.Add(this.pisRateLabel);
+            this.pisGroup.Controls.Add(this.PisRateBox);
+            this.pisGroup.Controls.Add(this.pisValueLabel);
+            this.pisGroup.Controls.Add(this.PisValueBox);
+            this.pisGroup.Location = new System.Drawing.Point(5, 3);
+            this.pisGroup.Name = "pisGroup";
+            this.pisGroup.Size = new System.Drawing.Size(370, 130);
+            this.pisGroup.TabIndex = 175;
+            this.pisGroup.Text = "PIS";
             // 
-            // pisCofinsCodeLabel
+            // cstPisLabel
             // 
-            this.pisCofinsCodeLabel.AutoSize = true;
-            this.pisCofinsCodeLabel.Location = new System.Drawing.Point(8, 23);
-            this.pisCofinsCodeLabel.Name = "pisCofinsCodeLabel";
-            this.pisCofinsCodeLabel.TabIndex = 176;
-            this.pisCofinsCodeLabel.Text = "CST:";
+            this.cstPisLabel.AutoSize = true;
+            this.cstPisLabel.Location = new System.Drawing.Point(8, 23);
+            this.cstPisLabel.Name = "cstPisLabel";
+            this.cstPisLabel.TabIndex = 176;
+            this.cstPisLabel.Text = "CST:";
             // 
             // CstPisBox
             // 
@@ -2181,22 +2181,22 @@ namespace Projeto_Teste.Telas
             this.CstPisBox.Size = new System.Drawing.Size(100, 23);
             this.CstPisBox.TabIndex = 177;
             // 
-            // pisCofinsLookupButton
+            // cstPisButton
             // 
-            this.pisCofinsLookupButton.Location = new System.Drawing.Point(212, 19);
-            this.pisCofinsLookupButton.Name = "pisCofinsLookupButton";
-            this.pisCofinsLookupButton.Size = new System.Drawing.Size(28, 25);
-            this.pisCofinsLookupButton.TabIndex = 178;
-            this.pisCofinsLookupButton.Text = "...";
-            this.pisCofinsLookupButton.UseVisualStyleBackColor = true;
+            this.cstPisButton.Location = new System.Drawing.Point(212, 19);
+            this.cstPisButton.Name = "cstPisButton";
+            this.cstPisButton.Size = new System.Drawing.Size(28, 25);
+            this.cstPisButton.TabIndex = 178;
+            this.cstPisButton.Text = "...";
+            this.cstPisButton.UseVisualStyleBackColor = true;
             // 
-            // pisCofinsBaseLabel
+            // pisBaseLabel
             // 
-            this.pisCofinsBaseLabel.AutoSize = true;
-            this.pisCofinsBaseLabel.Location = new System.Drawing.Point(8, 50);
-            this.pisCofinsBaseLabel.Name = "pisCofinsBaseLabel";
-            this.pisCofinsBaseLabel.TabIndex = 179;
-            this.pisCofinsBaseLabel.Text = "Base:";
+            this.pisBaseLabel.AutoSize = true;
+            this.pisBaseLabel.Location = new System.Drawing.Point(8, 50);
+            this.pisBaseLabel.Name = "pisBaseLabel";
+            this.pisBaseLabel.TabIndex = 179;
+            this.pisBaseLabel.Text = "Base:";
             // 
             // PisBaseBox
             // 
@@ -2205,13 +2205,13 @@ namespace Projeto_Teste.Telas
             this.PisBaseBox.Size = new System.Drawing.Size(100, 23);
             this.PisBaseBox.TabIndex = 180;
             // 
-            // pisCofinsRateLabel
+            // pisRateLabel
             // 
-            this.pisCofinsRateLabel.AutoSize = true;
-            this.pisCofinsRateLabel.Location = new System.Drawing.Point(8, 77);
-            this.pisCofinsRateLabel.Name = "pisCofinsRateLabel";
-            this.pisCofinsRateLabel.TabIndex = 181;
-            this.pisCofinsRateLabel.Text = "Alíquota:";
+            this.pisRateLabel.AutoSize = true;
+            this.pisRateLabel.Location = new System.Drawing.Point(8, 77);
+            this.pisRateLabel.Name = "pisRateLabel";
+            this.pisRateLabel.TabIndex = 181;
+            this.pisRateLabel.Text = "Alíquota:";
             // 
             // PisRateBox
             // 
@@ -2220,45 +2220,45 @@ namespace Projeto_Teste.Telas
             this.PisRateBox.Size = new System.Drawing.Size(100, 23);
             this.PisRateBox.TabIndex = 182;
             // 
-            // pisCofinsValueLabel
+            // pisValueLabel
             // 
-            this.pisCofinsValueLabel.AutoSize = true;
-            this.pisCofinsValueLabel.Location = new System.Drawing.Point(8, 104);
-            this.pisCofinsValueLabel.Name = "pisCofinsValueLabel";
-            this.pisCofinsValueLabel.TabIndex = 183;
-            this.pisCofinsValueLabel.Text = "Valor:";
+            this.pisValueLabel.AutoSize = true;
+            this.pisValueLabel.Location = new System.Drawing.Point(8, 104);
+            this.pisValueLabel.Name = "pisValueLabel";
+            this.pisValueLabel.TabIndex = 183;
+            this.pisValueLabel.Text = "Valor:";
             // 
-            // CityNameBox
+            // PisValueBox
             // 
-            this.CityNameBox.Location = new System.Drawing.Point(110, 101);
-            this.CityNameBox.Name = "CityNameBox";
-            this.CityNameBox.Size = new System.Drawing.Size(100, 23);
-            this.CityNameBox.TabIndex = 184;
+            this.PisValueBox.Location = new System.Drawing.Point(110, 101);
+            this.PisValueBox.Name = "PisValueBox";
+            this.PisValueBox.Size = new System.Drawing.Size(100, 23);
+            this.PisValueBox.TabIndex = 184;
             // 
-            // ipiGroup
+            // cofinsGroup
             // 
-            this.ipiGroup.Controls.Add(this.cstTaxLabel);
-            this.ipiGroup.Controls.Add(this.CstCofinsBox);
-            this.ipiGroup.Controls.Add(this.cstTaxLookupButton);
-            this.ipiGroup.Controls.Add(this.supplierEmailLabel);
-            this.ipiGroup.Controls.Add(this.CofinsBaseBox);
-            this.ipiGroup.Controls.Add(this.transportRntrcLabel);
-            this.ipiGroup.Controls.Add(this.CofinsRateBox);
-            this.ipiGroup.Controls.Add(this.issueDateLabel);
-            this.ipiGroup.Controls.Add(this.CofinsValueBox);
-            this.ipiGroup.Location = new System.Drawing.Point(380, 3);
-            this.ipiGroup.Name = "ipiGroup";
-            this.ipiGroup.Size = new System.Drawing.Size(370, 130);
-            this.ipiGroup.TabIndex = 185;
-            this.ipiGroup.Text = "COFINS";
+            this.cofinsGroup.Controls.Add(this.cstCofinsLabel);
+            this.cofinsGroup.Controls.Add(this.CstCofinsBox);
+            this.cofinsGroup.Controls.Add(this.cstCofinsButton);
+            this.cofinsGroup.Controls.Add(this.cofinsBaseLabel);
+            this.cofinsGroup.Controls.Add(this.CofinsBaseBox);
+            this.cofinsGroup.Controls.Add(this.cofinsRateLabel);
+            this.cofinsGroup.Controls.Add(this.CofinsRateBox);
+            this.cofinsGroup.Controls.Add(this.cofinsValueLabel);
+            this.cofinsGroup.Controls.Add(this.CofinsValueBox);
+            this.cofinsGroup.Location = new System.Drawing.Point(380, 3);
+            this.cofinsGroup.Name = "cofinsGroup";
+            this.cofinsGroup.Size = new System.Drawing.Size(370, 130);
+            this.cofinsGroup.TabIndex = 185;
+            this.cofinsGroup.Text = "COFINS";
             // 
-            // cstTaxLabel
+            // cstCofinsLabel
             // 
-            this.cstTaxLabel.AutoSize = true;
-            this.cstTaxLabel.Location = new System.Drawing.Point(8, 23);
-            this.cstTaxLabel.Name = "cstTaxLabel";
-            this.cstTaxLabel.TabIndex = 186;
-            this.cstTaxLabel.Text = "CST:";
+            this.cstCofinsLabel.AutoSize = true;
+            this.cstCofinsLabel.Location = new System.Drawing.Point(8, 23);
+            this.cstCofinsLabel.Name = "cstCofinsLabel";
+            this.cstCofinsLabel.TabIndex = 186;
+            this.cstCofinsLabel.Text = "CST:";
             // 
             // CstCofinsBox
             // 
@@ -2267,22 +2267,22 @@ namespace Projeto_Teste.Telas
             this.CstCofinsBox.Size = new System.Drawing.Size(100, 23);
             this.CstCofinsBox.TabIndex = 187;
             // 
-            // cstTaxLookupButton
+            // cstCofinsButton
             // 
-            this.cstTaxLookupButton.Location = new System.Drawing.Point(212, 19);
-            this.cstTaxLookupButton.Name = "cstTaxLookupButton";
-            this.cstTaxLookupButton.Size = new System.Drawing.Size(28, 25);
-            this.cstTaxLookupButton.TabIndex = 188;
-            this.cstTaxLookupButton.Text = "...";
-            this.cstTaxLookupButton.UseVisualStyleBackColor = true;
+            this.cstCofinsButton.Location = new System.Drawing.Point(212, 19);
+            this.cstCofinsButton.Name = "cstCofinsButton";
+            this.cstCofinsButton.Size = new System.Drawing.Size(28, 25);
+            this.cstCofinsButton.TabIndex = 188;
+            this.cstCofinsButton.Text = "...";
+            this.cstCofinsButton.UseVisualStyleBackColor = true;
             // 
-            // supplierEmailLabel
+            // cofinsBaseLabel
             // 
-            this.supplierEmailLabel.AutoSize = true;
-            this.supplierEmailLabel.Location = new System.Drawing.Point(8, 50);
-            this.supplierEmailLabel.Name = "supplierEmailLabel";
-            this.supplierEmailLabel.TabIndex = 189;
-            this.supplierEmailLabel.Text = "Base:";
+            this.cofinsBaseLabel.AutoSize = true;
+            this.cofinsBaseLabel.Location = new System.Drawing.Point(8, 50);
+            this.cofinsBaseLabel.Name = "cofinsBaseLabel";
+            this.cofinsBaseLabel.TabIndex = 189;
+            this.cofinsBaseLabel.Text = "Base:";
             // 
             // CofinsBaseBox
             // 
@@ -2291,13 +2291,13 @@ namespace Projeto_Teste.Telas
             this.CofinsBaseBox.Size = new System.Drawing.Size(100, 23);
             this.CofinsBaseBox.TabIndex = 190;
             // 
-            // transportRntrcLabel
+            // cofinsRateLabel
             // 
-            this.transportRntrcLabel.AutoSize = true;
-            this.transportRntrcLabel.Location = new System.Drawing.Point(8, 77);
-            this.transportRntrcLabel.Name = "transportRntrcLabel";
-            this.transportRntrcLabel.TabIndex = 191;
-            this.transportRntrcLabel.Text = "Alíquota:";
+            this.cofinsRateLabel.AutoSize = true;
+            this.cofinsRateLabel.Location = new System.Drawing.Point(8, 77);
+            this.cofinsRateLabel.Name = "cofinsRateLabel";
+            this.cofinsRateLabel.TabIndex = 191;
+            this.cofinsRateLabel.Text = "Alíquota:";
             // 
             // CofinsRateBox
             // 
@@ -2306,13 +2306,13 @@ namespace Projeto_Teste.Telas
             this.CofinsRateBox.Size = new System.Drawing.Size(100, 23);
             this.CofinsRateBox.TabIndex = 192;
             // 
-            // issueDateLabel
+            // cofinsValueLabel
             // 
-            this.issueDateLabel.AutoSize = true;
-            this.issueDateLabel.Location = new System.Drawing.Point(8, 104);
-            this.issueDateLabel.Name = "issueDateLabel";
-            this.issueDateLabel.TabIndex = 193;
-            this.issueDateLabel.Text = "Valor:";
+            this.cofinsValueLabel.AutoSize = true;
+            this.cofinsValueLabel.Location = new System.Drawing.Point(8, 104);
+            this.cofinsValueLabel.Name = "cofinsValueLabel";
+            this.cofinsValueLabel.TabIndex = 193;
+            this.cofinsValueLabel.Text = "Valor:";
             // 
             // CofinsValueBox
             // 
@@ -2324,12 +2324,12 @@ namespace Projeto_Teste.Telas
             // itemsListView
             // 
             this.itemsListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.itemNumberHeader,
             this.itemCodeHeader,
-            this.itemTaxHeader,
             this.itemDescriptionHeader,
             this.itemQuantityHeader,
             this.itemUnitPriceHeader,
-            this.paymentDateHeader,
+            this.itemAdjustmentHeader,
             this.itemTotalHeader});
             this.itemsListView.View = System.Windows.Forms.View.Details;
             this.itemsListView.FullRowSelect = true;
@@ -2343,28 +2343,28 @@ namespace Projeto_Teste.Telas
             // 
             // ecfPanel
             // 
-            this.ecfPanel.Controls.Add(this.quantityLabel);
+            this.ecfPanel.Controls.Add(this.ecfLabel);
             this.ecfPanel.Controls.Add(this.ecfNumberInput);
-            this.ecfPanel.Controls.Add(this.taxAmountLabel);
+            this.ecfPanel.Controls.Add(this.couponCodeLabel);
             this.ecfPanel.Controls.Add(this.couponCodeTextBox);
             this.ecfPanel.Controls.Add(this.couponDateLabel);
             this.ecfPanel.Controls.Add(this.couponDatePicker);
-            this.ecfPanel.Controls.Add(this.saveButton);
-            this.ecfPanel.Controls.Add(this.supplierClearButton);
-            this.ecfPanel.Controls.Add(this.EcfItemsList);
+            this.ecfPanel.Controls.Add(this.addCouponButton);
+            this.ecfPanel.Controls.Add(this.clearCouponsButton);
+            this.ecfPanel.Controls.Add(this.CouponReferencesList);
             this.ecfPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ecfPanel.Location = new System.Drawing.Point(5, 5);
             this.ecfPanel.Name = "ecfPanel";
             this.ecfPanel.Size = new System.Drawing.Size(420, 200);
             this.ecfPanel.TabIndex = 196;
             // 
-            // quantityLabel
+            // ecfLabel
             // 
-            this.quantityLabel.AutoSize = true;
-            this.quantityLabel.Location = new System.Drawing.Point(5, 8);
-            this.quantityLabel.Name = "quantityLabel";
-            this.quantityLabel.TabIndex = 197;
-            this.quantityLabel.Text = "ECF:";
+            this.ecfLabel.AutoSize = true;
+            this.ecfLabel.Location = new System.Drawing.Point(5, 8);
+            this.ecfLabel.Name = "ecfLabel";
+            this.ecfLabel.TabIndex = 197;
+            this.ecfLabel.Text = "ECF:";
             // 
             // ecfNumberInput
             // 
@@ -2374,13 +2374,13 @@ namespace Projeto_Teste.Telas
             this.ecfNumberInput.Size = new System.Drawing.Size(60, 23);
             this.ecfNumberInput.TabIndex = 198;
             // 
-            // taxAmountLabel
+            // couponCodeLabel
             // 
-            this.taxAmountLabel.AutoSize = true;
-            this.taxAmountLabel.Location = new System.Drawing.Point(115, 8);
-            this.taxAmountLabel.Name = "taxAmountLabel";
-            this.taxAmountLabel.TabIndex = 199;
-            this.taxAmountLabel.Text = "COO:";
+            this.couponCodeLabel.AutoSize = true;
+            this.couponCodeLabel.Location = new System.Drawing.Point(115, 8);
+            this.couponCodeLabel.Name = "couponCodeLabel";
+            this.couponCodeLabel.TabIndex = 199;
+            this.couponCodeLabel.Text = "COO:";
             // 
             // couponCodeTextBox
             // 
@@ -2406,59 +2406,59 @@ namespace Projeto_Teste.Telas
             this.couponDatePicker.Size = new System.Drawing.Size(115, 23);
             this.couponDatePicker.TabIndex = 202;
             // 
-            // saveButton
+            // addCouponButton
             // 
-            this.saveButton.Location = new System.Drawing.Point(5, 33);
-            this.saveButton.Name = "saveButton";
-            this.saveButton.Size = new System.Drawing.Size(120, 25);
-            this.saveButton.TabIndex = 203;
-            this.saveButton.Text = "Adicionar Cupom";
-            this.saveButton.UseVisualStyleBackColor = true;
+            this.addCouponButton.Location = new System.Drawing.Point(5, 33);
+            this.addCouponButton.Name = "addCouponButton";
+            this.addCouponButton.Size = new System.Drawing.Size(120, 25);
+            this.addCouponButton.TabIndex = 203;
+            this.addCouponButton.Text = "Adicionar Cupom";
+            this.addCouponButton.UseVisualStyleBackColor = true;
             // 
-            // supplierClearButton
+            // clearCouponsButton
             // 
-            this.supplierClearButton.Location = new System.Drawing.Point(130, 33);
-            this.supplierClearButton.Name = "supplierClearButton";
-            this.supplierClearButton.Size = new System.Drawing.Size(120, 25);
-            this.supplierClearButton.TabIndex = 204;
-            this.supplierClearButton.Text = "Limpar Cupons";
-            this.supplierClearButton.UseVisualStyleBackColor = true;
+            this.clearCouponsButton.Location = new System.Drawing.Point(130, 33);
+            this.clearCouponsButton.Name = "clearCouponsButton";
+            this.clearCouponsButton.Size = new System.Drawing.Size(120, 25);
+            this.clearCouponsButton.TabIndex = 204;
+            this.clearCouponsButton.Text = "Limpar Cupons";
+            this.clearCouponsButton.UseVisualStyleBackColor = true;
             // 
-            // EcfItemsList
+            // CouponReferencesList
             // 
-            this.EcfItemsList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.taxNameHeader,
-            this.taxValueHeader,
+            this.CouponReferencesList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.ecfHeader,
+            this.cooHeader,
             this.couponDateColumn});
-            this.EcfItemsList.View = System.Windows.Forms.View.Details;
-            this.EcfItemsList.FullRowSelect = true;
-            this.EcfItemsList.MultiSelect = false;
-            this.EcfItemsList.HideSelection = false;
-            this.EcfItemsList.Location = new System.Drawing.Point(5, 63);
-            this.EcfItemsList.Name = "EcfItemsList";
-            this.EcfItemsList.Size = new System.Drawing.Size(405, 130);
-            this.EcfItemsList.TabIndex = 205;
+            this.CouponReferencesList.View = System.Windows.Forms.View.Details;
+            this.CouponReferencesList.FullRowSelect = true;
+            this.CouponReferencesList.MultiSelect = false;
+            this.CouponReferencesList.HideSelection = false;
+            this.CouponReferencesList.Location = new System.Drawing.Point(5, 63);
+            this.CouponReferencesList.Name = "CouponReferencesList";
+            this.CouponReferencesList.Size = new System.Drawing.Size(405, 130);
+            this.CouponReferencesList.TabIndex = 205;
             // 
-            // logLabel
+            // referencedKeyLabel
             // 
-            this.logLabel.AutoSize = true;
-            this.logLabel.Location = new System.Drawing.Point(435, 8);
-            this.logLabel.Name = "logLabel";
-            this.logLabel.TabIndex = 206;
-            this.logLabel.Text = "Chave de NF-e / NFC-e referenciada:";
+            this.referencedKeyLabel.AutoSize = true;
+            this.referencedKeyLabel.Location = new System.Drawing.Point(435, 8);
+            this.referencedKeyLabel.Name = "referencedKeyLabel";
+            this.referencedKeyLabel.TabIndex = 206;
+            this.referencedKeyLabel.Text = "Chave de NF-e / NFC-e referenciada:";
             // 
-            // AccessKeyBox2
+            // NewReferencedKeyBox
             // 
-            this.AccessKeyBox2.MaxLength = 44;
-            this.AccessKeyBox2.Location = new System.Drawing.Point(435, 28);
-            this.AccessKeyBox2.Name = "AccessKeyBox2";
-            this.AccessKeyBox2.Size = new System.Drawing.Size(340, 23);
-            this.AccessKeyBox2.TabIndex = 207;
+            this.NewReferencedKeyBox.MaxLength = 44;
+            this.NewReferencedKeyBox.Location = new System.Drawing.Point(435, 28);
+            this.NewReferencedKeyBox.Name = "NewReferencedKeyBox";
+            this.NewReferencedKeyBox.Size = new System.Drawing.Size(340, 23);
+            this.NewReferencedKeyBox.TabIndex = 207;
             // 
             // referenceKeysListView
             // 
             this.referenceKeysListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.logMessageHeader});
+            this.referencedKeyHeader});
             this.referenceKeysListView.View = System.Windows.Forms.View.Details;
             this.referenceKeysListView.FullRowSelect = true;
             this.referenceKeysListView.MultiSelect = false;
@@ -2468,21 +2468,21 @@ namespace Projeto_Teste.Telas
             this.referenceKeysListView.Size = new System.Drawing.Size(340, 147);
             this.referenceKeysListView.TabIndex = 208;
             // 
-            // logCountLabel
+            // referencedKeysHintLabel
             // 
-            this.logCountLabel.AutoSize = true;
-            this.logCountLabel.Location = new System.Drawing.Point(435, 210);
-            this.logCountLabel.Name = "logCountLabel";
-            this.logCountLabel.TabIndex = 209;
-            this.logCountLabel.Text = "Clique em uma chave para removê-la.";
+            this.referencedKeysHintLabel.AutoSize = true;
+            this.referencedKeysHintLabel.Location = new System.Drawing.Point(435, 210);
+            this.referencedKeysHintLabel.Name = "referencedKeysHintLabel";
+            this.referencedKeysHintLabel.TabIndex = 209;
+            this.referencedKeysHintLabel.Text = "Clique em uma chave para removê-la.";
             // 
-            // notesLabel
+            // additionalInfoLabel
             // 
-            this.notesLabel.AutoSize = true;
-            this.notesLabel.Location = new System.Drawing.Point(785, 8);
-            this.notesLabel.Name = "notesLabel";
-            this.notesLabel.TabIndex = 210;
-            this.notesLabel.Text = "Informações Complementares:";
+            this.additionalInfoLabel.AutoSize = true;
+            this.additionalInfoLabel.Location = new System.Drawing.Point(785, 8);
+            this.additionalInfoLabel.Name = "additionalInfoLabel";
+            this.additionalInfoLabel.TabIndex = 210;
+            this.additionalInfoLabel.Text = "Informações Complementares:";
             // 
             // additionalInfoBox
             // 
@@ -2502,14 +2502,14 @@ namespace Projeto_Teste.Telas
             this.complementCountLabel.TabIndex = 212;
             this.complementCountLabel.Text = "0 de 2000 caracteres.";
             // 
-            // logClearButton
+            // clearComplementButton
             // 
-            this.logClearButton.Location = new System.Drawing.Point(1075, 180);
-            this.logClearButton.Name = "logClearButton";
-            this.logClearButton.Size = new System.Drawing.Size(80, 25);
-            this.logClearButton.TabIndex = 213;
-            this.logClearButton.Text = "Limpar";
-            this.logClearButton.UseVisualStyleBackColor = true;
+            this.clearComplementButton.Location = new System.Drawing.Point(1075, 180);
+            this.clearComplementButton.Name = "clearComplementButton";
+            this.clearComplementButton.Size = new System.Drawing.Size(80, 25);
+            this.clearComplementButton.TabIndex = 213;
+            this.clearComplementButton.Text = "Limpar";
+            this.clearComplementButton.UseVisualStyleBackColor = true;
             // 
             // totalsLabel
             // 
@@ -2520,21 +2520,21 @@ namespace Projeto_Teste.Telas
             this.totalsLabel.TabIndex = 214;
             this.totalsLabel.Text = "Totais da nota:";
             // 
-            // summaryTotalLabel
+            // summaryProductsLabel
             // 
-            this.summaryTotalLabel.AutoSize = true;
-            this.summaryTotalLabel.Location = new System.Drawing.Point(5, 35);
-            this.summaryTotalLabel.Name = "summaryTotalLabel";
-            this.summaryTotalLabel.TabIndex = 215;
-            this.summaryTotalLabel.Text = "Produtos:";
+            this.summaryProductsLabel.AutoSize = true;
+            this.summaryProductsLabel.Location = new System.Drawing.Point(5, 35);
+            this.summaryProductsLabel.Name = "summaryProductsLabel";
+            this.summaryProductsLabel.TabIndex = 215;
+            this.summaryProductsLabel.Text = "Produtos:";
             // 
-            // emissionDateLabel
+            // productsTotalLabel
             // 
-            this.emissionDateLabel.AutoSize = true;
-            this.emissionDateLabel.Location = new System.Drawing.Point(160, 35);
-            this.emissionDateLabel.Name = "emissionDateLabel";
-            this.emissionDateLabel.TabIndex = 216;
-            this.emissionDateLabel.Text = "0,00";
+            this.productsTotalLabel.AutoSize = true;
+            this.productsTotalLabel.Location = new System.Drawing.Point(160, 35);
+            this.productsTotalLabel.Name = "productsTotalLabel";
+            this.productsTotalLabel.TabIndex = 216;
+            this.productsTotalLabel.Text = "0,00";
             // 
             // summaryDiscountLabel
             // 
@@ -2544,97 +2544,97 @@ namespace Projeto_Teste.Telas
             this.summaryDiscountLabel.TabIndex = 217;
             this.summaryDiscountLabel.Text = "Desconto:";
             // 
-            // discountLabel
+            // discountTotalLabel
             // 
-            this.discountLabel.AutoSize = true;
-            this.discountLabel.Location = new System.Drawing.Point(160, 60);
-            this.discountLabel.Name = "discountLabel";
-            this.discountLabel.TabIndex = 218;
-            this.discountLabel.Text = "0,00";
+            this.discountTotalLabel.AutoSize = true;
+            this.discountTotalLabel.Location = new System.Drawing.Point(160, 60);
+            this.discountTotalLabel.Name = "discountTotalLabel";
+            this.discountTotalLabel.TabIndex = 218;
+            this.discountTotalLabel.Text = "0,00";
             // 
-            // summaryTaxLabel
+            // summaryOtherLabel
             // 
-            this.summaryTaxLabel.AutoSize = true;
-            this.summaryTaxLabel.Location = new System.Drawing.Point(5, 85);
-            this.summaryTaxLabel.Name = "summaryTaxLabel";
-            this.summaryTaxLabel.TabIndex = 219;
-            this.summaryTaxLabel.Text = "Frete/Seg./Outros/ST:";
+            this.summaryOtherLabel.AutoSize = true;
+            this.summaryOtherLabel.Location = new System.Drawing.Point(5, 85);
+            this.summaryOtherLabel.Name = "summaryOtherLabel";
+            this.summaryOtherLabel.TabIndex = 219;
+            this.summaryOtherLabel.Text = "Frete/Seg./Outros/ST:";
             // 
-            // customerLabel
+            // otherTotalLabel
             // 
-            this.customerLabel.AutoSize = true;
-            this.customerLabel.Location = new System.Drawing.Point(160, 85);
-            this.customerLabel.Name = "customerLabel";
-            this.customerLabel.TabIndex = 220;
-            this.customerLabel.Text = "0,00";
+            this.otherTotalLabel.AutoSize = true;
+            this.otherTotalLabel.Location = new System.Drawing.Point(160, 85);
+            this.otherTotalLabel.Name = "otherTotalLabel";
+            this.otherTotalLabel.TabIndex = 220;
+            this.otherTotalLabel.Text = "0,00";
             // 
-            // summaryPaidLabel
+            // summaryPisLabel
             // 
-            this.summaryPaidLabel.AutoSize = true;
-            this.summaryPaidLabel.Location = new System.Drawing.Point(5, 110);
-            this.summaryPaidLabel.Name = "summaryPaidLabel";
-            this.summaryPaidLabel.TabIndex = 221;
-            this.summaryPaidLabel.Text = "PIS:";
+            this.summaryPisLabel.AutoSize = true;
+            this.summaryPisLabel.Location = new System.Drawing.Point(5, 110);
+            this.summaryPisLabel.Name = "summaryPisLabel";
+            this.summaryPisLabel.TabIndex = 221;
+            this.summaryPisLabel.Text = "PIS:";
             // 
-            // carrierDocumentTextBox
+            // pisTotalBox
             // 
-            this.carrierDocumentTextBox.ReadOnly = true;
-            this.carrierDocumentTextBox.Location = new System.Drawing.Point(160, 107);
-            this.carrierDocumentTextBox.Name = "carrierDocumentTextBox";
-            this.carrierDocumentTextBox.Size = new System.Drawing.Size(100, 23);
-            this.carrierDocumentTextBox.TabIndex = 222;
+            this.pisTotalBox.ReadOnly = true;
+            this.pisTotalBox.Location = new System.Drawing.Point(160, 107);
+            this.pisTotalBox.Name = "pisTotalBox";
+            this.pisTotalBox.Size = new System.Drawing.Size(100, 23);
+            this.pisTotalBox.TabIndex = 222;
             // 
-            // summaryChangeLabel
+            // summaryCofinsLabel
             // 
-            this.summaryChangeLabel.AutoSize = true;
-            this.summaryChangeLabel.Location = new System.Drawing.Point(5, 135);
-            this.summaryChangeLabel.Name = "summaryChangeLabel";
-            this.summaryChangeLabel.TabIndex = 223;
-            this.summaryChangeLabel.Text = "COFINS:";
+            this.summaryCofinsLabel.AutoSize = true;
+            this.summaryCofinsLabel.Location = new System.Drawing.Point(5, 135);
+            this.summaryCofinsLabel.Name = "summaryCofinsLabel";
+            this.summaryCofinsLabel.TabIndex = 223;
+            this.summaryCofinsLabel.Text = "COFINS:";
             // 
-            // carrierNameTextBox
+            // cofinsTotalBox
             // 
-            this.carrierNameTextBox.ReadOnly = true;
-            this.carrierNameTextBox.Location = new System.Drawing.Point(160, 132);
-            this.carrierNameTextBox.Name = "carrierNameTextBox";
-            this.carrierNameTextBox.Size = new System.Drawing.Size(100, 23);
-            this.carrierNameTextBox.TabIndex = 224;
+            this.cofinsTotalBox.ReadOnly = true;
+            this.cofinsTotalBox.Location = new System.Drawing.Point(160, 132);
+            this.cofinsTotalBox.Name = "cofinsTotalBox";
+            this.cofinsTotalBox.Size = new System.Drawing.Size(100, 23);
+            this.cofinsTotalBox.TabIndex = 224;
             // 
-            // summaryDueLabel
+            // summaryTaxesLabel
             // 
-            this.summaryDueLabel.AutoSize = true;
-            this.summaryDueLabel.Location = new System.Drawing.Point(5, 160);
-            this.summaryDueLabel.Name = "summaryDueLabel";
-            this.summaryDueLabel.TabIndex = 225;
-            this.summaryDueLabel.Text = "Tributos aproximados:";
+            this.summaryTaxesLabel.AutoSize = true;
+            this.summaryTaxesLabel.Location = new System.Drawing.Point(5, 160);
+            this.summaryTaxesLabel.Name = "summaryTaxesLabel";
+            this.summaryTaxesLabel.TabIndex = 225;
+            this.summaryTaxesLabel.Text = "Tributos aproximados:";
             // 
-            // supplierDocumentTextBox
+            // taxesTotalBox
             // 
-            this.supplierDocumentTextBox.ReadOnly = true;
-            this.supplierDocumentTextBox.Location = new System.Drawing.Point(160, 157);
-            this.supplierDocumentTextBox.Name = "supplierDocumentTextBox";
-            this.supplierDocumentTextBox.Size = new System.Drawing.Size(100, 23);
-            this.supplierDocumentTextBox.TabIndex = 226;
+            this.taxesTotalBox.ReadOnly = true;
+            this.taxesTotalBox.Location = new System.Drawing.Point(160, 157);
+            this.taxesTotalBox.Name = "taxesTotalBox";
+            this.taxesTotalBox.Size = new System.Drawing.Size(100, 23);
+            this.taxesTotalBox.TabIndex = 226;
             // 
             // lowerPanel
             // 
-            this.lowerPanel.Controls.Add(this.summaryNetLabel);
+            this.lowerPanel.Controls.Add(this.noteTotalLabel);
             this.lowerPanel.Controls.Add(this.TotalLabel);
             this.lowerPanel.Controls.Add(this.recalculateButton);
-            this.lowerPanel.Controls.Add(this.ActionButton);
+            this.lowerPanel.Controls.Add(this.SaveNoteButton);
             this.lowerPanel.Location = new System.Drawing.Point(0, 730);
             this.lowerPanel.Name = "lowerPanel";
             this.lowerPanel.Size = new System.Drawing.Size(1180, 40);
             this.lowerPanel.TabIndex = 227;
             // 
-            // summaryNetLabel
+            // noteTotalLabel
             // 
-            this.summaryNetLabel.AutoSize = true;
-            this.summaryNetLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.summaryNetLabel.Location = new System.Drawing.Point(10, 12);
-            this.summaryNetLabel.Name = "summaryNetLabel";
-            this.summaryNetLabel.TabIndex = 228;
-            this.summaryNetLabel.Text = "Total da Nota:";
+            this.noteTotalLabel.AutoSize = true;
+            this.noteTotalLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.noteTotalLabel.Location = new System.Drawing.Point(10, 12);
+            this.noteTotalLabel.Name = "noteTotalLabel";
+            this.noteTotalLabel.TabIndex = 228;
+            this.noteTotalLabel.Text = "Total da Nota:";
             // 
             // TotalLabel
             // 
@@ -2654,15 +2654,15 @@ namespace Projeto_Teste.Telas
             this.recalculateButton.Text = "Recalcular";
             this.recalculateButton.UseVisualStyleBackColor = true;
             // 
-            // ActionButton
+            // SaveNoteButton
             // 
-            this.ActionButton.Visible = false;
-            this.ActionButton.Location = new System.Drawing.Point(980, 5);
-            this.ActionButton.Name = "ActionButton";
-            this.ActionButton.Size = new System.Drawing.Size(190, 30);
-            this.ActionButton.TabIndex = 231;
-            this.ActionButton.Text = "Gravar Nota";
-            this.ActionButton.UseVisualStyleBackColor = true;
+            this.SaveNoteButton.Visible = false;
+            this.SaveNoteButton.Location = new System.Drawing.Point(980, 5);
+            this.SaveNoteButton.Name = "SaveNoteButton";
+            this.SaveNoteButton.Size = new System.Drawing.Size(190, 30);
+            this.SaveNoteButton.TabIndex = 231;
+            this.SaveNoteButton.Text = "Gravar Nota";
+            this.SaveNoteButton.UseVisualStyleBackColor = true;
             // 
             // footerPanel
             // 
@@ -2694,151 +2694,151 @@ namespace Projeto_Teste.Telas
             // clockTimer
             // 
             this.clockTimer.Interval = 1000;
-            this.helpToolTip.SetToolTip(this.headerLabel, "Clique para escolher o destinatário.");
-            this.helpToolTip.SetToolTip(this.AccessKeyBox2, "Digite a chave de 44 dígitos e saia do campo para adicioná-la.");
+            this.helpToolTip.SetToolTip(this.recipientLabel, "Clique para escolher o destinatário.");
+            this.helpToolTip.SetToolTip(this.NewReferencedKeyBox, "Digite a chave de 44 dígitos e saia do campo para adicioná-la.");
             this.helpToolTip.SetToolTip(this.OperationNatureBox, "Digite um CFOP para preencher a natureza da operação.");
             // 
             // Eventos
             // 
-            this.newNoteMenuItem.Click += new System.EventHandler(this.OnRefreshTotals);
-            this.editMenuItem2.Click += new System.EventHandler(this.SearchNoteOnClick);
-            this.saveMenuItem.Click += new System.EventHandler(this.OnProductAddClick);
-            this.deleteMenuItem.Click += new System.EventHandler(this.OnImportXmlClick);
-            this.duplicateMenuItem.Click += new System.EventHandler(this.OnExportClick);
+            this.newNoteMenuItem.Click += new System.EventHandler(this.OnNewNoteClick);
+            this.openNoteMenuItem.Click += new System.EventHandler(this.SearchNoteOnClick);
+            this.saveMenuItem.Click += new System.EventHandler(this.OnSaveNoteMenuClick);
+            this.importXmlMenuItem.Click += new System.EventHandler(this.OnImportXmlClick);
+            this.exportNotesMenuItem.Click += new System.EventHandler(this.OnExportClick);
             this.closeMenuItem.Click += new System.EventHandler(this.OnCloseClick);
-            this.reportMenuItem.Click += new System.EventHandler(this.OnSelectCompanyClick);
-            this.deleteMenuItem2.Click += new System.EventHandler(this.OpenPersonRegistration);
-            this.cancelMenuItem.Click += new System.EventHandler(this.OpenItemRegistration);
-            this.summaryMenuItem.Click += new System.EventHandler(this.OpenCestCodeScreen);
-            this.summaryPrintMenuItem.Click += new System.EventHandler(this.OpenAnpCodeScreen);
-            this.taxSettingsMenuItem.Click += new System.EventHandler(this.OpenSettingsClick);
-            this.taxImportMenuItem.Click += new System.EventHandler(this.importNfBot_Click);
-            this.exportMenuItem.Click += new System.EventHandler(this.OnSecondaryActionClick);
-            this.exportXmlMenuItem.Click += new System.EventHandler(this.BackupToZip);
-            this.taxReportMenuItem.Click += new System.EventHandler(this.ClearComplement);
-            this.logSettingsMenuItem.Click += new System.EventHandler(this.OnRecalculateTotalsClick);
-            this.printMenuItem.Click += new System.EventHandler(this.OnManualClick);
-            this.optionsMenuItem.Click += new System.EventHandler(this.OnVideoClick);
+            this.companyMenuItem.Click += new System.EventHandler(this.OnSelectCompanyClick);
+            this.personsMenuItem.Click += new System.EventHandler(this.OpenPersonRegistration);
+            this.itemsMenuItem.Click += new System.EventHandler(this.OpenItemRegistration);
+            this.cestCodesMenuItem.Click += new System.EventHandler(this.OpenCestCodeScreen);
+            this.anpCodesMenuItem.Click += new System.EventHandler(this.OpenAnpCodeScreen);
+            this.settingsMenuItem.Click += new System.EventHandler(this.OpenSettingsClick);
+            this.toolsImportXmlMenuItem.Click += new System.EventHandler(this.importNfBot_Click);
+            this.exportMenuItem.Click += new System.EventHandler(this.OnToolsExportClick);
+            this.backupMenuItem.Click += new System.EventHandler(this.BackupToZip);
+            this.clearComplementMenuItem.Click += new System.EventHandler(this.ClearComplement);
+            this.recalculateMenuItem.Click += new System.EventHandler(this.OnRecalculateTotalsClick);
+            this.noteManualMenuItem.Click += new System.EventHandler(this.OnNoteManualClick);
+            this.systemManualMenuItem.Click += new System.EventHandler(this.OnSystemManualClick);
             this.aboutMenuItem.Click += new System.EventHandler(this.ShowAbout);
-            this.clearRecipientMenuItem.Click += new System.EventHandler(this.OnTotalsButtonClick);
+            this.clearRecipientMenuItem.Click += new System.EventHandler(this.OnClearRecipientClick);
             this.exitMenuItem.Click += new System.EventHandler(this.OnCloseClick);
             this.contextEditMenuItem.Click += new System.EventHandler(this.EditSelectedProduct);
             this.contextDeleteMenuItem.Click += new System.EventHandler(this.RemoveSelectedProduct);
-            this.headerLabel.Click += new System.EventHandler(this.OnHeaderLabelClick);
-            this.recipientCodeBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnSearchKeyPress);
+            this.recipientLabel.Click += new System.EventHandler(this.OnRecipientLabelClick);
+            this.recipientCodeBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnRecipientCodeKeyPress);
             this.recipientCodeBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnIntegerKeyPress);
-            this.recipientCodeBox.Validated += new System.EventHandler(this.OnSearchValueChanged);
-            this.searchButton.Click += new System.EventHandler(this.OnSearchClick);
-            this.addTaxButton.Click += new System.EventHandler(this.SearchRecipient);
+            this.recipientCodeBox.Validated += new System.EventHandler(this.OnRecipientCodeValidated);
+            this.loadRecipientButton.Click += new System.EventHandler(this.OnLoadRecipientClick);
+            this.searchRecipientButton.Click += new System.EventHandler(this.SearchRecipient);
             this.InvoiceNumberBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnIntegerKeyPress);
             this.SeriesBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnIntegerKeyPress);
-            this.issueDatePicker2.Leave += new System.EventHandler(this.OnCancelClick);
-            this.exitDatePicker.Leave += new System.EventHandler(this.OnRefreshClick);
-            this.PurposeCombo.SelectedIndexChanged += new System.EventHandler(this.OnOperationTypeChanged);
-            this.OperationNatureBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEditorKeyDown);
-            this.ReferenceKeyBox.Leave += new System.EventHandler(this.OnKeyAccessLeave);
-            this.FreightModeBox.Leave += new System.EventHandler(this.OnKeyFieldLeave);
-            this.CancelButton.Click += new System.EventHandler(this.ResetInvoiceForm);
-            this.OperationBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.emissionDatePicker.Leave += new System.EventHandler(this.OnEmissionDateLeave);
+            this.exitDatePicker.Leave += new System.EventHandler(this.OnExitDateLeave);
+            this.PurposeCombo.SelectedIndexChanged += new System.EventHandler(this.OnPurposeChanged);
+            this.OperationNatureBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnOperationNatureKeyDown);
+            this.ReferenceKeyBox.Leave += new System.EventHandler(this.OnReferenceKeyLeave);
+            this.FreightModeBox.Leave += new System.EventHandler(this.OnFreightModeLeave);
+            this.DiscardNoteButton.Click += new System.EventHandler(this.OnDiscardNoteClick);
+            this.PaymentAmountBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.VolumeBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnNumericKeyPress);
             this.NetWeightBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnNumericKeyPress);
             this.GrossWeightBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnNumericKeyPress);
-            this.copyVolumeButton.Click += new System.EventHandler(this.OnPersonSearchClick);
-            this.mainTabControl.SelectedIndexChanged += new System.EventHandler(this.OnOperationSelectedChanged);
-            this.ButtonLookup.Click += new System.EventHandler(this.OnCalculateClick);
+            this.searchCarrierButton.Click += new System.EventHandler(this.OnSearchCarrierClick);
+            this.mainTabControl.SelectedIndexChanged += new System.EventHandler(this.OnMainTabSelectedChanged);
+            this.ButtonLookup.Click += new System.EventHandler(this.OnProductLookupClick);
             this.ProductCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnProductCodeKeyDown);
-            this.ProductCode.Leave += new System.EventHandler(this.OnRefreshClick2);
-            this.ButtonConfirm.Click += new System.EventHandler(this.OnEditModeToggle);
-            this.CfopBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnQuantityValidating);
+            this.ProductCode.Leave += new System.EventHandler(this.OnProductCodeLeave);
+            this.ButtonNewItem.Click += new System.EventHandler(this.OnEditModeToggle);
+            this.CfopBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnCfopValidating);
             this.CfopBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnIntegerKeyPress);
             this.IcmsCstBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnIntegerKeyPress);
-            this.CheckIcmsBase.CheckedChanged += new System.EventHandler(this.OnPisCheckedChanged);
-            this.ApproximateTaxCheck.CheckedChanged += new System.EventHandler(this.OnCofinsCheckedChanged);
-            this.CheckIcmsStRetention.CheckedChanged += new System.EventHandler(this.OnShowOptionsChanged);
-            this.ButtonGenerate.Click += new System.EventHandler(this.OnRecalculateClick);
-            this.AddItemButton.Click += new System.EventHandler(this.OnRemoveItemClick);
+            this.CheckIcms.CheckedChanged += new System.EventHandler(this.OnIcmsCheckedChanged);
+            this.CheckIcmsSt.CheckedChanged += new System.EventHandler(this.OnIcmsStCheckedChanged);
+            this.CheckIcmsStRetention.CheckedChanged += new System.EventHandler(this.OnIcmsStRetentionCheckedChanged);
+            this.ButtonSaveItem.Click += new System.EventHandler(this.OnSaveItemClick);
+            this.RemoveItemButton.Click += new System.EventHandler(this.OnRemoveItemClick);
             this.itemsListView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnItemDoubleClick);
             this.couponCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleCouponKeyDown);
-            this.couponCodeTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnLettersKeyPress);
-            this.couponDatePicker.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.saveButton.Click += new System.EventHandler(this.AddCouponItem);
-            this.supplierClearButton.Click += new System.EventHandler(this.ClearCouponItems);
-            this.EcfItemsList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnItemsListMouseClick);
-            this.AccessKeyBox2.Leave += new System.EventHandler(this.OnAccessKeyLeave);
-            this.referenceKeysListView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnProductsMouseDown);
+            this.couponCodeTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCouponCodeKeyPress);
+            this.couponDatePicker.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCouponDateKeyDown);
+            this.addCouponButton.Click += new System.EventHandler(this.AddCouponItem);
+            this.clearCouponsButton.Click += new System.EventHandler(this.ClearCouponItems);
+            this.CouponReferencesList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnCouponReferencesMouseClick);
+            this.NewReferencedKeyBox.Leave += new System.EventHandler(this.OnNewReferencedKeyLeave);
+            this.referenceKeysListView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnReferenceKeysMouseDown);
             this.additionalInfoBox.TextChanged += new System.EventHandler(this.UpdateComplementCount);
-            this.logClearButton.Click += new System.EventHandler(this.ClearComplement);
+            this.clearComplementButton.Click += new System.EventHandler(this.ClearComplement);
             this.recalculateButton.Click += new System.EventHandler(this.OnRecalculateTotalsClick);
-            this.ActionButton.Click += new System.EventHandler(this.OnClearClick);
+            this.SaveNoteButton.Click += new System.EventHandler(this.OnSaveNoteClick);
             this.closeButton.Click += new System.EventHandler(this.OnCloseClick);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleFormKeyDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosingNotice);
             this.Activated += new System.EventHandler(this.StopRefreshTimer);
             this.Deactivate += new System.EventHandler(this.StartRefreshTimer);
-            this.ibptLookupButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.cstLookupButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.icmsRateButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.pisRateButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.cofinsRateButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.cofinsRateLookupButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.ipiLookupButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.pisCofinsLookupButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.cstTaxLookupButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.supplierLookupButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.installmentButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.summaryButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
-            this.ItemCount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.ItemCount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.ItemCount.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.unitPriceTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.paymentTypeButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.presenceButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.xmlVersionButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.finalConsumerButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.totalIndicatorButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.destinationButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.freightModeButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.cstPisButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.cstCofinsButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.modBcButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.documentTypeButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.modBcStButton.Click += new System.EventHandler(this.HandleOptionButtonClick);
+            this.QuantityBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
+            this.QuantityBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.QuantityBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
+            this.unitPriceTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.unitPriceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.unitPriceTextBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.TotalValueBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.TotalValueBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.TotalValueBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.NcmBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.NcmBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.NcmBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.Discount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.SubtotalBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
+            this.SubtotalBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.SubtotalBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
+            this.OtherValueBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
+            this.OtherValueBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.OtherValueBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
+            this.Discount.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.Discount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.Discount.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.FreightValueBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.FreightValueBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.FreightValueBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.FreightValueBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.IcmsBaseBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.IcmsBaseBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.IcmsBaseBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.IcmsBaseBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.ReductionBaseRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.ReductionBaseRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.ReductionBaseRateBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.ReductionBaseRateBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.IcmsRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.IcmsRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.IcmsRateBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.IcmsRateBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.IpiValue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.IpiValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.IpiValue.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.CofinsValue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.CofinsValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.CofinsValue.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.IcmsStRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.MvaStBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
+            this.MvaStBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.MvaStBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
+            this.IcmsStBaseBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
+            this.IcmsStBaseBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.IcmsStBaseBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
+            this.IcmsStRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.IcmsStRateBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.IcmsStRateBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.IcmsStRetBaseBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.IcmsStRetBaseBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.IcmsStRetBaseBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.IcmsStRetBaseBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.IcmsStRetValueBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.IcmsStRetValueBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.IcmsStRetValueBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.IcmsStRetValueBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.IcmsStDestBaseBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.IcmsStDestBaseBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.IcmsStDestBaseBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.IcmsStDestBaseBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.IcmsStDestValueBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.IcmsStDestValueBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.IcmsStDestValueBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.IcmsStDestValueBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.PisRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.PisRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.PisRateBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.PisRateBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
-            this.CofinsRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.CofinsRateBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnAmountKeyUp);
             this.CofinsRateBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
             this.CofinsRateBox.Enter += new System.EventHandler(this.OnSelectAllOnEnter);
             // 
@@ -2848,21 +2848,21 @@ namespace Projeto_Teste.Telas
             this.Controls.Add(this.issuerLabel);
             this.Controls.Add(this.companyNameDisplayLabel);
             this.Controls.Add(this.expiredNoticeLabel);
-            this.Controls.Add(this.headerLabel);
+            this.Controls.Add(this.recipientLabel);
             this.Controls.Add(this.recipientCodeBox);
-            this.Controls.Add(this.searchButton);
-            this.Controls.Add(this.addTaxButton);
+            this.Controls.Add(this.loadRecipientButton);
+            this.Controls.Add(this.searchRecipientButton);
             this.Controls.Add(this.detailsPanel);
             this.Controls.Add(this.lowerPanel);
             this.Controls.Add(this.footerPanel);
-            this.Controls.Add(this.itemsMenuStrip);
+            this.Controls.Add(this.mainMenuStrip);
             this.KeyPreview = true;
-            this.MainMenuStrip = this.itemsMenuStrip;
+            this.MainMenuStrip = this.mainMenuStrip;
             this.Name = "Tela_Gerar_Editar_Nota_Fiscal_Saida";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Gerar / Editar Nota Fiscal de Saída";
-            this.itemsMenuStrip.ResumeLayout(false);
-            this.itemsMenuStrip.PerformLayout();
+            this.mainMenuStrip.ResumeLayout(false);
+            this.mainMenuStrip.PerformLayout();
             this.itemContextMenu.ResumeLayout(false);
             this.footerPanel.ResumeLayout(false);
             this.footerPanel.PerformLayout();
@@ -2870,28 +2870,28 @@ namespace Projeto_Teste.Telas
             this.lowerPanel.PerformLayout();
             this.ecfPanel.ResumeLayout(false);
             this.ecfPanel.PerformLayout();
-            this.ipiGroup.ResumeLayout(false);
-            this.ipiGroup.PerformLayout();
-            this.pisCofinsGroup.ResumeLayout(false);
-            this.pisCofinsGroup.PerformLayout();
-            this.OptionsPanel.ResumeLayout(false);
-            this.OptionsPanel.PerformLayout();
-            this.paymentGroup.ResumeLayout(false);
-            this.paymentGroup.PerformLayout();
-            this.companyGroup.ResumeLayout(false);
-            this.companyGroup.PerformLayout();
+            this.cofinsGroup.ResumeLayout(false);
+            this.cofinsGroup.PerformLayout();
+            this.pisGroup.ResumeLayout(false);
+            this.pisGroup.PerformLayout();
+            this.IcmsStRetentionPanel.ResumeLayout(false);
+            this.IcmsStRetentionPanel.PerformLayout();
+            this.icmsStGroup.ResumeLayout(false);
+            this.icmsStGroup.PerformLayout();
+            this.icmsGroup.ResumeLayout(false);
+            this.icmsGroup.PerformLayout();
             this.pisCofinsTabPage.ResumeLayout(false);
             this.pisCofinsTabPage.PerformLayout();
             this.icmsTabPage.ResumeLayout(false);
             this.icmsTabPage.PerformLayout();
-            this.mainTabs.ResumeLayout(false);
-            this.mainTabs.PerformLayout();
+            this.taxTabs.ResumeLayout(false);
+            this.taxTabs.PerformLayout();
             this.summaryTabPage.ResumeLayout(false);
             this.summaryTabPage.PerformLayout();
-            this.itemsTabPage.ResumeLayout(false);
-            this.itemsTabPage.PerformLayout();
-            this.generalTabPage.ResumeLayout(false);
-            this.generalTabPage.PerformLayout();
+            this.referencesTabPage.ResumeLayout(false);
+            this.referencesTabPage.PerformLayout();
+            this.itemTabPage.ResumeLayout(false);
+            this.itemTabPage.PerformLayout();
             this.mainTabControl.ResumeLayout(false);
             this.mainTabControl.PerformLayout();
             this.transportGroup.ResumeLayout(false);
@@ -2902,8 +2902,8 @@ namespace Projeto_Teste.Telas
             this.paymentsTabPage.PerformLayout();
             this.detailsTabPage.ResumeLayout(false);
             this.detailsTabPage.PerformLayout();
-            this.MainTabs.ResumeLayout(false);
-            this.MainTabs.PerformLayout();
+            this.NoteTabs.ResumeLayout(false);
+            this.NoteTabs.PerformLayout();
             this.detailsPanel.ResumeLayout(false);
             this.detailsPanel.PerformLayout();
             this.ResumeLayout(false);

@@ -20,9 +20,9 @@ namespace Projeto_Teste.Telas
 
 		private bool FieldsEnabled;
 
-		private bool HasRemovedItems;
+		private bool ItemsChanged;
 
-		private bool IbptUpdateRequested;
+		private bool IbptImportSkipped;
 
 		private Persistencia_IBPT ibptPersistence;
 
@@ -40,23 +40,23 @@ namespace Projeto_Teste.Telas
 
 		private IContainer ComponentContainer;
 
-		private Label headerLabel;
+		private Label recipientLabel;
 
 		private Panel detailsPanel;
 
 		private Label issuerLabel;
 
-		private Label dateLabel;
+		private Label emissionDateLabel;
 
-		private DateTimePicker issueDatePicker2;
+		private DateTimePicker emissionDatePicker;
 
 		private DateTimePicker exitDatePicker;
 
 		private TabControl mainTabControl;
 
-		private TabPage generalTabPage;
+		private TabPage itemTabPage;
 
-		private Label noteTypeLabel;
+		private Label seriesLabel;
 
 		private ToolStripMenuItem fileMenuItem;
 
@@ -64,7 +64,7 @@ namespace Projeto_Teste.Telas
 
 		private ToolStripMenuItem saveMenuItem;
 
-		private ToolStripMenuItem printMenuItem;
+		private ToolStripMenuItem noteManualMenuItem;
 
 		private ToolStripMenuItem exitMenuItem;
 
@@ -74,33 +74,33 @@ namespace Projeto_Teste.Telas
 
 		private Label TotalLabel;
 
-		private Label emissionDateLabel;
+		private Label productsTotalLabel;
 
-		private Label discountLabel;
+		private Label discountTotalLabel;
 
-		private Label customerLabel;
+		private Label otherTotalLabel;
 
-		private Label addressLabel;
+		private Label federalTaxLabel;
 
-		private Label phoneLabel;
+		private Label totalTaxLabel;
 
-		private Label emailLabel;
+		private Label exitDateLabel;
 
-		private Label documentLabel;
+		private Label icmsBaseLabel;
 
-		private ToolStripMenuItem editMenuItem;
+		private ToolStripMenuItem registrationsMenuItem;
 
-		private ToolStripMenuItem deleteMenuItem2;
+		private ToolStripMenuItem personsMenuItem;
 
-		private ToolStripMenuItem cancelMenuItem;
+		private ToolStripMenuItem itemsMenuItem;
 
-		private TabPage itemsTabPage;
+		private TabPage referencesTabPage;
 
-		private Label itemsLabel;
+		private Label itemNumberLabel;
 
 		private ListView itemsListView;
 
-		private ColumnHeader itemCodeHeader;
+		private ColumnHeader itemNumberHeader;
 
 		private ColumnHeader itemDescriptionHeader;
 
@@ -110,23 +110,23 @@ namespace Projeto_Teste.Telas
 
 		private ColumnHeader itemTotalHeader;
 
-		private ColumnHeader itemTaxHeader;
+		private ColumnHeader itemCodeHeader;
 
-		private MenuStrip itemsMenuStrip;
+		private MenuStrip mainMenuStrip;
 
-		private ToolStripMenuItem editMenuItem2;
+		private ToolStripMenuItem openNoteMenuItem;
 
 		private TextBox recipientCodeBox;
 
 		private Label complementCountLabel;
 
-		private Button searchButton;
+		private Button loadRecipientButton;
 
-		private GroupBox companyGroup;
+		private GroupBox icmsGroup;
 
-		private Label companyNameLabel;
+		private Label icmsCstLabel;
 
-		private Label companyIdLabel;
+		private Label productLabel;
 
 		private TextBox IcmsValue;
 
@@ -136,7 +136,7 @@ namespace Projeto_Teste.Telas
 
 		private TextBox ProductCode;
 
-		private TextBox TotalValueBox;
+		private TextBox SubtotalBox;
 
 		private TextBox unitPriceTextBox;
 
@@ -144,91 +144,91 @@ namespace Projeto_Teste.Telas
 
 		private TextBox Discount;
 
-		private TextBox ItemCount;
+		private TextBox QuantityBox;
 
 		private TextBox IcmsCstBox;
 
 		private TextBox CfopBox;
 
-		private TextBox ItemCode;
+		private TextBox ItemNumberBox;
 
-		private Label ItemTotalLabel;
+		private Label ProductNameLabel;
 
 		private Label numberLabel;
 
-		private Label complementLabel;
+		private Label referenceKeyLabel;
 
-		private Label districtLabel;
+		private Label presenceLabel;
 
-		private Label cityLabel;
+		private Label xmlVersionLabel;
 
-		private Label stateLabel;
+		private Label finalConsumerLabel;
 
-		private Label zipCodeLabel;
+		private Label freightModeLabel;
 
-		private Label stateRegistrationLabel;
+		private Label documentTypeLabel;
 
-		private Label emailLabelField;
+		private Label icmsValueLabel;
 
-		private Label taxRegimeLabel;
+		private Label reductionBaseRateLabel;
 
-		private Label cityCodeLabel;
+		private Label icmsRateLabel;
 
-		private Button AddItemButton;
+		private Button RemoveItemButton;
 
-		private Button ButtonConfirm;
+		private Button ButtonNewItem;
 
-		private Button ButtonGenerate;
+		private Button ButtonSaveItem;
 
-		private GroupBox paymentGroup;
+		private GroupBox icmsStGroup;
 
 		private Label paymentMethodLabel;
 
 		private Label paymentAmountLabel;
 
-		private Label paymentDueLabel;
+		private Label cancelledLabel;
 
 		private TextBox IcmsStValueBox;
 
-		private TextBox CofinsValue;
+		private TextBox IcmsStBaseBox;
 
-		private TextBox IpiValue;
+		private TextBox MvaStBox;
 
-		private Label paymentNotesLabel;
+		private Label deniedLabel;
 
 		private TextBox IcmsStRateBox;
 
-		private Label paymentReferenceLabel;
+		private Label modBcStLabel;
 
 		private TextBox IcmsRateBox;
 
-		private TextBox NcmBox;
+		private TextBox OtherValueBox;
 
-		private ColumnHeader paymentDateHeader;
+		private ColumnHeader itemAdjustmentHeader;
 
-		private Label TaxLabel;
+		private Label ItemTotalValueLabel;
 
-		private Label paymentStatusLabel;
+		private Label issuedLabel;
 
 		private ToolStripMenuItem clearRecipientMenuItem;
 
-		private CheckBox ApproximateTaxCheck;
+		private CheckBox CheckIcmsSt;
 
-		private CheckBox CheckIcmsBase;
+		private CheckBox CheckIcms;
 
 		private ComboBox PurposeCombo;
 
-		private Label issueDateLabel;
+		private Label cofinsValueLabel;
 
-		private DateTimePicker issueDatePicker;
+		private DateTimePicker referenceDatePicker;
 
 		private TextBox ReferenceKeyBox;
 
 		private Label operationNatureLabel;
 
-		private ToolStripMenuItem reportMenuItem;
+		private ToolStripMenuItem companyMenuItem;
 
-		private Label ExtraLabel;
+		private Label AccessKeyLabel;
 
 		private TextBox AccessKeyBox;
 
@@ -246,189 +246,189 @@ namespace Projeto_Teste.Telas
 
 		private Label footerLabel;
 
-		private Button saveButton;
+		private Button addCouponButton;
 
 		private TextBox couponCodeTextBox;
 
-		private Label notesLabel;
+		private Label additionalInfoLabel;
 
-		private ListView EcfItemsList;
+		private ListView CouponReferencesList;
 
-		private ColumnHeader taxNameHeader;
+		private ColumnHeader ecfHeader;
 
-		private ColumnHeader taxValueHeader;
+		private ColumnHeader cooHeader;
 
 		private NumericUpDown ecfNumberInput;
 
-		private Label quantityLabel;
+		private Label ecfLabel;
 
-		private Button addTaxButton;
+		private Button searchRecipientButton;
 
-		private Label taxAmountLabel;
+		private Label couponCodeLabel;
 
 		private TextBox InvoiceNumberBox;
 
 		private TextBox SeriesBox;
 
-		private ToolStripMenuItem taxMenuItem;
+		private ToolStripMenuItem toolsMenuItem;
 
-		private ToolStripMenuItem taxSettingsMenuItem;
+		private ToolStripMenuItem settingsMenuItem;
 
-		private ToolStripMenuItem taxReportMenuItem;
+		private ToolStripMenuItem clearComplementMenuItem;
 
-		private ToolStripMenuItem taxImportMenuItem;
+		private ToolStripMenuItem toolsImportXmlMenuItem;
 
 		private Label companyNameDisplayLabel;
 
 		private ToolStripMenuItem exportMenuItem;
 
-		private TabControl MainTabs;
+		private TabControl NoteTabs;
 
 		private TabPage detailsTabPage;
 
 		private TabPage paymentsTabPage;
 
-		private TabControl mainTabs;
+		private TabControl taxTabs;
 
 		private TabPage icmsTabPage;
 
 		private TabPage pisCofinsTabPage;
 
-		private TextBox OperationBox;
+		private TextBox PaymentAmountBox;
 
-		private Label operationLabel;
+		private Label purposeLabel;
 
-		private Label cstLabel;
+		private Label destinationLabel;
+
+		private Label quantityLabel;
 
 		private Label ncmLabel;
 
-		private Label ncmTextBox;
+		private Label unitPriceLabel;
 
-		private Label ibptLabel;
+		private Label eanLabel;
 
-		private Label ibptTextBox;
+		private TextBox PaymentTypeBox;
 
-		private TextBox DescriptionBox;
+		private Button paymentTypeButton;
 
-		private Button ibptLookupButton;
-
-		private Button cstLookupButton;
+		private Button presenceButton;
 
 		private TextBox PresenceIndicatorBox;
 
-		private Button icmsRateButton;
+		private Button xmlVersionButton;
 
 		private TextBox XmlVersionBox;
 
-		private Button pisRateButton;
+		private Button finalConsumerButton;
 
 		private TextBox FinalConsumerBox;
 
-		private Button cofinsRateButton;
+		private Button totalIndicatorButton;
 
 		private TextBox FreightModeBox;
 
 		private TextBox OperationNatureBox;
 
-		private Label icmsLabel;
+		private Label subtotalLabel;
 
-		private Label pisLabel;
+		private Label otherValueLabel;
 
-		private Button cofinsRateLookupButton;
+		private Button destinationButton;
 
 		private TextBox DestinationIndicatorBox;
 
-		private GroupBox ipiGroup;
+		private GroupBox cofinsGroup;
 
 		private TextBox CstCofinsBox;
 
-		private Button ipiLookupButton;
+		private Button freightModeButton;
 
-		private Label ipiLabel;
+		private Label freightLabel;
 
 		private TextBox CofinsBaseBox;
 
-		private Label issLabel;
+		private Label itemTotalLabel;
 
 		private TextBox CofinsValueBox;
 
-		private Label cofinsLabel;
+		private Label discountLabel;
 
 		private TextBox CofinsRateBox;
 
-		private Label icmsValueLabel;
+		private Label stateTaxLabel;
 
-		private GroupBox pisCofinsGroup;
+		private GroupBox pisGroup;
 
 		private TextBox CstPisBox;
 
-		private Button pisCofinsLookupButton;
+		private Button cstPisButton;
 
-		private Label pisCofinsCodeLabel;
+		private Label cstPisLabel;
 
 		private TextBox PisBaseBox;
 
-		private Label pisCofinsRateLabel;
+		private Label pisRateLabel;
 
-		private TextBox CityNameBox;
+		private TextBox PisValueBox;
 
-		private Label pisCofinsBaseLabel;
+		private Label pisBaseLabel;
 
 		private TextBox PisRateBox;
 
-		private Label pisCofinsValueLabel;
+		private Label pisValueLabel;
 
-		private TextBox DocumentBox;
+		private TextBox TotalIndicatorBox;
 
-		private Button cstTaxLookupButton;
+		private Button cstCofinsButton;
 
-		private Label cstTaxLabel;
+		private Label cstCofinsLabel;
 
 		private TextBox EanBox;
 
-		private TextBox EmailBox;
+		private TextBox AnpCodeBox;
 
 		private TextBox CestBox;
 
-		private TextBox StateRegistrationBox;
+		private TextBox NcmBox;
 
-		private Label cstTaxNotesLabel;
+		private Label cfopLabel;
 
-		private Label cstTaxBaseLabel;
+		private Label totalIndicatorLabel;
 
-		private Label cstTaxRateLabel;
+		private Label anpCodeLabel;
 
 		private Label cestLabel;
 
-		private TextBox CompanyNameBox;
+		private TextBox TotalTaxBox;
 
-		private Label extraInfoLabel;
+		private Label anpDescriptionLabel;
 
-		private ToolStripMenuItem exportXmlMenuItem;
+		private ToolStripMenuItem backupMenuItem;
 
-		private Button ActionButton;
+		private Button SaveNoteButton;
 
-		private Label supplierLabel;
+		private Label carrierStateRegistrationLabel;
 
-		private Label supplierCodeLabel;
+		private Label carrierCityLabel;
 
-		private TextBox ClientCodeBox;
+		private TextBox ModBcStBox;
 
-		private TextBox ClientNameBox;
+		private TextBox ModBcBox;
 
-		private Button supplierLookupButton;
+		private Button modBcButton;
 
-		private Button supplierClearButton;
+		private Button clearCouponsButton;
 
-		private Label supplierDocumentLabel;
+		private Label carrierStateLabel;
 
-		private Label supplierPhoneLabel;
+		private Label modBcLabel;
 
-		private Label supplierEmailLabel;
+		private Label cofinsBaseLabel;
 
-		private Label supplierAddressLabel;
+		private Label carrierAddressLabel;
 
-		private TextBox supplierDocumentTextBox;
+		private TextBox taxesTotalBox;
 
 		private TextBox deniedNoteTextBox;
 
@@ -436,29 +436,29 @@ namespace Projeto_Teste.Telas
 
 		private TextBox IssuedNfBox;
 
-		private Label carrierLabel;
-
 		private Label carrierNameLabel;
 
-		private TextBox carrierNameTextBox;
+		private Label carrierCnpjLabel;
 
-		private TextBox carrierDocumentTextBox;
+		private TextBox cofinsTotalBox;
 
-		private Label StatusLabel;
+		private TextBox pisTotalBox;
+
+		private Label CheckDigitLabel;
 
 		private TextBox CheckDigitBox;
 
 		private GroupBox transportGroup;
 
-		private TextBox AddressBox;
+		private TextBox FederalTaxBox;
 
 		private Label transportPlateLabel;
 
-		private TextBox DistrictBox;
+		private TextBox StateTaxBox;
 
-		private Label transportStateLabel;
+		private Label plateUfLabel;
 
-		private Label transportRntrcLabel;
+		private Label cofinsRateLabel;
 
 		private ToolStripSeparator fileMenuSeparator;
 
@@ -466,7 +466,7 @@ namespace Projeto_Teste.Telas
 
 		private ToolStripSeparator toolsMenuSeparator;
 
-		private ToolStripMenuItem optionsMenuItem;
+		private ToolStripMenuItem systemManualMenuItem;
 
 		private ToolStripSeparator helpMenuSeparator;
 
@@ -478,95 +478,95 @@ namespace Projeto_Teste.Telas
 
 		private ColumnHeader couponDateColumn;
 
-		private Label installmentLabel;
+		private Label mvaStLabel;
 
-		private Button installmentButton;
+		private Button documentTypeButton;
 
 		private TextBox DocumentTypeBox;
 
-		private Label installmentCountLabel;
+		private Label icmsStBaseLabel;
 
 		private TabPage summaryTabPage;
 
-		private Button summaryButton;
+		private Button modBcStButton;
 
-		private Label summaryLabel;
+		private Label icmsStRetValueLabel;
 
 		private TextBox GrossWeightBox;
 
-		private Label summaryTotalLabel;
+		private Label summaryProductsLabel;
 
 		private TextBox NetWeightBox;
 
-		private Label summaryTaxLabel;
+		private Label summaryOtherLabel;
 
 		private Label summaryDiscountLabel;
 
 		private TextBox CarrierNameBox;
 
-		private Label summaryTaxTextBox;
+		private Label icmsStDestBaseLabel;
 
 		private TextBox CarrierAddressBox;
 
-		private Label summaryNetLabel;
+		private Label noteTotalLabel;
 
 		private TextBox CarrierStateRegistrationBox;
 
-		private Label summaryPaidLabel;
+		private Label summaryPisLabel;
 
 		private TextBox CarrierStateBox;
 
-		private Label summaryChangeLabel;
+		private Label summaryCofinsLabel;
 
 		private TextBox CarrierCityBox;
 
-		private Label summaryDueLabel;
+		private Label summaryTaxesLabel;
 
 		private TextBox CarrierCnpjBox;
 
-		private Label summaryNotesLabel;
+		private Label icmsStValueLabel;
 
 		private TextBox VolumeBox;
 
-		private Label summaryReferenceLabel;
+		private Label icmsStRetBaseLabel;
 
-		private ComboBox CarrierUfCombo;
+		private ComboBox PlateUfCombo;
 
 		private MaskedTextBox VehiclePlateBox;
 
-		private ToolStripMenuItem summaryMenuItem;
+		private ToolStripMenuItem cestCodesMenuItem;
 
-		private Button CancelButton;
+		private Button DiscardNoteButton;
 
-		private ToolStripMenuItem summaryPrintMenuItem;
+		private ToolStripMenuItem anpCodesMenuItem;
 
-		private TextBox ContactBox;
+		private TextBox AnpDescriptionBox;
 
-		private Label summaryCodeLabel;
+		private Label icmsStRateLabel;
 
 		private TabPage transportTabPage;
 
-		private Panel OptionsPanel;
+		private Panel IcmsStRetentionPanel;
 
 		private CheckBox CheckIcmsStRetention;
 
 		private TextBox IcmsStDestBaseBox;
 
-		private Label transportNotesLabel;
+		private Label icmsStDestValueLabel;
 
 		private TextBox IcmsStRetBaseBox;
 
 		private TextBox IcmsStRetValueBox;
 
-		private Label transportWeightLabel;
+		private Label netWeightLabel;
 
 		private Label transportVolumeLabel;
 
-		private Label transportQuantityLabel;
+		private Label grossWeightLabel;
 
 		private TextBox IcmsStDestValueBox;
 
-		private Button copyVolumeButton;
+		private Button searchCarrierButton;
 
 		private ContextMenuStrip itemContextMenu;
 
@@ -582,30 +582,30 @@ namespace Projeto_Teste.Telas
 
 		private ListView referenceKeysListView;
 
-		private ColumnHeader logMessageHeader;
+		private ColumnHeader referencedKeyHeader;
 
-		private TextBox AccessKeyBox2;
+		private TextBox NewReferencedKeyBox;
 
-		private Label logLabel;
+		private Label referencedKeyLabel;
 
-		private Button logClearButton;
+		private Button clearComplementButton;
 
-		private Label logCountLabel;
+		private Label referencedKeysHintLabel;
 
 		private TextBox ReductionBaseRateBox;
 
-		private ToolStripMenuItem deleteMenuItem;
+		private ToolStripMenuItem importXmlMenuItem;
 
-		private ToolStripMenuItem duplicateMenuItem;
+		private ToolStripMenuItem exportNotesMenuItem;
 
-		private ToolStripMenuItem logSettingsMenuItem;
+		private ToolStripMenuItem recalculateMenuItem;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Tela_Gerar_Editar_Nota_Fiscal_Saida()
 		{
 			FieldsEnabled = false;
-			HasRemovedItems = false;
-			IbptUpdateRequested = false;
+			ItemsChanged = false;
+			IbptImportSkipped = false;
 			ComponentContainer = null;
 			InitializeComponent();
 			invoicePersistence = new Persistencia_Nota_Fiscal_Saida();
@@ -624,10 +624,10 @@ namespace Projeto_Teste.Telas
 			}
 			try
 			{
-				// The municipality check runs only while IbptUpdateRequested is still false. The
+				// The municipality check runs only while IbptImportSkipped is still false. The
 				// constructor clears that flag first, so only something done during CheckIbptTable
 				// can make this step skip.
-				if (!IbptUpdateRequested)
+				if (!IbptImportSkipped)
 				{
 					CheckMunicipalityTable();
 				}
@@ -732,7 +732,7 @@ namespace Projeto_Teste.Telas
 				// an empty xNome opens SelectCompany with no message.
 				if (Issuer.Id_Empresa > 0 & !string.IsNullOrEmpty(Issuer.xNome))
 				{
-					// The trade name is preferred over the legal name. Empty_Logada copies
+					// The trade name is preferred over the legal name. Empresa_Logada copies
 					// whichever one was shown.
 					if (!string.IsNullOrEmpty(Issuer.xFant))
 					{
@@ -839,7 +839,7 @@ namespace Projeto_Teste.Telas
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnManualClick(object sender, EventArgs e)
+		private void OnNoteManualClick(object sender, EventArgs e)
 		{
 			// The relative file name is handed to the shell, which opens it with the default PDF
 			// handler from the working directory. A missing file or handler is reported.
@@ -848,7 +848,7 @@ namespace Projeto_Teste.Telas
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OnVideoClick(object sender, EventArgs e)
+		private void OnSystemManualClick(object sender, EventArgs e)
 		{
 			string fileName = "MANUAL_DO_ANZOL_WIN_ERP.pdf";
 			try { System.Diagnostics.Process.Start(fileName); } catch (Exception ex) { DLL_Telas_Comuns.Caixa_de_Mensagem.Erro(this, "Não foi possível abrir " + fileName + ": " + ex.Message); }
@@ -860,7 +860,7 @@ namespace Projeto_Teste.Telas
 			bool result = true;
 			// The time of day counts in this comparison. A picker set even a few seconds ahead of
 			// the clock is rejected.
-			int num = issueDatePicker2.Value.CompareTo(DateTime.Now);
+			int num = emissionDatePicker.Value.CompareTo(DateTime.Now);
 			if (num > 0)
 			{
 				DLL_Telas_Comuns.Caixa_de_Mensagem.Atencao(this, "Não pode ser emitida NFe nem NFCe a frente da data atual, acerte a data e tente novamente!");
@@ -869,7 +869,7 @@ namespace Projeto_Teste.Telas
 			bool result2 = true;
 			// Equal values pass, and only an issue moment later than the exit moment fails. For
 			// example, issue at 10:00 and exit at 09:59 on the same day is rejected.
-			num = issueDatePicker2.Value.CompareTo(exitDatePicker.Value);
+			num = emissionDatePicker.Value.CompareTo(exitDatePicker.Value);
 			if (num > 0)
 			{
 				DLL_Telas_Comuns.Caixa_de_Mensagem.Atencao(this, "Não pode ser emitida NFe com data de emissão a frente da data de saída!");
