@@ -9,15 +9,5 @@ namespace AppResources
         {
             return string.Empty;
         }
-
-        public static string Get(int key)
-        {
-            return GetString(key);
-        }
-
-        public static string SIbnXuGOnO(int key)
-        {
-            return GetString(key);
-        }
     }
 }

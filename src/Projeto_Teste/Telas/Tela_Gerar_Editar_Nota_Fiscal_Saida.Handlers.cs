@@ -43,7 +43,7 @@ namespace Projeto_Teste.Telas
 
             // Only CSTs outside these seven table entries are charged a rate. All comparisons use
             // non-short-circuit &, so every entry is compared.
-            if ((CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(13044) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15072) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15080) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15088) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15096) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(15104) & CstPisBox.Text != AppResources.StringTable.SIbnXuGOnO(10736)))
+            if ((CstPisBox.Text != AppResources.StringTable.GetString(13044) & CstPisBox.Text != AppResources.StringTable.GetString(15072) & CstPisBox.Text != AppResources.StringTable.GetString(15080) & CstPisBox.Text != AppResources.StringTable.GetString(15088) & CstPisBox.Text != AppResources.StringTable.GetString(15096) & CstPisBox.Text != AppResources.StringTable.GetString(15104) & CstPisBox.Text != AppResources.StringTable.GetString(10736)))
             {
                 try
                 {
@@ -56,7 +56,7 @@ namespace Projeto_Teste.Telas
                 // 1.65 the amount is 90 × 0.0165 = 1.485 before formatting. A discount above the
                 // product value gives a negative base.
                 Valor_Base_Calculo = Valor_Produto - Valor_Desconto;
-                PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.GetString(1992));
                 // A typed rate of zero, or text that failed to parse, falls back to the issuer's
                 // PIS rate when that is positive. Otherwise the rate kept in pisRate from an
                 // earlier call is used. The rate is written back to the box, so the next call
@@ -65,26 +65,26 @@ namespace Projeto_Teste.Telas
                 {
                     if ((Issuer.Aliquota_PIS > decimal.Zero))
                         pisRate = Issuer.Aliquota_PIS;
-                    PisRateBox.Text = pisRate.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                    PisRateBox.Text = pisRate.ToString(AppResources.StringTable.GetString(1992));
                     Aliquota_PIS_COFINS = pisRate;
                 }
-                PisValueBox.Text = (Valor_Base_Calculo * (Aliquota_PIS_COFINS / new decimal(100))).ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                PisValueBox.Text = (Valor_Base_Calculo * (Aliquota_PIS_COFINS / new decimal(100))).ToString(AppResources.StringTable.GetString(1992));
             }
-            else if (CstPisBox.Text == AppResources.StringTable.SIbnXuGOnO(15072))
+            else if (CstPisBox.Text == AppResources.StringTable.GetString(15072))
             {
                 Valor_Base_Calculo = Valor_Produto - Valor_Desconto;
-                PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
-                PisRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                PisValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.GetString(1992));
+                PisRateBox.Text = AppResources.StringTable.GetString(13032);
+                PisValueBox.Text = AppResources.StringTable.GetString(13032);
             }
             else
             {
-                PisBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                PisRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                PisValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                PisBaseBox.Text = AppResources.StringTable.GetString(13032);
+                PisRateBox.Text = AppResources.StringTable.GetString(13032);
+                PisValueBox.Text = AppResources.StringTable.GetString(13032);
             }
 
-            if ((CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(13044) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15072) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15080) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15088) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15096) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(15104) & CstCofinsBox.Text != AppResources.StringTable.SIbnXuGOnO(10736)))
+            if ((CstCofinsBox.Text != AppResources.StringTable.GetString(13044) & CstCofinsBox.Text != AppResources.StringTable.GetString(15072) & CstCofinsBox.Text != AppResources.StringTable.GetString(15080) & CstCofinsBox.Text != AppResources.StringTable.GetString(15088) & CstCofinsBox.Text != AppResources.StringTable.GetString(15096) & CstCofinsBox.Text != AppResources.StringTable.GetString(15104) & CstCofinsBox.Text != AppResources.StringTable.GetString(10736)))
             {
                 try
                 {
@@ -94,30 +94,30 @@ namespace Projeto_Teste.Telas
                 {
                 }
                 Valor_Imposto = Valor_Produto - Valor_Desconto;
-                CofinsBaseBox.Text = Valor_Imposto.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                CofinsBaseBox.Text = Valor_Imposto.ToString(AppResources.StringTable.GetString(1992));
                 // This mirrors the PIS fallback, using the issuer's COFINS rate and the value kept
                 // in cofinsRate.
                 if ((Aliquota_COFINS == decimal.Zero))
                 {
                     if ((Issuer.Aliquota_COFINS > decimal.Zero))
                         cofinsRate = Issuer.Aliquota_COFINS;
-                    CofinsRateBox.Text = cofinsRate.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                    CofinsRateBox.Text = cofinsRate.ToString(AppResources.StringTable.GetString(1992));
                     Aliquota_COFINS = cofinsRate;
                 }
-                CofinsValueBox.Text = (Valor_Imposto * (Aliquota_COFINS / new decimal(100))).ToString(AppResources.StringTable.SIbnXuGOnO(1992));
+                CofinsValueBox.Text = (Valor_Imposto * (Aliquota_COFINS / new decimal(100))).ToString(AppResources.StringTable.GetString(1992));
             }
-            else if (CstCofinsBox.Text == AppResources.StringTable.SIbnXuGOnO(15072))
+            else if (CstCofinsBox.Text == AppResources.StringTable.GetString(15072))
             {
                 Valor_Imposto = Valor_Produto - Valor_Desconto;
-                CofinsBaseBox.Text = Valor_Imposto.ToString(AppResources.StringTable.SIbnXuGOnO(1992));
-                CofinsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                CofinsValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CofinsBaseBox.Text = Valor_Imposto.ToString(AppResources.StringTable.GetString(1992));
+                CofinsRateBox.Text = AppResources.StringTable.GetString(13032);
+                CofinsValueBox.Text = AppResources.StringTable.GetString(13032);
             }
             else
             {
-                CofinsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                CofinsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                CofinsValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                CofinsBaseBox.Text = AppResources.StringTable.GetString(13032);
+                CofinsRateBox.Text = AppResources.StringTable.GetString(13032);
+                CofinsValueBox.Text = AppResources.StringTable.GetString(13032);
             }
         }
 
@@ -131,10 +131,10 @@ namespace Projeto_Teste.Telas
             linha.Text = Produto.nItem.ToString();
             linha.SubItems.Add(Produto.cProd);
             linha.SubItems.Add(Produto.xProd);
-            linha.SubItems.Add(string.Format(AppResources.StringTable.SIbnXuGOnO(15112), Produto.qCom));
-            linha.SubItems.Add(string.Format(AppResources.StringTable.SIbnXuGOnO(15140), Produto.vUnCom));
-            linha.SubItems.Add(string.Format(AppResources.StringTable.SIbnXuGOnO(15172), Produto.AcresDesc));
-            linha.SubItems.Add(string.Format(AppResources.StringTable.SIbnXuGOnO(13238), Produto.vProd));
+            linha.SubItems.Add(string.Format(AppResources.StringTable.GetString(15112), Produto.qCom));
+            linha.SubItems.Add(string.Format(AppResources.StringTable.GetString(15140), Produto.vUnCom));
+            linha.SubItems.Add(string.Format(AppResources.StringTable.GetString(15172), Produto.AcresDesc));
+            linha.SubItems.Add(string.Format(AppResources.StringTable.GetString(13238), Produto.vProd));
 
             itemsListView.Items.Add(linha);
         }
@@ -180,7 +180,7 @@ namespace Projeto_Teste.Telas
                     var withBlock = Process.GetProcesses();
                     foreach (var p in withBlock)
                     {
-                        if (p.ProcessName.Equals(AppResources.StringTable.SIbnXuGOnO(8630)))
+                        if (p.ProcessName.Equals(AppResources.StringTable.GetString(8630)))
                         {
                             p.Kill();
                             break;
@@ -225,9 +225,9 @@ namespace Projeto_Teste.Telas
                 SetEditingEnabled(true);
                 // Switching to edit mode happens only from the idle caption, so an edit already in
                 // progress keeps its caption.
-                if (ButtonNewItem.Text == AppResources.StringTable.SIbnXuGOnO(10844))
+                if (ButtonNewItem.Text == AppResources.StringTable.GetString(10844))
                 {
-                    ButtonNewItem.Text = AppResources.StringTable.SIbnXuGOnO(15192);
+                    ButtonNewItem.Text = AppResources.StringTable.GetString(15192);
                     ButtonNewItem.ForeColor = Color.Red;
                 }
                 if (CfopBox.CanFocus)
@@ -238,7 +238,7 @@ namespace Projeto_Teste.Telas
 
             catch (Exception ex)
             {
-                Caixa_de_Mensagem.Erro(this, AppResources.StringTable.SIbnXuGOnO(15210) + ex.Message);
+                Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(15210) + ex.Message);
             }
         }
 
@@ -260,12 +260,12 @@ namespace Projeto_Teste.Telas
                 UpdateSaveNoteButton();
 
                 ItemsChanged = true;
-                ButtonNewItem.Text = AppResources.StringTable.SIbnXuGOnO(10844);
+                ButtonNewItem.Text = AppResources.StringTable.GetString(10844);
                 ButtonNewItem.ForeColor = Color.Blue;
             }
             catch (Exception ex)
             {
-                Caixa_de_Mensagem.Erro(this, AppResources.StringTable.SIbnXuGOnO(15302) + ex.Message);
+                Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(15302) + ex.Message);
             }
         }
 
@@ -276,7 +276,7 @@ namespace Projeto_Teste.Telas
             // The button caption doubles as the mode flag: the caption from entry 10844 means
             // idle, and any other caption means an item is being edited. OnItemDoubleClick and
             // OnRemoveItemClick depend on the same caption test.
-            if (ButtonNewItem.Text == AppResources.StringTable.SIbnXuGOnO(10844))
+            if (ButtonNewItem.Text == AppResources.StringTable.GetString(10844))
             {
                 SetEditingEnabled(true);
                 ClearItemFields();
@@ -286,14 +286,14 @@ namespace Projeto_Teste.Telas
                 // A new item gets the next number after the current count, e.g. 3 items give item
                 // 4.
                 ItemNumberBox.Text = (Products.Count + 1).ToString();
-                ButtonNewItem.Text = AppResources.StringTable.SIbnXuGOnO(15192);
+                ButtonNewItem.Text = AppResources.StringTable.GetString(15192);
                 ButtonNewItem.ForeColor = Color.Red;
                 if (ProductCode.CanFocus)
                     ProductCode.Focus();
             }
             else
             {
-                ButtonNewItem.Text = AppResources.StringTable.SIbnXuGOnO(10844);
+                ButtonNewItem.Text = AppResources.StringTable.GetString(10844);
                 ButtonNewItem.ForeColor = Color.Blue;
                 ClearItemFields();
                 ProductCode.Enabled = false;
@@ -325,7 +325,7 @@ namespace Projeto_Teste.Telas
             // selected again.
             if ((FieldsEnabled & mainTabControl.SelectedIndex != 0))
             {
-                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.SIbnXuGOnO(15386));
+                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(15386));
                 mainTabControl.SelectedIndex = 0;
             }
         }
@@ -345,10 +345,10 @@ namespace Projeto_Teste.Telas
             if ((CheckIcms.Checked == false))
             {
                 icmsGroup.Enabled = false;
-                IcmsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                ReductionBaseRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                IcmsBaseBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsRateBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsValue.Text = AppResources.StringTable.GetString(13032);
+                ReductionBaseRateBox.Text = AppResources.StringTable.GetString(13032);
                 ModBcBox.Text = "";
             }
             else
@@ -361,10 +361,10 @@ namespace Projeto_Teste.Telas
                 catch (Exception ex3)
                 {
                 }
-                IcmsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                ReductionBaseRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                ModBcBox.Text = AppResources.StringTable.SIbnXuGOnO(14648);
+                IcmsRateBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsValue.Text = AppResources.StringTable.GetString(13032);
+                ReductionBaseRateBox.Text = AppResources.StringTable.GetString(13032);
+                ModBcBox.Text = AppResources.StringTable.GetString(14648);
             }
 
             RecalculateItem(null);
@@ -378,20 +378,20 @@ namespace Projeto_Teste.Telas
             if ((CheckIcmsSt.Checked == false))
             {
                 icmsStGroup.Enabled = false;
-                MvaStBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsStBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsStRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsStValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+                MvaStBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsStBaseBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsStRateBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsStValueBox.Text = AppResources.StringTable.GetString(13032);
                 ModBcStBox.Text = "";
             }
             else
             {
                 icmsStGroup.Enabled = true;
-                MvaStBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsStBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsStRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                IcmsStValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-                ModBcStBox.Text = AppResources.StringTable.SIbnXuGOnO(12130);
+                MvaStBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsStBaseBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsStRateBox.Text = AppResources.StringTable.GetString(13032);
+                IcmsStValueBox.Text = AppResources.StringTable.GetString(13032);
+                ModBcStBox.Text = AppResources.StringTable.GetString(12130);
             }
 
             RecalculateItem(null);
@@ -419,7 +419,7 @@ namespace Projeto_Teste.Telas
 
             if (PurposeCombo.SelectedIndex == 1)
             {
-                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.SIbnXuGOnO(15732));
+                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(15732));
             }
 
             // Indexes other than 0–3 leave the nature and operation fields as they were.
@@ -428,7 +428,7 @@ namespace Projeto_Teste.Telas
                 case 0:
                     {
                         if (string.IsNullOrEmpty(DAO_SQLite.Sessao.Natureza_Operacao))
-                            OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(10866);
+                            OperationNatureBox.Text = AppResources.StringTable.GetString(10866);
                         else
                             OperationNatureBox.Text = DAO_SQLite.Sessao.Natureza_Operacao;
                         OperationNatureBox.Enabled = true;
@@ -439,7 +439,7 @@ namespace Projeto_Teste.Telas
 
                 case 1:
                     {
-                        OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16030);
+                        OperationNatureBox.Text = AppResources.StringTable.GetString(16030);
                         OperationNatureBox.Enabled = false;
                         paymentTypeButton.Enabled = true;
                         PaymentAmountBox.Enabled = true;
@@ -449,22 +449,22 @@ namespace Projeto_Teste.Telas
                 // Purposes 2 and 3 lock PaymentAmountBox to a fixed entry and disable the IBPT lookup.
                 case 2:
                     {
-                        OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16058);
+                        OperationNatureBox.Text = AppResources.StringTable.GetString(16058);
                         OperationNatureBox.Enabled = false;
-                        PaymentTypeBox.Text = AppResources.StringTable.SIbnXuGOnO(13260);
+                        PaymentTypeBox.Text = AppResources.StringTable.GetString(13260);
                         paymentTypeButton.Enabled = false;
-                        PaymentAmountBox.Text = AppResources.StringTable.SIbnXuGOnO(10744);
+                        PaymentAmountBox.Text = AppResources.StringTable.GetString(10744);
                         PaymentAmountBox.Enabled = false;
                         break;
                     }
 
                 case 3:
                     {
-                        OperationNatureBox.Text = AppResources.StringTable.SIbnXuGOnO(16074);
+                        OperationNatureBox.Text = AppResources.StringTable.GetString(16074);
                         OperationNatureBox.Enabled = true;
-                        PaymentTypeBox.Text = AppResources.StringTable.SIbnXuGOnO(13260);
+                        PaymentTypeBox.Text = AppResources.StringTable.GetString(13260);
                         paymentTypeButton.Enabled = false;
-                        PaymentAmountBox.Text = AppResources.StringTable.SIbnXuGOnO(10744);
+                        PaymentAmountBox.Text = AppResources.StringTable.GetString(10744);
                         PaymentAmountBox.Enabled = false;
                         break;
                     }
@@ -478,7 +478,7 @@ namespace Projeto_Teste.Telas
             // clears it and moves focus to the date picker.
             if (!(ReferenceKeyBox.Text.Length == 44))
             {
-                ShowWarning(AppResources.StringTable.SIbnXuGOnO(16096));
+                ShowWarning(AppResources.StringTable.GetString(16096));
                 ReferenceKeyBox.Text = "";
                 if (referenceDatePicker.CanFocus)
                     referenceDatePicker.Focus();
@@ -539,7 +539,7 @@ namespace Projeto_Teste.Telas
             {
                 s.Handled = true;
             }
-            else if (p1goBt6coI.Text.Contains(AppResources.StringTable.SIbnXuGOnO(16230)) & s.KeyChar == ',')
+            else if (p1goBt6coI.Text.Contains(AppResources.StringTable.GetString(16230)) & s.KeyChar == ',')
                 s.Handled = true;
             else if ((p1goBt6coI.Text.Length == p1goBt6coI.MaxLength - 1 & s.KeyChar == ','))                          // (char)44
             {
@@ -555,7 +555,7 @@ namespace Projeto_Teste.Telas
             {
                 s.Handled = true;
             }
-            else if (p1goBt6coI.Text.Contains(AppResources.StringTable.SIbnXuGOnO(16230)) & s.KeyChar == ',')
+            else if (p1goBt6coI.Text.Contains(AppResources.StringTable.GetString(16230)) & s.KeyChar == ',')
                 s.Handled = true;
             else if ((p1goBt6coI.Text.Length == p1goBt6coI.MaxLength - 1 & s.KeyChar == ','))                          // (char)44
             {
@@ -567,11 +567,11 @@ namespace Projeto_Teste.Telas
 
             // Enter in the box named by entry 16236 saves the item. Any exception from the save is
             // swallowed here.
-            if ((s.KeyChar == '\r' & p1goBt6coI.Name == AppResources.StringTable.SIbnXuGOnO(16236)))
+            if ((s.KeyChar == '\r' & p1goBt6coI.Name == AppResources.StringTable.GetString(16236)))
             {
                 try
                 {
-                    if ((ItemTotalValueLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13018) & ItemTotalValueLabel.Text.Trim() != AppResources.StringTable.SIbnXuGOnO(13032)))
+                    if ((ItemTotalValueLabel.Text.Trim() != AppResources.StringTable.GetString(13018) & ItemTotalValueLabel.Text.Trim() != AppResources.StringTable.GetString(13032)))
                         ValidateAndSaveItem();
                 }
                 catch (Exception ex)
@@ -598,9 +598,9 @@ namespace Projeto_Teste.Telas
                 // previous colour. Empty text returns earlier.
                 int bProdId = Convert.ToInt32(CfopBox.Text);
                 CfopBox.BackColor = Color.FromArgb(255, 255, 192);
-                if (DocumentTypeBox.Text == AppResources.StringTable.SIbnXuGOnO(10318))
+                if (DocumentTypeBox.Text == AppResources.StringTable.GetString(10318))
                 {
-                    if (DestinationIndicatorBox.Text == AppResources.StringTable.SIbnXuGOnO(10318))
+                    if (DestinationIndicatorBox.Text == AppResources.StringTable.GetString(10318))
                     {
                         // The range check runs only when both boxes match the same table entry.
                         // The limits are inclusive.
@@ -614,7 +614,7 @@ namespace Projeto_Teste.Telas
                         CfopBox.BackColor = Color.FromArgb(255, 128, 128);
                     }
                 }
-                else if (DestinationIndicatorBox.Text == AppResources.StringTable.SIbnXuGOnO(10318))
+                else if (DestinationIndicatorBox.Text == AppResources.StringTable.GetString(10318))
                 {
                     if (bProdId < 1000 | bProdId > 1999)
                     {

@@ -23,101 +23,101 @@ namespace Projeto_Teste.Telas
             // Verifica se o código do produto foi digitado
             if (ProductCode.Text.Trim() == "")
             {
-                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13268));
+                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13268));
                 if (ProductCode.CanFocus) ProductCode.Focus();
                 return;
             }
             // Verifica se o CFOP foi digitado
             if (CfopBox.Text.Trim() == "")
             {
-                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13332));
+                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13332));
                 if (CfopBox.CanFocus) CfopBox.Focus();
                 return;
             }
             // Verifica se o CFOP possui 4 dígitos
             if (CfopBox.Text.Trim().Length < 4)
             {
-                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13370));
+                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13370));
                 if (CfopBox.CanFocus) CfopBox.Focus();
                 return;
             }
             // Confere o primeiro dígito do CFOP conforme o indicador de destino e o tipo do documento
-            if (DestinationIndicatorBox.Text == AppResources.StringTable.Get(10318))
+            if (DestinationIndicatorBox.Text == AppResources.StringTable.GetString(10318))
             {
-                if (DocumentTypeBox.Text == AppResources.StringTable.Get(11442))
+                if (DocumentTypeBox.Text == AppResources.StringTable.GetString(11442))
                 {
                     // A length below 4 was rejected above, so the else branch is reached only for
                     // a trimmed CFOP longer than 4, e.g. five digits. The first character is taken
                     // from the untrimmed text.
                     if (CfopBox.Text.Trim().Length == 4)
                     {
-                        if (CfopBox.Text.Substring(0, 1) != AppResources.StringTable.Get(10318))
+                        if (CfopBox.Text.Substring(0, 1) != AppResources.StringTable.GetString(10318))
                         {
-                            Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13442));
+                            Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13442));
                             if (CfopBox.CanFocus) CfopBox.Focus();
                             return;
                         }
                     }
                     else
                     {
-                        Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13516));
+                        Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13516));
                         if (CfopBox.CanFocus) CfopBox.Focus();
                         return;
                     }
                 }
-                if (DocumentTypeBox.Text == AppResources.StringTable.Get(10318))
+                if (DocumentTypeBox.Text == AppResources.StringTable.GetString(10318))
                 {
                     if (CfopBox.Text.Trim().Length == 4)
                     {
-                        if (CfopBox.Text.Substring(0, 1) != AppResources.StringTable.Get(13544))
+                        if (CfopBox.Text.Substring(0, 1) != AppResources.StringTable.GetString(13544))
                         {
-                            Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13550));
+                            Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13550));
                             if (CfopBox.CanFocus) CfopBox.Focus();
                             return;
                         }
                     }
                     else
                     {
-                        Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13516));
+                        Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13516));
                         if (CfopBox.CanFocus) CfopBox.Focus();
                         return;
                     }
                 }
             }
-            if (DestinationIndicatorBox.Text == AppResources.StringTable.Get(10324))
+            if (DestinationIndicatorBox.Text == AppResources.StringTable.GetString(10324))
             {
-                if (DocumentTypeBox.Text == AppResources.StringTable.Get(11442))
+                if (DocumentTypeBox.Text == AppResources.StringTable.GetString(11442))
                 {
                     if (CfopBox.Text.Trim().Length == 4)
                     {
-                        if (CfopBox.Text.Substring(0, 1) != AppResources.StringTable.Get(10324))
+                        if (CfopBox.Text.Substring(0, 1) != AppResources.StringTable.GetString(10324))
                         {
-                            Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13624));
+                            Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13624));
                             if (CfopBox.CanFocus) CfopBox.Focus();
                             return;
                         }
                     }
                     else
                     {
-                        Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13516));
+                        Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13516));
                         if (CfopBox.CanFocus) CfopBox.Focus();
                         return;
                     }
                 }
-                if (DocumentTypeBox.Text == AppResources.StringTable.Get(10318))
+                if (DocumentTypeBox.Text == AppResources.StringTable.GetString(10318))
                 {
                     if (CfopBox.Text.Trim().Length == 4)
                     {
-                        if (CfopBox.Text.Substring(0, 1) != AppResources.StringTable.Get(13698))
+                        if (CfopBox.Text.Substring(0, 1) != AppResources.StringTable.GetString(13698))
                         {
-                            Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13704));
+                            Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13704));
                             if (CfopBox.CanFocus) CfopBox.Focus();
                             return;
                         }
                     }
                     else
                     {
-                        Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13516));
+                        Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13516));
                         if (CfopBox.CanFocus) CfopBox.Focus();
                         return;
                     }
@@ -127,9 +127,9 @@ namespace Projeto_Teste.Telas
             {
                 // Both comparisons are evaluated. While Bloqueio_Gerar_Notas_Manuais is set for
                 // the session, the CFOP must equal one of the two allowed values.
-                if (CfopBox.Text != AppResources.StringTable.Get(10892) & CfopBox.Text != AppResources.StringTable.Get(10904))
+                if (CfopBox.Text != AppResources.StringTable.GetString(10892) & CfopBox.Text != AppResources.StringTable.GetString(10904))
                 {
-                    Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13778));
+                    Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13778));
                     if (CfopBox.CanFocus) CfopBox.Focus();
                     return;
                 }
@@ -137,33 +137,33 @@ namespace Projeto_Teste.Telas
             // Verificar se a CST foi fornecida no campo texto (CST)
             if (IcmsCstBox.Text.Trim() == "")
             {
-                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(13930));
+                Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(13930));
                 if (IcmsCstBox.CanFocus) IcmsCstBox.Focus();
                 return;
             }
             // Para estas CSTs o CEST é obrigatório
             if ((
-                IcmsCstBox.Text == AppResources.StringTable.Get(13230) |
-                IcmsCstBox.Text == AppResources.StringTable.Get(13966) |
-                IcmsCstBox.Text == AppResources.StringTable.Get(13974) |
-                IcmsCstBox.Text == AppResources.StringTable.Get(13982) |
-                IcmsCstBox.Text == AppResources.StringTable.Get(13260) |
-                IcmsCstBox.Text == AppResources.StringTable.Get(13990) |
-                IcmsCstBox.Text == AppResources.StringTable.Get(14000) |
-                IcmsCstBox.Text == AppResources.StringTable.Get(14010)) |
-                IcmsCstBox.Text == AppResources.StringTable.Get(14020))
+                IcmsCstBox.Text == AppResources.StringTable.GetString(13230) |
+                IcmsCstBox.Text == AppResources.StringTable.GetString(13966) |
+                IcmsCstBox.Text == AppResources.StringTable.GetString(13974) |
+                IcmsCstBox.Text == AppResources.StringTable.GetString(13982) |
+                IcmsCstBox.Text == AppResources.StringTable.GetString(13260) |
+                IcmsCstBox.Text == AppResources.StringTable.GetString(13990) |
+                IcmsCstBox.Text == AppResources.StringTable.GetString(14000) |
+                IcmsCstBox.Text == AppResources.StringTable.GetString(14010)) |
+                IcmsCstBox.Text == AppResources.StringTable.GetString(14020))
             {
                 // The empty test uses the raw text while the length test trims, so a CEST of only
                 // spaces passes the first and fails the second.
                 if (string.IsNullOrEmpty(CestBox.Text))
                 {
-                    Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(14030));
+                    Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(14030));
                     ButtonNewItem.PerformClick();
                     return;
                 }
                 if (CestBox.Text.Trim().Length < 7)
                 {
-                    Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.Get(14168));
+                    Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(14168));
                     ButtonNewItem.PerformClick();
                     return;
                 }
@@ -282,7 +282,7 @@ namespace Projeto_Teste.Telas
                 // filled. The return leaves the item unsaved.
                 if (string.IsNullOrEmpty(ModBcBox.Text))
                 {
-                    Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.Get(14320));
+                    Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.GetString(14320));
                     return;
                 }
             }
@@ -293,16 +293,16 @@ namespace Projeto_Teste.Telas
                 // filled.
                 if (string.IsNullOrEmpty(ModBcStBox.Text))
                 {
-                    Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.Get(14478));
+                    Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.GetString(14478));
                     return;
                 }
             }
             // Caso o produto já possua base de cálculo, avisar o usuário sobre a modalidade de BC
             if (product.vBC > 0)
             {
-                if (ModBcBox.Text != AppResources.StringTable.Get(14648))
+                if (ModBcBox.Text != AppResources.StringTable.GetString(14648))
                 {
-                    Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.Get(14654));
+                    Caixa_de_Mensagem.Aviso(this, AppResources.StringTable.GetString(14654));
                 }
             }
             // Indicador da composição do valor total da NF-e
@@ -535,7 +535,7 @@ namespace Projeto_Teste.Telas
             // Marca que a lista de itens foi alterada
             ItemsChanged = true;
             // Como acabou de ir um produto, pode sugerir o próximo a ser inserido
-            ButtonNewItem.Text = AppResources.StringTable.Get(10844);
+            ButtonNewItem.Text = AppResources.StringTable.GetString(10844);
             ButtonNewItem.ForeColor = Color.Blue;
             if (ButtonNewItem.CanFocus) ButtonNewItem.Focus();
 
@@ -690,11 +690,11 @@ namespace Projeto_Teste.Telas
                         quantity = subtotal / unitPrice;
                         // Example: subtotal 50 at unit price 2.5 gives quantity 20. The new
                         // quantity is also used for the line total below.
-                        QuantityBox.Text = quantity.ToString(AppResources.StringTable.Get(14892));
+                        QuantityBox.Text = quantity.ToString(AppResources.StringTable.GetString(14892));
                     }
                     else
                     {
-                        QuantityBox.Text = AppResources.StringTable.Get(14900);
+                        QuantityBox.Text = AppResources.StringTable.GetString(14900);
                     }
                 }
                 // Se for em qualquer outro campo, o cálculo de
@@ -703,7 +703,7 @@ namespace Projeto_Teste.Telas
                 {
                     // Example: quantity 4 at unit price 2.5 gives a subtotal of 10.
                     subtotal = quantity * unitPrice;
-                    SubtotalBox.Text = subtotal.ToString(AppResources.StringTable.Get(1992));
+                    SubtotalBox.Text = subtotal.ToString(AppResources.StringTable.GetString(1992));
                 }
             }
             // Tributado com ICMS
@@ -733,11 +733,11 @@ namespace Projeto_Teste.Telas
                     // ICMS total
                     icmsValue = icmsBase * icmsRate;
                     // Coloca o total ICMS normal
-                    IcmsValue.Text = icmsValue.ToString(AppResources.StringTable.Get(1992));
+                    IcmsValue.Text = icmsValue.ToString(AppResources.StringTable.GetString(1992));
                 }
                 catch (Exception ex)
                 { // Setado aqui por segurança
-                    Caixa_de_Mensagem.Erro(this, AppResources.StringTable.Get(14922) + ex.Message);
+                    Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(14922) + ex.Message);
                 }
             }
             // ICMS ST - verifica o habilitado
@@ -767,14 +767,14 @@ namespace Projeto_Teste.Telas
                     // leaves 7.20. The subtotal here is still quantity times unit price or the
                     // typed subtotal; others, freight and discount are added only below. icmsValue
                     // is 0 when ICMS is not checked, so nothing is deducted then.
-                    if (ModBcStBox.Text == AppResources.StringTable.Get(12130))
+                    if (ModBcStBox.Text == AppResources.StringTable.GetString(12130))
                     {
                         // Base ST calculada pela MVA
                         stBase = subtotal * mvaRate + subtotal;
-                        IcmsStBaseBox.Text = stBase.ToString(AppResources.StringTable.Get(1992));
+                        IcmsStBaseBox.Text = stBase.ToString(AppResources.StringTable.GetString(1992));
                         stValue = stBase * stRate;
                         stValue -= icmsValue;
-                        IcmsStValueBox.Text = stValue.ToString(AppResources.StringTable.Get(1992));
+                        IcmsStValueBox.Text = stValue.ToString(AppResources.StringTable.GetString(1992));
                     }
                     else
                     {
@@ -784,7 +784,7 @@ namespace Projeto_Teste.Telas
                         {
                             stBase = Convert.ToDecimal(IcmsStBaseBox.Text.Trim());
                             stValue = stBase * stRate - icmsValue;
-                            IcmsStValueBox.Text = stValue.ToString(AppResources.StringTable.Get(1992));
+                            IcmsStValueBox.Text = stValue.ToString(AppResources.StringTable.GetString(1992));
                         }
                         catch
                         {
@@ -793,7 +793,7 @@ namespace Projeto_Teste.Telas
                 }
                 catch (Exception ex)
                 { // Setado aqui por segurança
-                    Caixa_de_Mensagem.Erro(this, AppResources.StringTable.Get(14994) + ex.Message);
+                    Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(14994) + ex.Message);
                 }
             }
             // Calculo do valor total do produto
@@ -816,12 +816,12 @@ namespace Projeto_Teste.Telas
                 federalTax = subtotal * (FederalTaxRate / 100);
             }
 
-            StateTaxBox.Text = stateTax.ToString(AppResources.StringTable.Get(1992));
-            FederalTaxBox.Text = federalTax.ToString(AppResources.StringTable.Get(1992));
-            TotalTaxBox.Text = (federalTax + stateTax).ToString(AppResources.StringTable.Get(1992));
+            StateTaxBox.Text = stateTax.ToString(AppResources.StringTable.GetString(1992));
+            FederalTaxBox.Text = federalTax.ToString(AppResources.StringTable.GetString(1992));
+            TotalTaxBox.Text = (federalTax + stateTax).ToString(AppResources.StringTable.GetString(1992));
             // stValue is 0 when ST is not enabled, so the total is then just the subtotal, which
             // already includes others and freight less discount.
-            ItemTotalValueLabel.Text = (subtotal + stValue).ToString(AppResources.StringTable.Get(1992));
+            ItemTotalValueLabel.Text = (subtotal + stValue).ToString(AppResources.StringTable.GetString(1992));
             CalculatePisCofins();
 
             // Habilita o botão apenas quando houver valor

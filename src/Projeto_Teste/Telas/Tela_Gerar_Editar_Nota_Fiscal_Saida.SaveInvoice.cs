@@ -301,7 +301,7 @@ namespace Projeto_Teste.Telas
 
                 // finNFe is SelectedIndex + 1, so "0" appears only when no purpose is selected
                 // (index -1).
-                if (documento.finNFe == AppResources.StringTable.SIbnXuGOnO(12130) || documento.finNFe == "0") {
+                if (documento.finNFe == AppResources.StringTable.GetString(12130) || documento.finNFe == "0") {
 
                     documento.indPres = "0";
 
@@ -473,29 +473,29 @@ namespace Projeto_Teste.Telas
             ProductNameLabel.Text = "";
             CfopBox.Text = "";
             IcmsCstBox.Text = "";
-            QuantityBox.Text = AppResources.StringTable.SIbnXuGOnO(13018);
-            unitPriceTextBox.Text = AppResources.StringTable.SIbnXuGOnO(13018);
-            SubtotalBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            OtherValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            Discount.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            FreightValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            ReductionBaseRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsValue.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            MvaStBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsStBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsStRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsStValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            ItemTotalValueLabel.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            CstPisBox.Text = AppResources.StringTable.SIbnXuGOnO(13044);
-            PisBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            PisRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            PisValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            CstCofinsBox.Text = AppResources.StringTable.SIbnXuGOnO(13044);
-            CofinsBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            CofinsRateBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            CofinsValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            QuantityBox.Text = AppResources.StringTable.GetString(13018);
+            unitPriceTextBox.Text = AppResources.StringTable.GetString(13018);
+            SubtotalBox.Text = AppResources.StringTable.GetString(13032);
+            OtherValueBox.Text = AppResources.StringTable.GetString(13032);
+            Discount.Text = AppResources.StringTable.GetString(13032);
+            FreightValueBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsBaseBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsRateBox.Text = AppResources.StringTable.GetString(13032);
+            ReductionBaseRateBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsValue.Text = AppResources.StringTable.GetString(13032);
+            MvaStBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsStBaseBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsStRateBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsStValueBox.Text = AppResources.StringTable.GetString(13032);
+            ItemTotalValueLabel.Text = AppResources.StringTable.GetString(13032);
+            CstPisBox.Text = AppResources.StringTable.GetString(13044);
+            PisBaseBox.Text = AppResources.StringTable.GetString(13032);
+            PisRateBox.Text = AppResources.StringTable.GetString(13032);
+            PisValueBox.Text = AppResources.StringTable.GetString(13032);
+            CstCofinsBox.Text = AppResources.StringTable.GetString(13044);
+            CofinsBaseBox.Text = AppResources.StringTable.GetString(13032);
+            CofinsRateBox.Text = AppResources.StringTable.GetString(13032);
+            CofinsValueBox.Text = AppResources.StringTable.GetString(13032);
 
             ModBcBox.Text = "";
             ModBcStBox.Text = "";
@@ -510,10 +510,10 @@ namespace Projeto_Teste.Telas
             TotalIndicatorBox.Text = "";
 
             CheckIcmsStRetention.Checked = false;
-            IcmsStRetBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsStRetValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsStDestBaseBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
-            IcmsStDestValueBox.Text = AppResources.StringTable.SIbnXuGOnO(13032);
+            IcmsStRetBaseBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsStRetValueBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsStDestBaseBox.Text = AppResources.StringTable.GetString(13032);
+            IcmsStDestValueBox.Text = AppResources.StringTable.GetString(13032);
 
             CfopBox.BackColor = Color.FromArgb(255, 255, 192);
         }
