@@ -3,7 +3,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using IWshRuntimeLibrary;
-using System.Runtime.CompilerServices;
 
 namespace ProjetoRetaguarda
 {
@@ -12,7 +11,6 @@ namespace ProjetoRetaguarda
     /// </summary>
     public class CriarAtalho
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void CriarAtalhoGerador()
 		{
             string atalhoCaminho = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/Gerador_NF-e.bat.lnk";

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using DAO_SQLite.Conexao;
 using ProjetoRetaguarda;
 
@@ -10,7 +9,6 @@ namespace StartupLauncher
 {
     internal static class AppLauncher
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void StartApplication()
         {
             // Configuração inicial

@@ -9,7 +9,6 @@ namespace Projeto_Teste.Telas
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using System.Runtime.CompilerServices;
 
     public class Tela_Carta_Correcao_NFe : MetroForm
     {
@@ -32,7 +31,6 @@ namespace Projeto_Teste.Telas
         private DataGridViewTextBoxColumn col_cStat;
         private DataGridViewTextBoxColumn col_xMotivo;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Tela_Carta_Correcao_NFe(XML_NotaTO nota_Temp)
         {
             // Dispose only releases components when it is not null.
@@ -43,7 +41,6 @@ namespace Projeto_Teste.Telas
             this.Listar_Cartas_Correcao();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Listar_Cartas_Correcao()
         {
             // The grid is cleared before refilling so reloads do not duplicate rows.
@@ -83,7 +80,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string Remover_Caracteres_Especiais()
         {
             string str = this.txt_Correcao.Text;
@@ -124,7 +120,6 @@ namespace Projeto_Teste.Telas
             return str.Replace(Environment.NewLine, " ").Trim();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_Incluir_Lista_Click(object sender, EventArgs e)
         {
             string str = this.Remover_Caracteres_Especiais();
@@ -149,7 +144,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_Remover_carta_Click(object sender, EventArgs e)
         {
             DataGridViewRow row = this.grid_Lista_Carta_Correcao.SelectedRows[0];
@@ -176,7 +170,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void grid_Lista_Carta_Correcao_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             // RowIndex -1 is the header row.
@@ -214,7 +207,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_transmitir_Click(object sender, EventArgs e)
         {
             try
@@ -256,14 +248,12 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Tela_Carta_Correcao_NFe_Load(object sender, EventArgs e)
         {
             this.Text = "Carta de Correção Eletrônica - Nota Fiscal Nº " + this.nota.nNF;
             this.Refresh();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -273,7 +263,6 @@ namespace Projeto_Teste.Telas
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             DataGridViewCellStyle style = new DataGridViewCellStyle();

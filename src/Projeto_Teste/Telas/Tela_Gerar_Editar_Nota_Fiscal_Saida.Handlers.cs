@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using MetroFramework.Forms;
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,7 +10,6 @@ namespace Projeto_Teste.Telas
 {
     public partial class Tela_Gerar_Editar_Nota_Fiscal_Saida : MetroForm
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CalculatePisCofins()
         {
             decimal Valor_Base_Calculo;
@@ -121,7 +119,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddProductItem(XMLProdutoTO Produto)
         {
             // Column order must match the list view's columns. The first column is parsed back as
@@ -139,37 +136,31 @@ namespace Projeto_Teste.Telas
             itemsListView.Items.Add(linha);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnProductLookupClick(object o, EventArgs s)
         {
             SearchAndSelectProduct();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSaveNoteClick(object o, EventArgs s)
         {
             SaveInvoice();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCouponReferencesMouseClick(object o, MouseEventArgs s)
         {
             RemoveCouponReference();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnEmissionDateLeave(object o, EventArgs s)
         {
             ValidateDateRange();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnExitDateLeave(object o, EventArgs s)
         {
             ValidateDateRange();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCloseClick(object o, EventArgs s)
         {
             // The first process named by entry 8630 is stopped only outside homologation mode. The
@@ -192,7 +183,6 @@ namespace Projeto_Teste.Telas
             this.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnItemDoubleClick(object o, MouseEventArgs s)
         {
             // The form is cleared and locked before the lookup, so a failed lookup never leaves
@@ -242,7 +232,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRemoveItemClick(object o, EventArgs s)
         {
             int Indice;
@@ -270,7 +259,6 @@ namespace Projeto_Teste.Telas
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnEditModeToggle(object o, EventArgs s)
         {
             // The button caption doubles as the mode flag: the caption from entry 10844 means
@@ -306,19 +294,16 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSaveItemClick(object o, EventArgs s)
         {
             ValidateAndSaveItem();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnAmountKeyUp(object o, KeyEventArgs s)
         {
             RecalculateItem(o);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnMainTabSelectedChanged(object o, EventArgs s)
         {
             // While FieldsEnabled is set, any tab other than 0 is refused and the first tab is
@@ -330,13 +315,11 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnNewNoteClick(object o, EventArgs s)
         {
             ResetForm();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnIcmsCheckedChanged(object o, EventArgs s)
         {
             // Unchecking disables the group and resets its fields. Checking seeds the base from
@@ -370,7 +353,6 @@ namespace Projeto_Teste.Telas
             RecalculateItem(null);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnIcmsStCheckedChanged(object o, EventArgs s)
         {
             // The field resets are the same in both branches. Only the group's enabled state and
@@ -397,7 +379,6 @@ namespace Projeto_Teste.Telas
             RecalculateItem(null);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPurposeChanged(object o, EventArgs s)
         {
             // Purposes 1 and 3 need a referenced key and date. Every purpose resets the key and
@@ -471,7 +452,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnReferenceKeyLeave(object o, EventArgs s)
         {
             // Only the length is checked, not the characters. Leaving the box empty also fails,
@@ -485,7 +465,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRecipientCodeKeyPress(object o, KeyPressEventArgs s)
         {
             if ((s.KeyChar == '\r'))
@@ -496,19 +475,16 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnLoadRecipientClick(object o, EventArgs s)
         {
             LoadRecipientByCode();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnClearRecipientClick(object o, EventArgs s)
         {
             ResetForm();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRecipientCodeValidated(object o, EventArgs s)
         {
             // Unlike the Enter handler, this lookup runs on every change, including an empty
@@ -518,7 +494,6 @@ namespace Projeto_Teste.Telas
                 LoadRecipientByCode();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnProductCodeKeyDown(object o, KeyEventArgs s)
         {
             // KeyValue 13 is the Enter key.
@@ -529,7 +504,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnNumericKeyPress(object o, KeyPressEventArgs s)
         {
             var p1goBt6coI = (TextBox)o;
@@ -547,7 +521,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDecimalKeyPress(object o, KeyPressEventArgs s)
         {
             var p1goBt6coI = (TextBox)o;
@@ -580,14 +553,12 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSelectAllOnEnter(object o, EventArgs s)
         {
             var p1goBt6coI = (TextBox)o;
             p1goBt6coI.SelectAll();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCfopValidating(object o, EventArgs s)
         {
             if (string.IsNullOrEmpty(CfopBox.Text))
@@ -631,7 +602,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCouponCodeKeyPress(object o, KeyPressEventArgs s)
         {
             // Letters, symbols, whitespace and punctuation are all suppressed. Digits and control
@@ -648,7 +618,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnIntegerKeyPress(object o, KeyPressEventArgs s)
         {
             // Only digits and backspace pass, and pasted text is not filtered.

@@ -3,7 +3,6 @@ using DAO_SQLite.Nota_XML;
 using DAO_SQLite.Persistencia;
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DLL_Telas_Comuns;
 #pragma warning disable 1591
@@ -16,7 +15,6 @@ namespace Projeto_Teste.Telas
         /// touched, so a rejected item is never saved. After the checks, any box that does not
         /// parse leaves its field with the value returned by Obter_Produto_Por_Codigo.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         // Método: Validar e gravar o produto do item da NFe
         private void ValidateAndSaveItem()
         {
@@ -550,7 +548,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         // Busca um produto no banco pelo código e preenche os campos
         private void LoadProductByCode()
         {
@@ -594,7 +591,6 @@ namespace Projeto_Teste.Telas
         /// their values. sender names the box just edited; with null, the quantity and subtotal
         /// sync is skipped.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RecalculateItem(object sender)
         {
             // Para esta finalidade não realizar o cálculo abaixo

@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Projeto_Teste.Telas
@@ -20,7 +19,6 @@ namespace Projeto_Teste.Telas
     /// two digits. A longer fraction is reparsed and reformatted, with one format for item count
     /// and unit price and another for every other box.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void FormatAmountOnLeave(object o, EventArgs s)
     {
       TextBox v = o as TextBox;
@@ -58,10 +56,8 @@ namespace Projeto_Teste.Telas
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnProductCodeLeave(object o, EventArgs s) => this.LoadProductByCode();
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void SearchNoteOnClick(object o, EventArgs s)
     {
       XML_NotaTO selecionada = new XML_NotaTO();
@@ -78,7 +74,6 @@ namespace Projeto_Teste.Telas
     /// Does nothing unless both the company id and the person id are positive. This covers a search
     /// dialog closed without a selection.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void LoadNote(XML_NotaTO o)
     {
       if (o.Id_Empresa <= 0 || o.Id_Pessoa <= 0)
@@ -281,13 +276,10 @@ namespace Projeto_Teste.Telas
       this.UpdateSaveNoteButton();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void UpdateComplementCount(object o, EventArgs s) => this.complementCountLabel.Text = this.additionalInfoBox.Text.Length.ToString() + AppResources.StringTable.GetString(10780);
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void ClearComplement(object o, EventArgs s) => this.additionalInfoBox.Text = "";
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void RefreshSafely()
     {
       try
@@ -302,10 +294,8 @@ namespace Projeto_Teste.Telas
       this.UpdateSaveNoteButton();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void StartRefreshTimer(object o, EventArgs s) => this.clockTimer.Enabled = true;
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void StopRefreshTimer(object o, EventArgs s)
     {
       this.clockTimer.Enabled = false;
@@ -313,7 +303,6 @@ namespace Projeto_Teste.Telas
       this.ShowInTaskbar = true;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleFormKeyDown(object o, KeyEventArgs s)
     {
       // Escape either asks before clearing the form or, when the clear-recipient item is hidden,
@@ -330,7 +319,6 @@ namespace Projeto_Teste.Telas
         this.Dispose();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void AddCouponItem(object o, EventArgs s)
     {
       if (!(this.couponCodeTextBox.Text.Trim() != ""))
@@ -372,7 +360,6 @@ namespace Projeto_Teste.Telas
       this.couponCodeTextBox.Focus();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void ClearCouponItems(object o, EventArgs s)
     {
       try
@@ -385,7 +372,6 @@ namespace Projeto_Teste.Telas
       this.UpdateSaveNoteButton();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void SearchRecipient(object o, EventArgs s)
     {
       using (Tela_Pesquisa_Pessoa telaPesquisaPessoa = new Tela_Pesquisa_Pessoa())
@@ -400,7 +386,6 @@ namespace Projeto_Teste.Telas
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleCouponKeyDown(object o, KeyEventArgs s)
     {
       // Enter (key value 13). When coupon dates are required, it moves to the date picker instead
@@ -420,10 +405,8 @@ namespace Projeto_Teste.Telas
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnImportXmlClick(object o, EventArgs s) => this.ImportXmlInvoice();
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OpenPersonRegistration(object o, EventArgs s)
     {
       // This form stays hidden while the modal registration screen is open.
@@ -436,7 +419,6 @@ namespace Projeto_Teste.Telas
       this.Visible = true;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OpenItemRegistration(object o, EventArgs s)
     {
       this.Visible = false;
@@ -448,14 +430,12 @@ namespace Projeto_Teste.Telas
       this.Visible = true;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnSelectCompanyClick(object o, EventArgs s) => this.SelectCompany();
 
     /// <summary>
     /// Closing the company search without a valid company ends the process. The session prefers the
     /// trade name and falls back to the legal name.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void SelectCompany()
     {
       using (Tela_Pesquisa_Empresa telaPesquisaEmpresa = new Tela_Pesquisa_Empresa())
@@ -517,7 +497,6 @@ namespace Projeto_Teste.Telas
       this.ResetForm();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OpenExport()
     {
       this.Visible = false;
@@ -528,7 +507,6 @@ namespace Projeto_Teste.Telas
       this.Visible = true;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnExportClick(object o, EventArgs s) => this.OpenExport();
   }
 }

@@ -9,7 +9,6 @@ namespace Projeto_Teste.Telas
 {
     public partial class Tela_Gerar_Editar_Nota_Fiscal_Saida : MetroForm
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadProductIntoForm(XMLProdutoTO product)
         {
             taxTabs.SelectedIndex = 0;
@@ -178,7 +177,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshTotals()
         {
             this.itemsListView.Items.Clear();
@@ -244,7 +242,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SearchAndSelectProduct()
         {
             var product = new XMLProdutoTO();
@@ -262,7 +259,6 @@ namespace Projeto_Teste.Telas
                 LoadProductIntoForm(product);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RemoveCouponReference()
         {
             if (this.CouponReferencesList.SelectedItems.Count > 0)
@@ -276,7 +272,6 @@ namespace Projeto_Teste.Telas
             this.UpdateSaveNoteButton();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RemoveReferencedKey()
         {
             if (this.referenceKeysListView.SelectedItems.Count > 0)

@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Diagnostics.Eventing.Reader;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
 using Projeto_Teste.Properties;
@@ -22,7 +21,6 @@ namespace Projeto_Teste.Telas
     {
         #region UTILIDADES
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetCleanedComplement()
         {
             string o = additionalInfoBox.Text;
@@ -67,7 +65,6 @@ namespace Projeto_Teste.Telas
             return o.Trim();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void KillAndRelaunch(string o, string s)
         {
             string v = o;
@@ -89,7 +86,6 @@ namespace Projeto_Teste.Telas
         #endregion
         #region CLIENTE
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SelectRecipient()
         {
             // Clearing the form first means a cancelled or empty selection leaves no earlier
@@ -111,13 +107,11 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowWarning(string o)
         {
             Caixa_de_Mensagem.Atencao(this, o);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ValidateRecipient()
         {
             bool o = false;
@@ -238,7 +232,6 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadRecipientByCode()
         {
             // A blank code returns without resetting, so the form shown stays as it is.
@@ -261,7 +254,6 @@ namespace Projeto_Teste.Telas
         #endregion 
         #region LIMPAR
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetForm()
         {
             // Company restrictions are applied before the defaults below, so later lines can
@@ -436,7 +428,6 @@ namespace Projeto_Teste.Telas
 
         #region PRODUTO
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateSaveNoteButton()
         {
             if (Products.Count > 0)
@@ -477,7 +468,6 @@ namespace Projeto_Teste.Telas
         #endregion 
         #region CLIENTE TOOL
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RecalculateTotals()
         {
             RefreshTotals();

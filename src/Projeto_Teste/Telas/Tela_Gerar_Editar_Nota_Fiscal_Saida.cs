@@ -600,7 +600,6 @@ namespace Projeto_Teste.Telas
 
 		private ToolStripMenuItem recalculateMenuItem;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public Tela_Gerar_Editar_Nota_Fiscal_Saida()
 		{
 			FieldsEnabled = false;
@@ -700,7 +699,6 @@ namespace Projeto_Teste.Telas
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadCompanyData()
 		{
 			int value = 0;
@@ -758,7 +756,6 @@ namespace Projeto_Teste.Telas
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ApplyCompanyRestrictions()
 		{
 			// The CNPJ is compared as an exact string. A value stored with dots, slash or dash
@@ -822,7 +819,6 @@ namespace Projeto_Teste.Telas
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SaveSessionId(int companyId)
 		{
 			try
@@ -838,7 +834,6 @@ namespace Projeto_Teste.Telas
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnNoteManualClick(object sender, EventArgs e)
 		{
 			// The relative file name is handed to the shell, which opens it with the default PDF
@@ -847,14 +842,12 @@ namespace Projeto_Teste.Telas
 			try { System.Diagnostics.Process.Start(fileName); } catch (Exception ex) { DLL_Telas_Comuns.Caixa_de_Mensagem.Erro(this, "Não foi possível abrir " + fileName + ": " + ex.Message); }
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnSystemManualClick(object sender, EventArgs e)
 		{
 			string fileName = "MANUAL_DO_ANZOL_WIN_ERP.pdf";
 			try { System.Diagnostics.Process.Start(fileName); } catch (Exception ex) { DLL_Telas_Comuns.Caixa_de_Mensagem.Erro(this, "Não foi possível abrir " + fileName + ": " + ex.Message); }
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private bool ValidateDateRange()
 		{
 			bool result = true;
