@@ -12,18 +12,12 @@ namespace Projeto_Teste.Telas
     {
         private void CalculatePisCofins()
         {
-            decimal Valor_Base_Calculo;
-            decimal Valor_Imposto;
-            decimal Aliquota_PIS_COFINS;
-            decimal Aliquota_COFINS;
-            decimal Valor_Produto;
-            decimal Valor_Desconto;
-            Valor_Base_Calculo = default;
-            Valor_Imposto = default;
-            Aliquota_PIS_COFINS = default;
-            Aliquota_COFINS = default;
-            Valor_Produto = default;
-            Valor_Desconto = default;
+            decimal Base_Calculo_PIS = default;
+            decimal Base_Calculo_COFINS = default;
+            decimal Aliquota_PIS = default;
+            decimal Aliquota_COFINS = default;
+            decimal Valor_Produto = default;
+            decimal Valor_ICMS_ST = default;
             try
             {
                 Valor_Produto = Convert.ToDecimal(ItemTotalValueLabel.Text);
@@ -33,7 +27,7 @@ namespace Projeto_Teste.Telas
             }
             try
             {
-                Valor_Desconto = Convert.ToDecimal(IcmsStValueBox.Text);
+                Valor_ICMS_ST = Convert.ToDecimal(IcmsStValueBox.Text);
             }
             catch (Exception ex)
             {
@@ -45,33 +39,33 @@ namespace Projeto_Teste.Telas
             {
                 try
                 {
-                    Aliquota_PIS_COFINS = Convert.ToDecimal(PisRateBox.Text);
+                    Aliquota_PIS = Convert.ToDecimal(PisRateBox.Text);
                 }
                 catch (Exception ex)
                 {
                 }
-                // Example: product 100.00 and discount 10.00 give a base of 90.00. At a rate of
-                // 1.65 the amount is 90 × 0.0165 = 1.485 before formatting. A discount above the
+                // Example: product 100.00 and ICMS ST 10.00 give a base of 90.00. At a rate of
+                // 1.65 the amount is 90 × 0.0165 = 1.485 before formatting. An ICMS ST above the
                 // product value gives a negative base.
-                Valor_Base_Calculo = Valor_Produto - Valor_Desconto;
-                PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.GetString(1992));
+                Base_Calculo_PIS = Valor_Produto - Valor_ICMS_ST;
+                PisBaseBox.Text = Base_Calculo_PIS.ToString(AppResources.StringTable.GetString(1992));
                 // A typed rate of zero, or text that failed to parse, falls back to the issuer's
                 // PIS rate when that is positive. Otherwise the rate kept in pisRate from an
                 // earlier call is used. The rate is written back to the box, so the next call
                 // reads it from there.
-                if ((Aliquota_PIS_COFINS == decimal.Zero))
+                if ((Aliquota_PIS == decimal.Zero))
                 {
                     if ((Issuer.Aliquota_PIS > decimal.Zero))
                         pisRate = Issuer.Aliquota_PIS;
                     PisRateBox.Text = pisRate.ToString(AppResources.StringTable.GetString(1992));
-                    Aliquota_PIS_COFINS = pisRate;
+                    Aliquota_PIS = pisRate;
                 }
-                PisValueBox.Text = (Valor_Base_Calculo * (Aliquota_PIS_COFINS / new decimal(100))).ToString(AppResources.StringTable.GetString(1992));
+                PisValueBox.Text = (Base_Calculo_PIS * (Aliquota_PIS / 100)).ToString(AppResources.StringTable.GetString(1992));
             }
             else if (CstPisBox.Text == AppResources.StringTable.GetString(15072))
             {
-                Valor_Base_Calculo = Valor_Produto - Valor_Desconto;
-                PisBaseBox.Text = Valor_Base_Calculo.ToString(AppResources.StringTable.GetString(1992));
+                Base_Calculo_PIS = Valor_Produto - Valor_ICMS_ST;
+                PisBaseBox.Text = Base_Calculo_PIS.ToString(AppResources.StringTable.GetString(1992));
                 PisRateBox.Text = AppResources.StringTable.GetString(13032);
                 PisValueBox.Text = AppResources.StringTable.GetString(13032);
             }
@@ -91,8 +85,8 @@ namespace Projeto_Teste.Telas
                 catch (Exception ex)
                 {
                 }
-                Valor_Imposto = Valor_Produto - Valor_Desconto;
-                CofinsBaseBox.Text = Valor_Imposto.ToString(AppResources.StringTable.GetString(1992));
+                Base_Calculo_COFINS = Valor_Produto - Valor_ICMS_ST;
+                CofinsBaseBox.Text = Base_Calculo_COFINS.ToString(AppResources.StringTable.GetString(1992));
                 // This mirrors the PIS fallback, using the issuer's COFINS rate and the value kept
                 // in cofinsRate.
                 if ((Aliquota_COFINS == decimal.Zero))
@@ -102,12 +96,12 @@ namespace Projeto_Teste.Telas
                     CofinsRateBox.Text = cofinsRate.ToString(AppResources.StringTable.GetString(1992));
                     Aliquota_COFINS = cofinsRate;
                 }
-                CofinsValueBox.Text = (Valor_Imposto * (Aliquota_COFINS / new decimal(100))).ToString(AppResources.StringTable.GetString(1992));
+                CofinsValueBox.Text = (Base_Calculo_COFINS * (Aliquota_COFINS / 100)).ToString(AppResources.StringTable.GetString(1992));
             }
             else if (CstCofinsBox.Text == AppResources.StringTable.GetString(15072))
             {
-                Valor_Imposto = Valor_Produto - Valor_Desconto;
-                CofinsBaseBox.Text = Valor_Imposto.ToString(AppResources.StringTable.GetString(1992));
+                Base_Calculo_COFINS = Valor_Produto - Valor_ICMS_ST;
+                CofinsBaseBox.Text = Base_Calculo_COFINS.ToString(AppResources.StringTable.GetString(1992));
                 CofinsRateBox.Text = AppResources.StringTable.GetString(13032);
                 CofinsValueBox.Text = AppResources.StringTable.GetString(13032);
             }
@@ -136,46 +130,43 @@ namespace Projeto_Teste.Telas
             itemsListView.Items.Add(linha);
         }
 
-        private void OnProductLookupClick(object o, EventArgs s)
+        private void OnProductLookupClick(object sender, EventArgs e)
         {
             SearchAndSelectProduct();
         }
 
-        private void OnSaveNoteClick(object o, EventArgs s)
+        private void OnSaveNoteClick(object sender, EventArgs e)
         {
             SaveInvoice();
         }
 
-        private void OnCouponReferencesMouseClick(object o, MouseEventArgs s)
+        private void OnCouponReferencesMouseClick(object sender, MouseEventArgs e)
         {
             RemoveCouponReference();
         }
 
-        private void OnEmissionDateLeave(object o, EventArgs s)
+        private void OnEmissionDateLeave(object sender, EventArgs e)
         {
             ValidateDateRange();
         }
 
-        private void OnExitDateLeave(object o, EventArgs s)
+        private void OnExitDateLeave(object sender, EventArgs e)
         {
             ValidateDateRange();
         }
 
-        private void OnCloseClick(object o, EventArgs s)
+        private void OnCloseClick(object sender, EventArgs e)
         {
             // The first process named by entry 8630 is stopped only outside homologation mode. The
             // loop stops after the first match.
             if ((DAO_SQLite.Sessao.Modo_Homologacao == false))
             {
+                foreach (var p in Process.GetProcesses())
                 {
-                    var withBlock = Process.GetProcesses();
-                    foreach (var p in withBlock)
+                    if (p.ProcessName.Equals(AppResources.StringTable.GetString(8630)))
                     {
-                        if (p.ProcessName.Equals(AppResources.StringTable.GetString(8630)))
-                        {
-                            p.Kill();
-                            break;
-                        }
+                        p.Kill();
+                        break;
                     }
                 }
             }
@@ -183,34 +174,31 @@ namespace Projeto_Teste.Telas
             this.Close();
         }
 
-        private void OnItemDoubleClick(object o, MouseEventArgs s)
+        private void OnItemDoubleClick(object sender, MouseEventArgs e)
         {
             // The form is cleared and locked before the lookup, so a failed lookup never leaves
             // the previous item's values showing.
             ClearItemFields();
             SetEditingEnabled(false);
             ButtonSaveItem.Visible = false;
-            int bProdId;
-            ListViewItem linha;
-            bProdId = 0;
+            int itemNumber = 0;
             try
             {
                 // The first column holds nItem as written by AddProductItem. With no selection,
                 // SelectedItems[0] throws and the handler returns quietly, leaving the form
                 // cleared and locked by the calls above.
-                bProdId = Convert.ToInt32(itemsListView.SelectedItems[0].Text);
+                itemNumber = Convert.ToInt32(itemsListView.SelectedItems[0].Text);
             }
             catch (Exception ex)
             {
                 return;
             }
-            
-            linha = new ListViewItem();
+
             try
             {
                 // Item numbers are 1-based and used directly as list positions, so this only finds
                 // the right product while Products stays in nItem order with no gaps.
-                XMLProdutoTO xmlProduto = Products[bProdId - 1];
+                XMLProdutoTO xmlProduto = Products[itemNumber - 1];
                 LoadProductIntoForm(xmlProduto);
                 SetEditingEnabled(true);
                 // Switching to edit mode happens only from the idle caption, so an edit already in
@@ -232,7 +220,7 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnRemoveItemClick(object o, EventArgs s)
+        private void OnRemoveItemClick(object sender, EventArgs e)
         {
             int Indice;
 
@@ -259,7 +247,7 @@ namespace Projeto_Teste.Telas
         }
 
 
-        private void OnEditModeToggle(object o, EventArgs s)
+        private void OnEditModeToggle(object sender, EventArgs e)
         {
             // The button caption doubles as the mode flag: the caption from entry 10844 means
             // idle, and any other caption means an item is being edited. OnItemDoubleClick and
@@ -294,17 +282,17 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnSaveItemClick(object o, EventArgs s)
+        private void OnSaveItemClick(object sender, EventArgs e)
         {
             ValidateAndSaveItem();
         }
 
-        private void OnAmountKeyUp(object o, KeyEventArgs s)
+        private void OnAmountKeyUp(object sender, KeyEventArgs e)
         {
-            RecalculateItem(o);
+            RecalculateItem(sender);
         }
 
-        private void OnMainTabSelectedChanged(object o, EventArgs s)
+        private void OnMainTabSelectedChanged(object sender, EventArgs e)
         {
             // While FieldsEnabled is set, any tab other than 0 is refused and the first tab is
             // selected again.
@@ -315,12 +303,12 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnNewNoteClick(object o, EventArgs s)
+        private void OnNewNoteClick(object sender, EventArgs e)
         {
             ResetForm();
         }
 
-        private void OnIcmsCheckedChanged(object o, EventArgs s)
+        private void OnIcmsCheckedChanged(object sender, EventArgs e)
         {
             // Unchecking disables the group and resets its fields. Checking seeds the base from
             // SubtotalBox. Both paths end by recalculating totals so the totals match the new
@@ -353,7 +341,7 @@ namespace Projeto_Teste.Telas
             RecalculateItem(null);
         }
 
-        private void OnIcmsStCheckedChanged(object o, EventArgs s)
+        private void OnIcmsStCheckedChanged(object sender, EventArgs e)
         {
             // The field resets are the same in both branches. Only the group's enabled state and
             // ModBcStBox differ.
@@ -379,7 +367,7 @@ namespace Projeto_Teste.Telas
             RecalculateItem(null);
         }
 
-        private void OnPurposeChanged(object o, EventArgs s)
+        private void OnPurposeChanged(object sender, EventArgs e)
         {
             // Purposes 1 and 3 need a referenced key and date. Every purpose resets the key and
             // sets the date to now.
@@ -452,7 +440,7 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnReferenceKeyLeave(object o, EventArgs s)
+        private void OnReferenceKeyLeave(object sender, EventArgs e)
         {
             // Only the length is checked, not the characters. Leaving the box empty also fails,
             // clears it and moves focus to the date picker.
@@ -465,9 +453,9 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnRecipientCodeKeyPress(object o, KeyPressEventArgs s)
+        private void OnRecipientCodeKeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((s.KeyChar == '\r'))
+            if ((e.KeyChar == '\r'))
             {
                 // A blank or whitespace-only code does not trigger a lookup on Enter.
                 if ((!(recipientCodeBox.Text.Trim() == string.Empty)))
@@ -475,17 +463,17 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnLoadRecipientClick(object o, EventArgs s)
+        private void OnLoadRecipientClick(object sender, EventArgs e)
         {
             LoadRecipientByCode();
         }
 
-        private void OnClearRecipientClick(object o, EventArgs s)
+        private void OnClearRecipientClick(object sender, EventArgs e)
         {
             ResetForm();
         }
 
-        private void OnRecipientCodeValidated(object o, EventArgs s)
+        private void OnRecipientCodeValidated(object sender, EventArgs e)
         {
             // Unlike the Enter handler, this lookup runs on every change, including an empty
             // value.
@@ -494,53 +482,52 @@ namespace Projeto_Teste.Telas
                 LoadRecipientByCode();
         }
 
-        private void OnProductCodeKeyDown(object o, KeyEventArgs s)
+        private void OnProductCodeKeyDown(object sender, KeyEventArgs e)
         {
-            // KeyValue 13 is the Enter key.
-            if ((s.KeyValue == 13))
+            if ((e.KeyCode == Keys.Enter))
             {
                 if (!(ProductCode.Text.Trim() == string.Empty))
                     LoadProductByCode();
             }
         }
 
-        private void OnNumericKeyPress(object o, KeyPressEventArgs s)
+        private void OnNumericKeyPress(object sender, KeyPressEventArgs e)
         {
-            var p1goBt6coI = (TextBox)o;
+            var box = (TextBox)sender;
             // Only digits, backspace and comma pass. char.IsNumber also admits non-ASCII numeric
             // characters. Pasted text does not raise KeyPress, so it is not filtered.
-            if (!char.IsNumber(s.KeyChar) & !(s.KeyChar == '\b') & !(s.KeyChar == ','))       // (char)44
+            if (!char.IsNumber(e.KeyChar) & !(e.KeyChar == '\b') & !(e.KeyChar == ','))       // (char)44
             {
-                s.Handled = true;
+                e.Handled = true;
             }
-            else if (p1goBt6coI.Text.Contains(AppResources.StringTable.GetString(16230)) & s.KeyChar == ',')
-                s.Handled = true;
-            else if ((p1goBt6coI.Text.Length == p1goBt6coI.MaxLength - 1 & s.KeyChar == ','))                          // (char)44
+            else if (box.Text.Contains(AppResources.StringTable.GetString(16230)) & e.KeyChar == ',')
+                e.Handled = true;
+            else if ((box.Text.Length == box.MaxLength - 1 & e.KeyChar == ','))                          // (char)44
             {
-                s.Handled = true;
+                e.Handled = true;
             }
         }
 
-        private void OnDecimalKeyPress(object o, KeyPressEventArgs s)
+        private void OnDecimalKeyPress(object sender, KeyPressEventArgs e)
         {
-            var p1goBt6coI = (TextBox)o;
-            if (!char.IsNumber(s.KeyChar) & !(s.KeyChar == '\b') & !(s.KeyChar == ','))       // (char)44
+            var box = (TextBox)sender;
+            if (!char.IsNumber(e.KeyChar) & !(e.KeyChar == '\b') & !(e.KeyChar == ','))       // (char)44
             {
-                s.Handled = true;
+                e.Handled = true;
             }
-            else if (p1goBt6coI.Text.Contains(AppResources.StringTable.GetString(16230)) & s.KeyChar == ',')
-                s.Handled = true;
-            else if ((p1goBt6coI.Text.Length == p1goBt6coI.MaxLength - 1 & s.KeyChar == ','))                          // (char)44
+            else if (box.Text.Contains(AppResources.StringTable.GetString(16230)) & e.KeyChar == ',')
+                e.Handled = true;
+            else if ((box.Text.Length == box.MaxLength - 1 & e.KeyChar == ','))                          // (char)44
             {
-                s.Handled = true;
+                e.Handled = true;
             }
 
-            p1goBt6coI.Leave -= FormatAmountOnLeave;
-            p1goBt6coI.Leave += FormatAmountOnLeave;
+            box.Leave -= FormatAmountOnLeave;
+            box.Leave += FormatAmountOnLeave;
 
             // Enter in the box named by entry 16236 saves the item. Any exception from the save is
             // swallowed here.
-            if ((s.KeyChar == '\r' & p1goBt6coI.Name == AppResources.StringTable.GetString(16236)))
+            if ((e.KeyChar == '\r' & box.Name == AppResources.StringTable.GetString(16236)))
             {
                 try
                 {
@@ -553,13 +540,13 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnSelectAllOnEnter(object o, EventArgs s)
+        private void OnSelectAllOnEnter(object sender, EventArgs e)
         {
-            var p1goBt6coI = (TextBox)o;
-            p1goBt6coI.SelectAll();
+            var box = (TextBox)sender;
+            box.SelectAll();
         }
 
-        private void OnCfopValidating(object o, EventArgs s)
+        private void OnCfopValidating(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(CfopBox.Text))
                 return;
@@ -567,7 +554,7 @@ namespace Projeto_Teste.Telas
             {
                 // Parsing comes before the colour change, so non-numeric text throws and keeps the
                 // previous colour. Empty text returns earlier.
-                int bProdId = Convert.ToInt32(CfopBox.Text);
+                int cfop = Convert.ToInt32(CfopBox.Text);
                 CfopBox.BackColor = Color.FromArgb(255, 255, 192);
                 if (DocumentTypeBox.Text == AppResources.StringTable.GetString(10318))
                 {
@@ -575,24 +562,24 @@ namespace Projeto_Teste.Telas
                     {
                         // The range check runs only when both boxes match the same table entry.
                         // The limits are inclusive.
-                        if (bProdId < 5000 | bProdId > 5999)
+                        if (cfop < 5000 | cfop > 5999)
                         {
                             CfopBox.BackColor = Color.FromArgb(255, 128, 128);
                         }
                     }
-                    else if (bProdId < 6000 | bProdId > 6999)
+                    else if (cfop < 6000 | cfop > 6999)
                     {
                         CfopBox.BackColor = Color.FromArgb(255, 128, 128);
                     }
                 }
                 else if (DestinationIndicatorBox.Text == AppResources.StringTable.GetString(10318))
                 {
-                    if (bProdId < 1000 | bProdId > 1999)
+                    if (cfop < 1000 | cfop > 1999)
                     {
                         CfopBox.BackColor = Color.FromArgb(255, 128, 128);
                     }
                 }
-                else if (bProdId < 2000 | bProdId > 2999)
+                else if (cfop < 2000 | cfop > 2999)
                 {
                     CfopBox.BackColor = Color.FromArgb(255, 128, 128);
                 }
@@ -602,14 +589,14 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnCouponCodeKeyPress(object o, KeyPressEventArgs s)
+        private void OnCouponCodeKeyPress(object sender, KeyPressEventArgs e)
         {
             // Letters, symbols, whitespace and punctuation are all suppressed. Digits and control
             // keys such as backspace and Enter get through.
-            if (!(!char.IsLetter(s.KeyChar) && !char.IsSymbol(s.KeyChar) && !char.IsWhiteSpace(s.KeyChar)) || char.IsPunctuation(s.KeyChar))
-                s.Handled = true;
+            if (!(!char.IsLetter(e.KeyChar) && !char.IsSymbol(e.KeyChar) && !char.IsWhiteSpace(e.KeyChar)) || char.IsPunctuation(e.KeyChar))
+                e.Handled = true;
             // Enter clears couponCodeTextBox whichever box raised the event.
-            if ((s.KeyChar == '\r'))
+            if ((e.KeyChar == '\r'))
             {
                 if ((!(couponCodeTextBox.Text == string.Empty)))
                 {
@@ -618,12 +605,12 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void OnIntegerKeyPress(object o, KeyPressEventArgs s)
+        private void OnIntegerKeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits and backspace pass, and pasted text is not filtered.
-            if (!char.IsNumber(s.KeyChar) & !(s.KeyChar == '\b'))
+            if (!char.IsNumber(e.KeyChar) & !(e.KeyChar == '\b'))
             {
-                s.Handled = true;
+                e.Handled = true;
             }
         }
     }

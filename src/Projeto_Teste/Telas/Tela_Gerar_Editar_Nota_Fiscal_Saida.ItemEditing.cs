@@ -799,8 +799,8 @@ namespace Projeto_Teste.Telas
             decimal stateTax, federalTax;
             // The subtotal above now includes others and freight less discount: 4 × 2.5 + 1 + 2 −
             // 0.5 = 12.5.
-            stateTax = new decimal();
-            federalTax = new decimal();
+            stateTax = 0;
+            federalTax = 0;
             // A rate of zero or below leaves the tax at 0. Example: subtotal 200 with a state rate
             // of 12 gives 24.
             if (StateTaxRate > decimal.Zero)

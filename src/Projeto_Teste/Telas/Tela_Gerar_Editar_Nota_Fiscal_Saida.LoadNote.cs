@@ -19,51 +19,51 @@ namespace Projeto_Teste.Telas
     /// two digits. A longer fraction is reparsed and reformatted, with one format for item count
     /// and unit price and another for every other box.
     /// </summary>
-    private void FormatAmountOnLeave(object o, EventArgs s)
+    private void FormatAmountOnLeave(object sender, EventArgs e)
     {
-      TextBox v = o as TextBox;
-      v.Text = v.Text.Trim();
-      if (v.Text.Contains(AppResources.StringTable.GetString(16230)) && v.Text.Split(',').Length > 1)
+      TextBox box = sender as TextBox;
+      box.Text = box.Text.Trim();
+      if (box.Text.Contains(AppResources.StringTable.GetString(16230)) && box.Text.Split(',').Length > 1)
       {
-        string[] x = v.Text.Split(',');
-        if (x[0] == "")
-          x[0] = AppResources.StringTable.GetString(11442);
+        string[] parts = box.Text.Split(',');
+        if (parts[0] == "")
+          parts[0] = AppResources.StringTable.GetString(11442);
         // Pads a short fraction, so "5,1" becomes "5,10".
-        x[1] = x[1].PadRight(2, '0');
-        if (x[1].Length > 2)
+        parts[1] = parts[1].PadRight(2, '0');
+        if (parts[1].Length > 2)
         {
           // Item count and unit price use their own format string; every other box uses the common
           // amount format.
-          if (!(v.Name == this.QuantityBox.Name) && !(v.Name == this.unitPriceTextBox.Name))
-            v.Text = Convert.ToDouble(x[0] + AppResources.StringTable.GetString(16230) + x[1]).ToString(AppResources.StringTable.GetString(1992));
+          if (!(box.Name == this.QuantityBox.Name) && !(box.Name == this.unitPriceTextBox.Name))
+            box.Text = Convert.ToDouble(parts[0] + AppResources.StringTable.GetString(16230) + parts[1]).ToString(AppResources.StringTable.GetString(1992));
           else
-            v.Text = Convert.ToDouble(x[0] + AppResources.StringTable.GetString(16230) + x[1]).ToString(AppResources.StringTable.GetString(14892));
+            box.Text = Convert.ToDouble(parts[0] + AppResources.StringTable.GetString(16230) + parts[1]).ToString(AppResources.StringTable.GetString(14892));
         }
         else
-          v.Text = x[0] + AppResources.StringTable.GetString(16230) + x[1];
+          box.Text = parts[0] + AppResources.StringTable.GetString(16230) + parts[1];
       }
-      else if (v.Text == "")
-        v.Text = AppResources.StringTable.GetString(13032);
-      else if (v.Text.Length < v.MaxLength - 3 & !v.Text.Contains(AppResources.StringTable.GetString(16230)))
-        v.Text = v.Text + AppResources.StringTable.GetString(16270);
+      else if (box.Text == "")
+        box.Text = AppResources.StringTable.GetString(13032);
+      else if (box.Text.Length < box.MaxLength - 3 & !box.Text.Contains(AppResources.StringTable.GetString(16230)))
+        box.Text = box.Text + AppResources.StringTable.GetString(16270);
       else
       {
         // This branch is reached only by text without a separator that is too long for the suffix,
         // and such text is replaced by the default value.
-        if (v.Text.Length <= v.MaxLength - 4 || v.Text.Contains(AppResources.StringTable.GetString(16230)))
+        if (box.Text.Length <= box.MaxLength - 4 || box.Text.Contains(AppResources.StringTable.GetString(16230)))
           return;
-        v.Text = AppResources.StringTable.GetString(13032);
+        box.Text = AppResources.StringTable.GetString(13032);
       }
     }
 
-    private void OnProductCodeLeave(object o, EventArgs s) => this.LoadProductByCode();
+    private void OnProductCodeLeave(object sender, EventArgs e) => this.LoadProductByCode();
 
-    private void SearchNoteOnClick(object o, EventArgs s)
+    private void SearchNoteOnClick(object sender, EventArgs e)
     {
       XML_NotaTO selecionada = new XML_NotaTO();
       using (Tela_Pesquisa_Nota_Fiscal_Saida notaFiscalSaida = new Tela_Pesquisa_Nota_Fiscal_Saida())
       {
-        int num = (int) notaFiscalSaida.ShowDialog();
+        notaFiscalSaida.ShowDialog();
         selecionada = notaFiscalSaida.Nota_Selecionada;
         notaFiscalSaida.Close();
       }
@@ -74,150 +74,150 @@ namespace Projeto_Teste.Telas
     /// Does nothing unless both the company id and the person id are positive. This covers a search
     /// dialog closed without a selection.
     /// </summary>
-    private void LoadNote(XML_NotaTO o)
+    private void LoadNote(XML_NotaTO nota)
     {
-      if (o.Id_Empresa <= 0 || o.Id_Pessoa <= 0)
+      if (nota.Id_Empresa <= 0 || nota.Id_Pessoa <= 0)
         return;
       // The form is reset before loading, so fields from a previous invoice never carry over. If
       // loading fails, the form is left empty.
       this.ResetForm();
       try
       {
-        o = this.invoicePersistence.Obter_Nota_Fiscal_Saida(o);
+        nota = this.invoicePersistence.Obter_Nota_Fiscal_Saida(nota);
       }
       catch (Exception ex)
       {
-        Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16280) + ex.Message);
+        Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(16280) + ex.Message);
         return;
       }
       this.SaveNoteButton.Text = AppResources.StringTable.GetString(12408);
       this.ItemsChanged = true;
-      if (o.destinatario != null)
-        this.recipientCodeBox.Text = o.destinatario.Codigo_Pessoa.ToString();
+      if (nota.destinatario != null)
+        this.recipientCodeBox.Text = nota.destinatario.Codigo_Pessoa.ToString();
       // With no recipient on the invoice, the recipient is looked up from whatever code is in the
       // box after the reset.
-      if (o.destinatario == null)
+      if (nota.destinatario == null)
         this.LoadRecipientByCode();
-      else if (o.destinatario.Codigo_Pessoa != "")
+      else if (nota.destinatario.Codigo_Pessoa != "")
       {
-        this.recipientData = o.destinatario;
+        this.recipientData = nota.destinatario;
         this.ValidateRecipient();
       }
-      if (!string.IsNullOrEmpty(o.nNF))
+      if (!string.IsNullOrEmpty(nota.nNF))
       {
         // An existing number or series is locked against editing. Without a series, the box stays
         // editable and gets a default value.
         this.InvoiceNumberBox.ReadOnly = true;
-        this.InvoiceNumberBox.Text = o.nNF;
+        this.InvoiceNumberBox.Text = nota.nNF;
         this.InvoiceNumberBox.BackColor = Color.Gainsboro;
       }
-      if (!string.IsNullOrEmpty(o.serie))
+      if (!string.IsNullOrEmpty(nota.serie))
       {
         this.SeriesBox.ReadOnly = true;
-        this.SeriesBox.Text = o.serie;
+        this.SeriesBox.Text = nota.serie;
         this.SeriesBox.BackColor = Color.Gainsboro;
       }
       else
       {
         this.SeriesBox.ReadOnly = false;
         this.SeriesBox.Text = AppResources.StringTable.GetString(10318);
-        this.SeriesBox.BackColor = Color.FromArgb((int) byte.MaxValue, (int) byte.MaxValue, 192);
+        this.SeriesBox.BackColor = Color.FromArgb(255, 255, 192);
       }
       // This label shows the sum of freight, insurance, other charges and ST, not a single field.
-      this.otherTotalLabel.Text = (o.vFrete + o.vSeg + o.vOutro + o.vST).ToString(AppResources.StringTable.GetString(1992));
-      this.discountTotalLabel.Text = o.vDesc.ToString(AppResources.StringTable.GetString(1992));
-      this.productsTotalLabel.Text = o.vProd.ToString(AppResources.StringTable.GetString(1992));
-      this.TotalLabel.Text = o.vNF.ToString(AppResources.StringTable.GetString(1992));
+      this.otherTotalLabel.Text = (nota.vFrete + nota.vSeg + nota.vOutro + nota.vST).ToString(AppResources.StringTable.GetString(1992));
+      this.discountTotalLabel.Text = nota.vDesc.ToString(AppResources.StringTable.GetString(1992));
+      this.productsTotalLabel.Text = nota.vProd.ToString(AppResources.StringTable.GetString(1992));
+      this.TotalLabel.Text = nota.vNF.ToString(AppResources.StringTable.GetString(1992));
       try
       {
-        this.emissionDatePicker.Value = Convert.ToDateTime(o.dhEmi);
-        this.exitDatePicker.Value = Convert.ToDateTime(o.dhSaiEnt);
+        this.emissionDatePicker.Value = Convert.ToDateTime(nota.dhEmi);
+        this.exitDatePicker.Value = Convert.ToDateTime(nota.dhSaiEnt);
       }
       catch (Exception ex)
       {
-        Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16360) + ex.Message);
+        Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(16360) + ex.Message);
         // Dates that cannot be parsed fall back to the current time after the error is shown.
         this.emissionDatePicker.Value = DateTime.Now;
         this.exitDatePicker.Value = DateTime.Now;
       }
-      if (o.Chave != "")
+      if (nota.Chave != "")
       {
         this.AccessKeyLabel.Visible = true;
         this.AccessKeyBox.Visible = true;
-        this.AccessKeyBox.Text = o.Chave;
+        this.AccessKeyBox.Text = nota.Chave;
       }
-      if (o.cDV != "")
+      if (nota.cDV != "")
       {
         this.CheckDigitLabel.Visible = true;
         this.CheckDigitBox.Visible = true;
-        this.CheckDigitBox.Text = o.cDV;
+        this.CheckDigitBox.Text = nota.cDV;
       }
       try
       {
         // The combo is zero-based and finNFe starts at one. A value that cannot be parsed, or is
         // out of range, leaves the selection unchanged.
-        this.PurposeCombo.SelectedIndex = Convert.ToInt32(o.finNFe) - 1;
+        this.PurposeCombo.SelectedIndex = Convert.ToInt32(nota.finNFe) - 1;
       }
       catch
       {
       }
-      if (o.tPag != "")
+      if (nota.tPag != "")
       {
-        this.PaymentTypeBox.Text = o.tPag;
-        this.PaymentAmountBox.Text = o.vPag.ToString(AppResources.StringTable.GetString(1992));
+        this.PaymentTypeBox.Text = nota.tPag;
+        this.PaymentAmountBox.Text = nota.vPag.ToString(AppResources.StringTable.GetString(1992));
       }
-      this.PresenceIndicatorBox.Text = o.indPres;
-      this.DestinationIndicatorBox.Text = o.idDest;
-      this.OperationNatureBox.Text = o.natOp;
-      this.XmlVersionBox.Text = o.versao_xml;
-      this.FinalConsumerBox.Text = o.indFinal;
-      this.FreightModeBox.Text = o.modFrete;
-      this.DocumentTypeBox.Text = o.tpNF;
+      this.PresenceIndicatorBox.Text = nota.indPres;
+      this.DestinationIndicatorBox.Text = nota.idDest;
+      this.OperationNatureBox.Text = nota.natOp;
+      this.XmlVersionBox.Text = nota.versao_xml;
+      this.FinalConsumerBox.Text = nota.indFinal;
+      this.FreightModeBox.Text = nota.modFrete;
+      this.DocumentTypeBox.Text = nota.tpNF;
       if (Sessao.Limpar_Complemento)
-        o.Complemento_Temp = "";
-      this.additionalInfoBox.Text = o.Complemento_Temp;
-      this.pisTotalBox.Text = o.vPIS.ToString(AppResources.StringTable.GetString(1992));
-      this.cofinsTotalBox.Text = o.vCOFINS.ToString(AppResources.StringTable.GetString(1992));
-      this.IssuedNfBox.Text = o.NF_Emitida;
-      this.deniedNoteTextBox.Text = o.NF_Denegada;
-      this.CancelledNfBox.Text = o.NF_Cancelada;
-      this.taxesTotalBox.Text = o.vTotTrib.ToString(AppResources.StringTable.GetString(1992));
+        nota.Complemento_Temp = "";
+      this.additionalInfoBox.Text = nota.Complemento_Temp;
+      this.pisTotalBox.Text = nota.vPIS.ToString(AppResources.StringTable.GetString(1992));
+      this.cofinsTotalBox.Text = nota.vCOFINS.ToString(AppResources.StringTable.GetString(1992));
+      this.IssuedNfBox.Text = nota.NF_Emitida;
+      this.deniedNoteTextBox.Text = nota.NF_Denegada;
+      this.CancelledNfBox.Text = nota.NF_Cancelada;
+      this.taxesTotalBox.Text = nota.vTotTrib.ToString(AppResources.StringTable.GetString(1992));
       // Carrier and transport fields are filled only when the freight mode differs from this one
       // value.
-      if (o.modFrete != AppResources.StringTable.GetString(10756))
+      if (nota.modFrete != AppResources.StringTable.GetString(10756))
       {
-        this.CarrierId = o.Id_Pessoa_Transportadora;
-        this.CarrierNameBox.Text = o.Razao_Transportadora;
-        this.CarrierCnpjBox.Text = o.CNPJ_Transportadora;
-        this.CarrierStateRegistrationBox.Text = o.Inscricao_Estadual_Transportadora;
-        this.CarrierCityBox.Text = o.Cidade_Transportadora;
-        this.CarrierStateBox.Text = o.Estado_Transportadora;
-        this.CarrierAddressBox.Text = o.Endereco_Transportadora;
-        this.VehiclePlateBox.Text = o.Placa_Veiculo_Transporte;
-        this.PlateUfCombo.Text = o.Estado_Veiculo_Transporte;
-        this.VolumeBox.Text = o.Volume_Transporte.ToString(AppResources.StringTable.GetString(1992));
-        this.NetWeightBox.Text = o.Peso_Liquido_Transporte.ToString(AppResources.StringTable.GetString(16450));
-        this.GrossWeightBox.Text = o.Peso_Bruto_Transporte.ToString(AppResources.StringTable.GetString(16450));
+        this.CarrierId = nota.Id_Pessoa_Transportadora;
+        this.CarrierNameBox.Text = nota.Razao_Transportadora;
+        this.CarrierCnpjBox.Text = nota.CNPJ_Transportadora;
+        this.CarrierStateRegistrationBox.Text = nota.Inscricao_Estadual_Transportadora;
+        this.CarrierCityBox.Text = nota.Cidade_Transportadora;
+        this.CarrierStateBox.Text = nota.Estado_Transportadora;
+        this.CarrierAddressBox.Text = nota.Endereco_Transportadora;
+        this.VehiclePlateBox.Text = nota.Placa_Veiculo_Transporte;
+        this.PlateUfCombo.Text = nota.Estado_Veiculo_Transporte;
+        this.VolumeBox.Text = nota.Volume_Transporte.ToString(AppResources.StringTable.GetString(1992));
+        this.NetWeightBox.Text = nota.Peso_Liquido_Transporte.ToString(AppResources.StringTable.GetString(16450));
+        this.GrossWeightBox.Text = nota.Peso_Bruto_Transporte.ToString(AppResources.StringTable.GetString(16450));
       }
       try
       {
         this.Products = new List<XMLProdutoTO>();
         // The loaded list replaces the empty one just created. A null lstProduto throws at Count
         // and is reported through the catch.
-        this.Products = o.lstProduto;
+        this.Products = nota.lstProduto;
         if (this.Products.Count > 0)
         {
-          foreach (XMLProdutoTO o1 in this.Products)
-            this.AddProductItem(o1);
+          foreach (XMLProdutoTO produto in this.Products)
+            this.AddProductItem(produto);
         }
       }
       catch (Exception ex)
       {
-        Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16458) + ex.Message);
+        Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(16458) + ex.Message);
       }
       try
       {
-        foreach (XMLReferenciaTO xmlReferenciaTo in o.lstNFref)
+        foreach (XMLReferenciaTO xmlReferenciaTo in nota.lstNFref)
         {
           // Coupon references show the coupon panel. The numeric input ends up holding the ECF
           // number of the last coupon that parsed.
@@ -268,7 +268,7 @@ namespace Projeto_Teste.Telas
       }
       catch (Exception ex)
       {
-        Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16590) + ex.Message);
+        Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(16590) + ex.Message);
       }
       // The discard button is shown only when manual invoice generation is not blocked.
       if (!Sessao.Bloqueio_Gerar_Notas_Manuais)
@@ -276,9 +276,9 @@ namespace Projeto_Teste.Telas
       this.UpdateSaveNoteButton();
     }
 
-    private void UpdateComplementCount(object o, EventArgs s) => this.complementCountLabel.Text = this.additionalInfoBox.Text.Length.ToString() + AppResources.StringTable.GetString(10780);
+    private void UpdateComplementCount(object sender, EventArgs e) => this.complementCountLabel.Text = this.additionalInfoBox.Text.Length.ToString() + AppResources.StringTable.GetString(10780);
 
-    private void ClearComplement(object o, EventArgs s) => this.additionalInfoBox.Text = "";
+    private void ClearComplement(object sender, EventArgs e) => this.additionalInfoBox.Text = "";
 
     private void RefreshSafely()
     {
@@ -288,30 +288,30 @@ namespace Projeto_Teste.Telas
       }
       catch (Exception ex)
       {
-        Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(16698) + ex.Message);
+        Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(16698) + ex.Message);
       }
       // Runs even when recalculating the totals fails, so the button state is always refreshed.
       this.UpdateSaveNoteButton();
     }
 
-    private void StartRefreshTimer(object o, EventArgs s) => this.clockTimer.Enabled = true;
+    private void StartRefreshTimer(object sender, EventArgs e) => this.clockTimer.Enabled = true;
 
-    private void StopRefreshTimer(object o, EventArgs s)
+    private void StopRefreshTimer(object sender, EventArgs e)
     {
       this.clockTimer.Enabled = false;
       // Stopping the timer also puts the form back on the taskbar.
       this.ShowInTaskbar = true;
     }
 
-    private void HandleFormKeyDown(object o, KeyEventArgs s)
+    private void HandleFormKeyDown(object sender, KeyEventArgs e)
     {
       // Escape either asks before clearing the form or, when the clear-recipient item is hidden,
       // disposes the form outright.
-      if (s.KeyCode != Keys.Escape)
+      if (e.KeyCode != Keys.Escape)
         return;
       if (this.clearRecipientMenuItem.Visible)
       {
-        DialogResult result = Caixa_de_Mensagem.Pergunta((Form) this, AppResources.StringTable.GetString(16792));
+        DialogResult result = Caixa_de_Mensagem.Pergunta(this, AppResources.StringTable.GetString(16792));
         if (result == DialogResult.Yes)
           this.ResetForm();
       }
@@ -319,37 +319,37 @@ namespace Projeto_Teste.Telas
         this.Dispose();
     }
 
-    private void AddCouponItem(object o, EventArgs s)
+    private void AddCouponItem(object sender, EventArgs e)
     {
       if (!(this.couponCodeTextBox.Text.Trim() != ""))
         return;
-      bool flag = false;
+      bool duplicate = false;
       if (this.CouponReferencesList != null && this.CouponReferencesList.Items.Count > 0)
       {
         foreach (ListViewItem listViewItem in this.CouponReferencesList.Items)
         {
-          string text = listViewItem.Text;
-          string str = listViewItem.SubItems[1].Text;
+          string ecf = listViewItem.Text;
+          string coo = listViewItem.SubItems[1].Text;
           // A coupon counts as a duplicate when both its code and its ECF number match. The ECF
           // number is compared zero-padded to three digits, so 7 matches "007".
-          if (str == this.couponCodeTextBox.Text.Trim() && this.ecfNumberInput.Value.ToString().PadLeft(3, '0') == text)
+          if (coo == this.couponCodeTextBox.Text.Trim() && this.ecfNumberInput.Value.ToString().PadLeft(3, '0') == ecf)
           {
-            flag = true;
+            duplicate = true;
             break;
           }
         }
       }
-      if (!flag)
+      if (!duplicate)
       {
         ListViewItem listViewItem = new ListViewItem();
-        string str = "";
+        string date = "";
         if (Sessao.Informar_Data_Ref_Cupom)
-          str = this.couponDatePicker.Value.ToString(AppResources.StringTable.GetString(16566));
+          date = this.couponDatePicker.Value.ToString(AppResources.StringTable.GetString(16566));
         listViewItem.Text = this.ecfNumberInput.Value.ToString().PadLeft(3, '0');
         listViewItem.SubItems.Add(this.couponCodeTextBox.Text.Trim());
         // An empty date is still added, so the columns stay aligned whether or not coupon dates
         // are required.
-        listViewItem.SubItems.Add(str);
+        listViewItem.SubItems.Add(date);
         this.CouponReferencesList.Items.Add(listViewItem);
         this.couponCodeTextBox.Text = "";
         this.UpdateSaveNoteButton();
@@ -360,7 +360,7 @@ namespace Projeto_Teste.Telas
       this.couponCodeTextBox.Focus();
     }
 
-    private void ClearCouponItems(object o, EventArgs s)
+    private void ClearCouponItems(object sender, EventArgs e)
     {
       try
       {
@@ -372,11 +372,11 @@ namespace Projeto_Teste.Telas
       this.UpdateSaveNoteButton();
     }
 
-    private void SearchRecipient(object o, EventArgs s)
+    private void SearchRecipient(object sender, EventArgs e)
     {
       using (Tela_Pesquisa_Pessoa telaPesquisaPessoa = new Tela_Pesquisa_Pessoa())
       {
-        int num = (int) telaPesquisaPessoa.ShowDialog();
+        telaPesquisaPessoa.ShowDialog();
         if (telaPesquisaPessoa.CadastroSelecionado.Id_Pessoa > 0 & telaPesquisaPessoa.CadastroSelecionado.Codigo_Pessoa != "")
         {
           this.recipientCodeBox.Text = telaPesquisaPessoa.CadastroSelecionado.Codigo_Pessoa;
@@ -386,11 +386,11 @@ namespace Projeto_Teste.Telas
       }
     }
 
-    private void HandleCouponKeyDown(object o, KeyEventArgs s)
+    private void HandleCouponKeyDown(object sender, KeyEventArgs e)
     {
-      // Enter (key value 13). When coupon dates are required, it moves to the date picker instead
-      // of adding the coupon.
-      if (s.KeyValue != 13)
+      // When coupon dates are required, Enter moves to the date picker instead of adding the
+      // coupon.
+      if (e.KeyCode != Keys.Enter)
         return;
       if (Sessao.Informar_Data_Ref_Cupom)
       {
@@ -401,36 +401,36 @@ namespace Projeto_Teste.Telas
       {
         if (!(this.couponCodeTextBox.Text.Trim() != ""))
           return;
-        this.AddCouponItem((object) null, (EventArgs) null);
+        this.AddCouponItem(null, null);
       }
     }
 
-    private void OnImportXmlClick(object o, EventArgs s) => this.ImportXmlInvoice();
+    private void OnImportXmlClick(object sender, EventArgs e) => this.ImportXmlInvoice();
 
-    private void OpenPersonRegistration(object o, EventArgs s)
+    private void OpenPersonRegistration(object sender, EventArgs e)
     {
       // This form stays hidden while the modal registration screen is open.
       this.Visible = false;
       using (Tela_Cadastro_Pessoa telaCadastroPessoa = new Tela_Cadastro_Pessoa())
       {
-        int num = (int) telaCadastroPessoa.ShowDialog();
+        telaCadastroPessoa.ShowDialog();
         telaCadastroPessoa.Close();
       }
       this.Visible = true;
     }
 
-    private void OpenItemRegistration(object o, EventArgs s)
+    private void OpenItemRegistration(object sender, EventArgs e)
     {
       this.Visible = false;
       using (Tela_Cadastro_Item telaCadastroItem = new Tela_Cadastro_Item())
       {
-        int num = (int) telaCadastroItem.ShowDialog();
+        telaCadastroItem.ShowDialog();
         telaCadastroItem.Close();
       }
       this.Visible = true;
     }
 
-    private void OnSelectCompanyClick(object o, EventArgs s) => this.SelectCompany();
+    private void OnSelectCompanyClick(object sender, EventArgs e) => this.SelectCompany();
 
     /// <summary>
     /// Closing the company search without a valid company ends the process. The session prefers the
@@ -440,7 +440,7 @@ namespace Projeto_Teste.Telas
     {
       using (Tela_Pesquisa_Empresa telaPesquisaEmpresa = new Tela_Pesquisa_Empresa())
       {
-        int num1 = (int) telaPesquisaEmpresa.ShowDialog();
+        telaPesquisaEmpresa.ShowDialog();
         if (telaPesquisaEmpresa.Empresa_Selecionada.Id_Empresa > 0)
         {
           if (!string.IsNullOrEmpty(telaPesquisaEmpresa.Empresa_Selecionada.xFant))
@@ -465,7 +465,7 @@ namespace Projeto_Teste.Telas
           }
           catch (Exception ex)
           {
-            Caixa_de_Mensagem.Erro((Form) this, AppResources.StringTable.GetString(8502) + ex.Message);
+            Caixa_de_Mensagem.Erro(this, AppResources.StringTable.GetString(8502) + ex.Message);
           }
         }
         else
@@ -502,11 +502,11 @@ namespace Projeto_Teste.Telas
       this.Visible = false;
       using (Tela_Exportacao_Nota_Fiscal_Saida notaFiscalSaida = new Tela_Exportacao_Nota_Fiscal_Saida())
       {
-        int num = (int) notaFiscalSaida.ShowDialog();
+        notaFiscalSaida.ShowDialog();
       }
       this.Visible = true;
     }
 
-    private void OnExportClick(object o, EventArgs s) => this.OpenExport();
+    private void OnExportClick(object sender, EventArgs e) => this.OpenExport();
   }
 }

@@ -152,8 +152,7 @@ namespace Projeto_Teste.Telas
 
         private void OnCouponDateKeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 AddCouponItem(null, null);
             }

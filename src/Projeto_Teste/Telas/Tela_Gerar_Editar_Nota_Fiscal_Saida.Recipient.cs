@@ -23,65 +23,62 @@ namespace Projeto_Teste.Telas
         
         private string GetCleanedComplement()
         {
-            string o = additionalInfoBox.Text;
+            string text = additionalInfoBox.Text;
             // Each entry removes or replaces a character only when a ';' follows it. A character
             // without the ';' is left as it is.
-            o = o.Replace("\a;", "");
-            o = o.Replace("a;", "");
-            o = o.Replace("b;", "");
-            o = o.Replace("f;", "");
-            o = o.Replace("ì;", "i");
-            o = o.Replace("í;", "i");
-            o = o.Replace("î;", "i");
-            o = o.Replace("n;", "");
-            o = o.Replace("ò;", "o");
-            o = o.Replace("ó;", "o");
-            o = o.Replace("ô;", "o");
-            o = o.Replace("õ;", "o");
-            o = o.Replace("ù;", "u");
-            o = o.Replace("ú;", "u");
-            o = o.Replace("û;", "u");
-            o = o.Replace("ũ;", "");
-            o = o.Replace("ç;", "c");
-            o = o.Replace("Ç;", "c");
-            o = o.Replace("ñ;", "n");
-            o = o.Replace("²;", "");
-            o = o.Replace("°;", "");
-            o = o.Replace("³;", "");
-            o = o.Replace("à;", "a");
-            o = o.Replace("ã;", "a");
-            o = o.Replace("â;", "a");
-            o = o.Replace("á;", "a");
-            o = o.Replace("ª;", "a");
-            o = o.Replace("é;", "e");
-            o = o.Replace("è;", "e");
-            o = o.Replace("ê;", "e");
-            o = o.Replace("ë;", "e");
-            o = o.Replace("º;", "o");
+            text = text.Replace("\a;", "");
+            text = text.Replace("a;", "");
+            text = text.Replace("b;", "");
+            text = text.Replace("f;", "");
+            text = text.Replace("ì;", "i");
+            text = text.Replace("í;", "i");
+            text = text.Replace("î;", "i");
+            text = text.Replace("n;", "");
+            text = text.Replace("ò;", "o");
+            text = text.Replace("ó;", "o");
+            text = text.Replace("ô;", "o");
+            text = text.Replace("õ;", "o");
+            text = text.Replace("ù;", "u");
+            text = text.Replace("ú;", "u");
+            text = text.Replace("û;", "u");
+            text = text.Replace("ũ;", "");
+            text = text.Replace("ç;", "c");
+            text = text.Replace("Ç;", "c");
+            text = text.Replace("ñ;", "n");
+            text = text.Replace("²;", "");
+            text = text.Replace("°;", "");
+            text = text.Replace("³;", "");
+            text = text.Replace("à;", "a");
+            text = text.Replace("ã;", "a");
+            text = text.Replace("â;", "a");
+            text = text.Replace("á;", "a");
+            text = text.Replace("ª;", "a");
+            text = text.Replace("é;", "e");
+            text = text.Replace("è;", "e");
+            text = text.Replace("ê;", "e");
+            text = text.Replace("ë;", "e");
+            text = text.Replace("º;", "o");
             // Line breaks become four spaces so the text stays on one line, and Trim then drops
             // outer spaces. For example, "Pedido 12\r\nEntrega" becomes "Pedido 12    Entrega". On
             // Windows, Environment.NewLine is "\r\n", so a lone "\n" is kept.
-            o = o.Replace(Environment.NewLine, "    ");
-            return o.Trim();
+            text = text.Replace(Environment.NewLine, "    ");
+            return text.Trim();
         }
 
-        private void KillAndRelaunch(string o, string s)
+        private void KillAndRelaunch(string processName, string fileName)
         {
-            string v = o;
-            var w = Process.GetProcesses();
-            Process[] x = w;
-            foreach (var z in x)
+            foreach (var process in Process.GetProcesses())
             {
                 // The match is exact and case-sensitive against ProcessName, which has no ".exe"
                 // extension. Every process that matches is killed.
-                if (z.ProcessName.Equals(v))
+                if (process.ProcessName.Equals(processName))
                 {
-                    z.Kill();
+                    process.Kill();
                 }
             }
 
             // The start runs whether or not any process was found and killed.
-            Process.Start(s);
+            Process.Start(fileName);
         }
         #endregion
         #region CLIENTE
@@ -91,11 +88,11 @@ namespace Projeto_Teste.Telas
             // Clearing the form first means a cancelled or empty selection leaves no earlier
             // recipient on screen.
             ResetForm();
-            Tela_Pesquisa_Pessoa o = new Tela_Pesquisa_Pessoa();
-            o.ShowDialog();
-            if (o.CadastroSelecionado.Codigo_Pessoa != "")
+            Tela_Pesquisa_Pessoa searchScreen = new Tela_Pesquisa_Pessoa();
+            searchScreen.ShowDialog();
+            if (searchScreen.CadastroSelecionado.Codigo_Pessoa != "")
             {
-                recipientData = o.CadastroSelecionado;
+                recipientData = searchScreen.CadastroSelecionado;
                 recipientCodeBox.Text = recipientData.Codigo_Pessoa;
                 recipientLabel.Text = recipientData.xNome;
                 // A null Codigo_Pessoa passes the != "" test above, so this second test sends that
@@ -107,68 +104,68 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void ShowWarning(string o)
+        private void ShowWarning(string message)
         {
-            Caixa_de_Mensagem.Atencao(this, o);
+            Caixa_de_Mensagem.Atencao(this, message);
         }
 
         private void ValidateRecipient()
         {
-            bool o = false;
-            string s = "Impossível prosseguir, faltam informações obrigatórias para a Nota Fiscal!" + System.Environment.NewLine;
-            bool v = String.IsNullOrEmpty(recipientData.CPF);
-            bool w = String.IsNullOrEmpty(recipientData.CNPJ);
-            bool y = String.IsNullOrEmpty(recipientData.CEP);
+            bool missing = false;
+            string message = "Impossível prosseguir, faltam informações obrigatórias para a Nota Fiscal!" + System.Environment.NewLine;
+            bool noCpf = String.IsNullOrEmpty(recipientData.CPF);
+            bool noCnpj = String.IsNullOrEmpty(recipientData.CNPJ);
+            bool noCep = String.IsNullOrEmpty(recipientData.CEP);
             // The || stops before .Length when CEP is null, so a missing CEP is reported as a
             // message and does not throw. Only the minimum length is checked: a 9-character CEP
             // passes.
-            y = y || recipientData.CEP.Length < 8;
-            bool z = String.IsNullOrEmpty(recipientData.xLgr);
-            bool aa = String.IsNullOrEmpty(recipientData.nro);
-            bool ab = String.IsNullOrEmpty(recipientData.xBairro);
+            noCep = noCep || recipientData.CEP.Length < 8;
+            bool noStreet = String.IsNullOrEmpty(recipientData.xLgr);
+            bool noNumber = String.IsNullOrEmpty(recipientData.nro);
+            bool noDistrict = String.IsNullOrEmpty(recipientData.xBairro);
             // Every check adds its line to the message instead of stopping at the first failure,
             // so the user sees all missing fields at once.
-            if (w & v)
+            if (noCnpj & noCpf)
             {
-                o = true;
-                s = s + "CNPJ ou CPF não preenchido." + System.Environment.NewLine;
+                missing = true;
+                message = message + "CNPJ ou CPF não preenchido." + System.Environment.NewLine;
             }
 
             // Exactly one of CPF or CNPJ must be filled. Both empty and both filled are each
             // rejected.
-            if (!w && !v)
+            if (!noCnpj && !noCpf)
             {
-                o = true;
-                s = s + "Tanto o CNPJ quanto o CPF estão preenchidos, o cliente deve ter apenas um dos dois preenchidos." + System.Environment.NewLine;
+                missing = true;
+                message = message + "Tanto o CNPJ quanto o CPF estão preenchidos, o cliente deve ter apenas um dos dois preenchidos." + System.Environment.NewLine;
             }
 
-            if (z)
+            if (noStreet)
             {
-                o = true;
-                s = s + "Logradouro não preenchido." + System.Environment.NewLine;
+                missing = true;
+                message = message + "Logradouro não preenchido." + System.Environment.NewLine;
             }
 
-            if (aa)
+            if (noNumber)
             {
-                o = true;
-                s = s + "Número do endereço não preenchido." + System.Environment.NewLine;
+                missing = true;
+                message = message + "Número do endereço não preenchido." + System.Environment.NewLine;
             }
 
-            if (ab)
+            if (noDistrict)
             {
-                o = true;
-                s = s + "Bairro do endereço não preenchido." + System.Environment.NewLine;
+                missing = true;
+                message = message + "Bairro do endereço não preenchido." + System.Environment.NewLine;
             }
 
-            if (y)
+            if (noCep)
             {
-                o = true;
-                s = s + "O CEP não está preenchido ou não possui 8 dígitos." + System.Environment.NewLine;
+                missing = true;
+                message = message + "O CEP não está preenchido ou não possui 8 dígitos." + System.Environment.NewLine;
             }
 
-            if (o)
+            if (missing)
             {
-                ShowWarning(s);
+                ShowWarning(message);
                 ResetForm();
             }
             else
@@ -193,15 +190,15 @@ namespace Projeto_Teste.Telas
                 {
                     try
                     {
-                        int u = Convert.ToInt32(invoicePersistence.Proximo_Numero_NFe());
+                        int nextNumber = Convert.ToInt32(invoicePersistence.Proximo_Numero_NFe());
                         // The count is read as text and raised by one here. 2147483647 + 1 wraps
                         // to -2147483648 because the arithmetic is unchecked, so the test below
                         // catches that overflow. Text that is not a number, or is too large for an
                         // int, throws instead and ends in the catch.
-                        u = u + 1;
-                        if (u > 0)
+                        nextNumber = nextNumber + 1;
+                        if (nextNumber > 0)
                         {
-                            InvoiceNumberBox.Text = u.ToString();
+                            InvoiceNumberBox.Text = nextNumber.ToString();
                         }
                         else
                         {
@@ -238,8 +235,8 @@ namespace Projeto_Teste.Telas
             if (recipientCodeBox.Text.Trim() == "")
                 return;
 
-            DAO_SQLite.Persistencia.Persistencia_Pessoa o = new DAO_SQLite.Persistencia.Persistencia_Pessoa();
-            recipientData = o.Obter_Pessoa_Codigo(recipientCodeBox.Text.Trim());
+            DAO_SQLite.Persistencia.Persistencia_Pessoa persistence = new DAO_SQLite.Persistencia.Persistencia_Pessoa();
+            recipientData = persistence.Obter_Pessoa_Codigo(recipientCodeBox.Text.Trim());
             if (recipientData != null && !string.IsNullOrEmpty(recipientData.Codigo_Pessoa))
             {
                 ValidateRecipient();
@@ -364,10 +361,10 @@ namespace Projeto_Teste.Telas
             {
                 // Zero or a negative number hides the ECF panel. If the conversion throws, the
                 // empty catch leaves the panel as it was.
-                int u = Convert.ToInt32(Issuer.Numero_ECF);
-                if (u > 0)
+                int ecfNumber = Convert.ToInt32(Issuer.Numero_ECF);
+                if (ecfNumber > 0)
                 {
-                    ecfNumberInput.Value = u;
+                    ecfNumberInput.Value = ecfNumber;
                     ecfPanel.Visible = true;
                 }
                 else
@@ -432,19 +429,19 @@ namespace Projeto_Teste.Telas
         {
             if (Products.Count > 0)
             {
-                bool s = false;
-                foreach (XMLProdutoTO w in Products)
+                bool needsReference = false;
+                foreach (XMLProdutoTO product in Products)
                 {
                     // If any product has CFOP 6999 or 5307, the button needs at least one item in
                     // either reference list. Otherwise any product at all shows it.
-                    if (w.CFOP == "6999" | w.CFOP == "5307")
+                    if (product.CFOP == "6999" | product.CFOP == "5307")
                     {
-                        s = true;
+                        needsReference = true;
                         break;
                     }
                 }
 
-                if (s)
+                if (needsReference)
                 {
                     if (CouponReferencesList.Items.Count > 0 || referenceKeysListView.Items.Count > 0)
                     {

@@ -76,8 +76,6 @@ namespace Projeto_Teste.Telas
                 documento.NF_Emitida = IssuedNfBox.Text;
                 documento.NF_Cancelada = CancelledNfBox.Text;
 
-                documento.NF_Cancelada = CancelledNfBox.Text;
-
 
                 documento.versao_xml = string.IsNullOrEmpty(XmlVersionBox.Text) ? DAO_SQLite.Sessao.Versao_XML_Gerar : XmlVersionBox.Text;
 

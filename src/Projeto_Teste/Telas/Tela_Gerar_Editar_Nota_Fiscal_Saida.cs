@@ -660,18 +660,16 @@ namespace Projeto_Teste.Telas
 				// The process name is compared without the ".exe" extension, and the match is
 				// case-sensitive. An exception from any process, or from starting the executable,
 				// lands in the catch below.
-				System.Diagnostics.Process[] array = System.Diagnostics.Process.GetProcesses();
-				bool flag = false;
-				System.Diagnostics.Process[] array2 = array;
-				foreach (System.Diagnostics.Process process in array2)
+				bool running = false;
+				foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses())
 				{
 					if (process.ProcessName.Equals("Emissor_NFe"))
 					{
-						flag = true;
+						running = true;
 						break;
 					}
 				}
-				if (!flag)
+				if (!running)
 				{
 					// This is a relative path, so it resolves against the current working
 					// directory and not the application folder.
@@ -850,25 +848,25 @@ namespace Projeto_Teste.Telas
 
 		private bool ValidateDateRange()
 		{
-			bool result = true;
+			bool notAhead = true;
 			// The time of day counts in this comparison. A picker set even a few seconds ahead of
 			// the clock is rejected.
-			int num = emissionDatePicker.Value.CompareTo(DateTime.Now);
-			if (num > 0)
+			int comparison = emissionDatePicker.Value.CompareTo(DateTime.Now);
+			if (comparison > 0)
 			{
 				DLL_Telas_Comuns.Caixa_de_Mensagem.Atencao(this, "Não pode ser emitida NFe nem NFCe a frente da data atual, acerte a data e tente novamente!");
-				result = false;
+				notAhead = false;
 			}
-			bool result2 = true;
+			bool notAfterExit = true;
 			// Equal values pass, and only an issue moment later than the exit moment fails. For
 			// example, issue at 10:00 and exit at 09:59 on the same day is rejected.
-			num = emissionDatePicker.Value.CompareTo(exitDatePicker.Value);
-			if (num > 0)
+			comparison = emissionDatePicker.Value.CompareTo(exitDatePicker.Value);
+			if (comparison > 0)
 			{
 				DLL_Telas_Comuns.Caixa_de_Mensagem.Atencao(this, "Não pode ser emitida NFe com data de emissão a frente da data de saída!");
-				result2 = false;
+				notAfterExit = false;
 			}
-			if (result2 & result)
+			if (notAfterExit & notAhead)
 			{
 				return true;
 			}
