@@ -228,7 +228,7 @@ namespace Tests
                 Marcar(0);
                 var saida = Directory.CreateDirectory(Path.Combine(Pasta, "xml")).FullName;
                 Robo.Quando<Tela_Exportar_XML_Emissao>(t => { Controle<TextBox>(t, "txt_pasta").Text = saida; Robo.Responder("Informação"); Robo.Apertar(t, "btn_exportar"); t.Close(); });
-                Clicar(exportacao, "btn_abrir_xml_completo");
+                Clicar(exportacao, "btn_enviar_xml");
                 Assert.True(Robo.Vistos.Last().Contains("1 para cliente1@example.com"), Robo.Vistos.Last());
                 // A plain export afterwards writes the file and mails nothing.
                 Robo.Quando<Tela_Exportar_XML_Emissao>(t => { Controle<TextBox>(t, "txt_pasta").Text = saida; Robo.Apertar(t, "btn_exportar"); t.Close(); });

@@ -65,7 +65,7 @@ namespace Projeto_Teste.Telas
 
         }
 
-        void Tela_Load(object o, EventArgs s)
+        void Tela_Load(object sender, EventArgs e)
         {
             Recarregar_Grid();
         }
@@ -75,7 +75,7 @@ namespace Projeto_Teste.Telas
         /// current culture's N2 format, so 1234.5 shows as "R$ " followed by that culture's
         /// two-decimal form. Any flag other than "S" shows as "NÃO".
         /// </summary>
-        void Incluir_Cliente_na_Grid(Nota_XML.XML_NotaTO n)
+        void Incluir_Nota_na_Grid(Nota_XML.XML_NotaTO n)
         {
             grd_principal.Rows.Add(false, n.dhEmi, n.serie.ToString(), n.nNF.ToString(), "R$ " + n.vNF.ToString("N2"),
                 n.Nome_Destinatario, n.Id_Empresa.ToString(), n.Id_Pessoa.ToString(), n.Chave, n.NF_Emitida == "S" ? "SIM" : "NÃO",
@@ -145,7 +145,7 @@ namespace Projeto_Teste.Telas
                 {
                     if (nf.nNF == nNF)
                     {
-                        Incluir_Cliente_na_Grid(nf);
+                        Incluir_Nota_na_Grid(nf);
                     }
                 }
             }
@@ -161,14 +161,14 @@ namespace Projeto_Teste.Telas
                 {
                     if (nf.Nome_Destinatario.ToUpper().Contains(nomedest))
                     {
-                        Incluir_Cliente_na_Grid(nf);
+                        Incluir_Nota_na_Grid(nf);
                     }
                 }
             }
             else if (cmb_tipo_pesquisa.SelectedIndex == 2)
             {
                 foreach (var nf in Lista_Resultado)
-                    Incluir_Cliente_na_Grid(nf);
+                    Incluir_Nota_na_Grid(nf);
             }
             else
             {
@@ -180,7 +180,7 @@ namespace Projeto_Teste.Telas
                         // match that text character for character.
                         if (nf.dhEmi.Contains(txt_pesquisa.Text.Trim()))
                         {
-                            Incluir_Cliente_na_Grid(nf);
+                            Incluir_Nota_na_Grid(nf);
                         }
                     }
                 }
@@ -194,7 +194,7 @@ namespace Projeto_Teste.Telas
 
         #region Do Usuario
 
-        void txt_pesquisa_KeyDown(object o, KeyEventArgs e)
+        void txt_pesquisa_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
                 Recarregar_Grid();
@@ -204,7 +204,7 @@ namespace Projeto_Teste.Telas
         /// Runs only when the user commits a choice. Switching mode clears the text and sets the
         /// mask for that mode; "all" disables the box.
         /// </summary>
-        void cmb_tipo_pesquisa_SelectedValueChanged(object o, EventArgs s)
+        void cmb_tipo_pesquisa_SelectionChangeCommitted(object sender, EventArgs e)
         {
             txt_pesquisa.Enabled = true;
             txt_pesquisa.Text = "";
@@ -232,7 +232,7 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        void btn_exportar_Click(object o, EventArgs s)
+        void btn_exportar_Click(object sender, EventArgs e)
         {
             try
             {
@@ -242,7 +242,7 @@ namespace Projeto_Teste.Telas
                 {
                     // Rows are matched back to Lista_Resultado by the date text, the number text
                     // and the person id, so these cell indices must follow the column order used
-                    // in Incluir_Cliente_na_Grid (1 = dhEmi, 3 = nNF, 7 = Id_Pessoa).
+                    // in Incluir_Nota_na_Grid (1 = dhEmi, 3 = nNF, 7 = Id_Pessoa).
                     if (item.Cells[0].Value.ToString() == "True")
                     {
                         var data = item.Cells[1].Value.ToString();
@@ -324,7 +324,7 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        void btn_selecionar_Click(object o, EventArgs s)
+        void btn_selecionar_Click(object sender, EventArgs e)
         {
             Recarregar_Grid();
         }
@@ -332,7 +332,7 @@ namespace Projeto_Teste.Telas
         /// <summary>
         /// KeyPreview is on, so Escape reaches the form from any control.
         /// </summary>
-        void Tela_KeyUp(object o, KeyEventArgs e)
+        void Tela_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
@@ -344,18 +344,18 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        void btn_fechar_Click(object o, EventArgs s)
+        void btn_fechar_Click(object sender, EventArgs e)
         {
             Nota_Selecionada.Id_Empresa = 0;
             Nota_Selecionada.Id_Pessoa = 0;
             this.Dispose();
         }
 
-        void Marcar_Desmarcar_todos(bool chllk)
+        void Marcar_Desmarcar_todos(bool marcar)
         {
             foreach (DataGridViewRow item in grd_principal.Rows)
             {
-                (item.Cells[0] as DataGridViewCheckBoxCell).Value = chllk;
+                (item.Cells[0] as DataGridViewCheckBoxCell).Value = marcar;
             }
         }
 
@@ -363,7 +363,7 @@ namespace Projeto_Teste.Telas
         /// The button text records which action comes next; Carregar_Grid resets it to "Marcar
         /// Tudo" whenever the grid is rebuilt.
         /// </summary>
-        void btn_marcar_tudo_Click(object o, EventArgs s)
+        void btn_marcar_tudo_Click(object sender, EventArgs e)
         {
             if (btn_marcar_tudo.Text == "Marcar Tudo")
             {
@@ -381,7 +381,7 @@ namespace Projeto_Teste.Telas
         /// Unlike the text export, this passes the summary notes from Lista_Resultado as they are
         /// to the XML export screen.
         /// </summary>
-        void btn_exportar_completa_Click(object o, EventArgs s)
+        void btn_exportar_completa_Click(object sender, EventArgs e)
         {
             List<Nota_XML.XML_NotaTO> lista_informacoes = new List<Nota_XML.XML_NotaTO>();
 
@@ -423,7 +423,7 @@ namespace Projeto_Teste.Telas
         /// <summary>
         /// Any failure in Abrir_XML, including having no selected row, ends as an information box.
         /// </summary>
-        void btn_abrir_xml_Click(object o, EventArgs s)
+        void btn_abrir_xml_Click(object sender, EventArgs e)
         {
             try
             {
@@ -439,12 +439,12 @@ namespace Projeto_Teste.Telas
         /// Either viewer being present enables sending; the export screen is given a one-item list
         /// with the selected note.
         /// </summary>
-        void Abrir_XML_com_Espaco()
+        void Enviar_XML()
         {
             var programaExplorer = Path.Combine(Application.StartupPath, @"..\Sydario_Explorer\ExplorerNfe.exe");
-            var talCaminhoDeAplicativo = Path.Combine(Application.StartupPath, @"..\Sydario_Explorer.exe");
+            var visualizadorAntigo = Path.Combine(Application.StartupPath, @"..\Sydario_Explorer.exe");
 
-            if (File.Exists(talCaminhoDeAplicativo) || File.Exists(programaExplorer))
+            if (File.Exists(visualizadorAntigo) || File.Exists(programaExplorer))
             {
                 var item = grd_principal.SelectedRows[0];
                 var data = item.Cells[1].Value.ToString();
@@ -545,9 +545,9 @@ namespace Projeto_Teste.Telas
             }
             else
             {
-                var talCaminhoDeAplicativo = Path.Combine(Application.StartupPath, @"..\Sydario_Explorer.exe");
+                var visualizadorAntigo = Path.Combine(Application.StartupPath, @"..\Sydario_Explorer.exe");
 
-                if (File.Exists(talCaminhoDeAplicativo))
+                if (File.Exists(visualizadorAntigo))
                 {
                     var item = grd_principal.SelectedRows[0];
                     var data = item.Cells[1].Value.ToString();
@@ -579,7 +579,7 @@ namespace Projeto_Teste.Telas
                                 tempFolder = Path.Combine(tempFolder, "XML_TMP1.xml");
 
                                 System.IO.File.WriteAllBytes(tempFolder, nf.Bytes_XML_Emissao);
-                                Process.Start(talCaminhoDeAplicativo, tempFolder);
+                                Process.Start(visualizadorAntigo, tempFolder);
                                 Caixa_de_Mensagem.Informacao(this, "ATENÇÃO: essa é uma versão antiga do programa para abrir os arquivos, indo na pasta do programa e pegardo a versão mais \"atualizada\" do programa, subistitua o arquivo \"Sydario_Explorer.exe\" pelo mais novo\ndentro da pasta \"Sydario_Explorer\" que deixamos na pasta!");
                             }
                             else
@@ -598,7 +598,7 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        void btn_canc_Click(object o, EventArgs s)
+        void btn_cancelar_Click(object sender, EventArgs e)
         {
             // An empty grid, or one with no row selected, leaves nothing to act on.
             if (grd_principal.SelectedRows.Count == 0) return;
@@ -607,7 +607,6 @@ namespace Projeto_Teste.Telas
             var nNF = item.Cells[3].Value.ToString();
             var id_pessoa = item.Cells[7].Value.ToString();
             var chave = item.Cells[8].Value.ToString();
-            var nf_cancelada = item.Cells[9].Value.ToString();
             var nf_denegada = item.Cells[11].Value.ToString();
 
             if (nf_denegada == "SIM")
@@ -702,13 +701,13 @@ namespace Projeto_Teste.Telas
         }
 
         /// <summary>
-        /// Same handling as btn_abrir_xml_Click, wrapping Abrir_XML_com_Espaco.
+        /// Same handling as btn_abrir_xml_Click, wrapping Enviar_XML.
         /// </summary>
-        void btn_abrir_xml_completo_Click(object o, EventArgs s)
+        void btn_enviar_xml_Click(object sender, EventArgs e)
         {
             try
             {
-                Abrir_XML_com_Espaco();
+                Enviar_XML();
             }
             catch (Exception ex)
             {
@@ -716,7 +715,7 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        void btn_carta_correcao_Click(object o, EventArgs s)
+        void btn_carta_correcao_Click(object sender, EventArgs e)
         {
             if (grd_principal.SelectedRows.Count == 0) return;
             var item = grd_principal.SelectedRows[0];
@@ -724,7 +723,6 @@ namespace Projeto_Teste.Telas
             var nNF = item.Cells[3].Value.ToString();
             var id_pessoa = item.Cells[7].Value.ToString();
             var chave = item.Cells[8].Value.ToString();
-            var nf_cancelada = item.Cells[9].Value.ToString();
             var nf_denegada = item.Cells[11].Value.ToString();
 
             if (nf_denegada == "SIM")
@@ -771,21 +769,15 @@ namespace Projeto_Teste.Telas
         }
 
         /// <summary>
-        /// Wired to the "Copiar Chave" button; copies the selected row's key to the clipboard.
+        /// Copies the selected row's key to the clipboard.
         /// </summary>
-        void btn_cancel_mantis_Click(object o, EventArgs s)
+        void btn_copiar_chave_Click(object sender, EventArgs e)
         {
             if (grd_principal.SelectedRows.Count == 0) return;
             var item = grd_principal.SelectedRows[0];
-            var data = item.Cells[1].Value.ToString();
-            var nNF = item.Cells[3].Value.ToString();
-            var id_pessoa = item.Cells[7].Value.ToString();
             var chave = item.Cells[8].Value.ToString();
-            var nf_cancelada = item.Cells[9].Value.ToString();
-            var nf_denegada = item.Cells[11].Value.ToString();
 
             System.Windows.Forms.Clipboard.SetText(chave);
-            return;
         }
 
         #endregion
@@ -807,7 +799,7 @@ namespace Projeto_Teste.Telas
         private System.Windows.Forms.Button btn_exportar_completa;
         private System.Windows.Forms.Button btn_abrir_xml;
         private System.Windows.Forms.Button btn_cancelar;
-        private System.Windows.Forms.Button btn_abrir_xml_completo;
+        private System.Windows.Forms.Button btn_enviar_xml;
         private System.Windows.Forms.Button btn_carta_correcao;
         private System.Windows.Forms.DataGridViewCheckBoxColumn col_selecionar;
         private System.Windows.Forms.DataGridViewTextBoxColumn col_data;
@@ -868,7 +860,7 @@ namespace Projeto_Teste.Telas
             this.btn_exportar_completa = new System.Windows.Forms.Button();
             this.btn_abrir_xml = new System.Windows.Forms.Button();
             this.btn_cancelar = new System.Windows.Forms.Button();
-            this.btn_abrir_xml_completo = new System.Windows.Forms.Button();
+            this.btn_enviar_xml = new System.Windows.Forms.Button();
             this.btn_carta_correcao = new System.Windows.Forms.Button();
             this.btn_copiar_chave = new System.Windows.Forms.Button();
             this.btn_fechar = new System.Windows.Forms.Button();
@@ -1125,7 +1117,7 @@ namespace Projeto_Teste.Telas
             this.cmb_tipo_pesquisa.Size = new System.Drawing.Size(131, 26);
             this.cmb_tipo_pesquisa.TabIndex = 0;
             this.tlt_ajuda.SetToolTip(this.cmb_tipo_pesquisa, "Selecione o tipo de pesquisa.");
-            this.cmb_tipo_pesquisa.SelectionChangeCommitted += new System.EventHandler(this.cmb_tipo_pesquisa_SelectedValueChanged);
+            this.cmb_tipo_pesquisa.SelectionChangeCommitted += new System.EventHandler(this.cmb_tipo_pesquisa_SelectionChangeCommitted);
             // 
             // btn_exportar
             // 
@@ -1189,21 +1181,21 @@ namespace Projeto_Teste.Telas
             this.btn_cancelar.Text = "Cancelar NF-e";
             this.tlt_ajuda.SetToolTip(this.btn_cancelar, "Cancela a nota selecionada.");
             this.btn_cancelar.UseVisualStyleBackColor = true;
-            this.btn_cancelar.Click += new System.EventHandler(this.btn_canc_Click);
+            this.btn_cancelar.Click += new System.EventHandler(this.btn_cancelar_Click);
             // 
-            // btn_abrir_xml_completo
+            // btn_enviar_xml
             // 
-            this.btn_abrir_xml_completo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btn_abrir_xml_completo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_abrir_xml_completo.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btn_abrir_xml_completo.Location = new System.Drawing.Point(641, 494);
-            this.btn_abrir_xml_completo.Name = "btn_abrir_xml_completo";
-            this.btn_abrir_xml_completo.Size = new System.Drawing.Size(92, 62);
-            this.btn_abrir_xml_completo.TabIndex = 0;
-            this.btn_abrir_xml_completo.Text = "Enviar XML";
-            this.tlt_ajuda.SetToolTip(this.btn_abrir_xml_completo, "Exporta e envia o XML da nota selecionada.");
-            this.btn_abrir_xml_completo.UseVisualStyleBackColor = true;
-            this.btn_abrir_xml_completo.Click += new System.EventHandler(this.btn_abrir_xml_completo_Click);
+            this.btn_enviar_xml.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_enviar_xml.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_enviar_xml.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_enviar_xml.Location = new System.Drawing.Point(641, 494);
+            this.btn_enviar_xml.Name = "btn_enviar_xml";
+            this.btn_enviar_xml.Size = new System.Drawing.Size(92, 62);
+            this.btn_enviar_xml.TabIndex = 0;
+            this.btn_enviar_xml.Text = "Enviar XML";
+            this.tlt_ajuda.SetToolTip(this.btn_enviar_xml, "Exporta e envia o XML da nota selecionada.");
+            this.btn_enviar_xml.UseVisualStyleBackColor = true;
+            this.btn_enviar_xml.Click += new System.EventHandler(this.btn_enviar_xml_Click);
             // 
             // btn_carta_correcao
             // 
@@ -1233,7 +1225,7 @@ namespace Projeto_Teste.Telas
             this.btn_copiar_chave.Text = "Copiar Chave";
             this.tlt_ajuda.SetToolTip(this.btn_copiar_chave, "Copia a chave da nota selecionada.");
             this.btn_copiar_chave.UseVisualStyleBackColor = true;
-            this.btn_copiar_chave.Click += new System.EventHandler(this.btn_cancel_mantis_Click);
+            this.btn_copiar_chave.Click += new System.EventHandler(this.btn_copiar_chave_Click);
             // 
             // btn_fechar
             // 
@@ -1278,7 +1270,7 @@ namespace Projeto_Teste.Telas
             this.Controls.Add(this.btn_marcar_tudo);
             this.Controls.Add(this.btn_carta_correcao);
             this.Controls.Add(this.btn_cancelar);
-            this.Controls.Add(this.btn_abrir_xml_completo);
+            this.Controls.Add(this.btn_enviar_xml);
             this.Controls.Add(this.btn_copiar_chave);
             this.Controls.Add(this.btn_abrir_xml);
             this.Controls.Add(this.btn_exportar_completa);
