@@ -82,57 +82,57 @@ namespace Projeto_Teste.Telas
 
         private string Remover_Caracteres_Especiais()
         {
-            string str = this.txt_Correcao.Text;
-            str = str.Replace("-", "");
-            str = str.Replace("_", "");
-            str = str.Replace("+", "");
-            str = str.Replace(".", "");
-            str = str.Replace(",", "");
-            str = str.Replace(";", "");
-            str = str.Replace(":", "");
-            str = str.Replace("|", "");
-            str = str.Replace("(", "");
-            str = str.Replace(")", "");
-            str = str.Replace("*", "");
-            str = str.Replace("&", "");
-            str = str.Replace("¨", "");
-            str = str.Replace("%", "");
-            str = str.Replace("$", "");
-            str = str.Replace("#", "");
-            str = str.Replace("@", "");
-            str = str.Replace("!", "");
-            str = str.Replace("?", "");
-            str = str.Replace("°", "");
-            str = str.Replace("ª", "");
-            str = str.Replace("º", "");
-            str = str.Replace("~", " ");
-            str = str.Replace("^", " ");
-            str = str.Replace("<", " ");
-            str = str.Replace(">", " ");
-            str = str.Replace("[", " ");
-            str = str.Replace("]", " ");
-            str = str.Replace("{", " ");
-            str = str.Replace("}", " ");
-            str = str.Replace("=", " ");
-            str = str.Replace(@"\", " ");
-            str = str.Replace("/", " ");
+            string texto = this.txt_Correcao.Text;
+            texto = texto.Replace("-", "");
+            texto = texto.Replace("_", "");
+            texto = texto.Replace("+", "");
+            texto = texto.Replace(".", "");
+            texto = texto.Replace(",", "");
+            texto = texto.Replace(";", "");
+            texto = texto.Replace(":", "");
+            texto = texto.Replace("|", "");
+            texto = texto.Replace("(", "");
+            texto = texto.Replace(")", "");
+            texto = texto.Replace("*", "");
+            texto = texto.Replace("&", "");
+            texto = texto.Replace("¨", "");
+            texto = texto.Replace("%", "");
+            texto = texto.Replace("$", "");
+            texto = texto.Replace("#", "");
+            texto = texto.Replace("@", "");
+            texto = texto.Replace("!", "");
+            texto = texto.Replace("?", "");
+            texto = texto.Replace("°", "");
+            texto = texto.Replace("ª", "");
+            texto = texto.Replace("º", "");
+            texto = texto.Replace("~", " ");
+            texto = texto.Replace("^", " ");
+            texto = texto.Replace("<", " ");
+            texto = texto.Replace(">", " ");
+            texto = texto.Replace("[", " ");
+            texto = texto.Replace("]", " ");
+            texto = texto.Replace("{", " ");
+            texto = texto.Replace("}", " ");
+            texto = texto.Replace("=", " ");
+            texto = texto.Replace(@"\", " ");
+            texto = texto.Replace("/", " ");
             // The final Trim drops spaces that the replacements leave at either end.
-            return str.Replace(Environment.NewLine, " ").Trim();
+            return texto.Replace(Environment.NewLine, " ").Trim();
         }
 
         private void btn_Incluir_Lista_Click(object sender, EventArgs e)
         {
-            string str = this.Remover_Caracteres_Especiais();
+            string correcao = this.Remover_Caracteres_Especiais();
             // Length is measured after cleaning and trimming. "abc-def.ghi" has 11 characters but
             // cleans to "abcdefghi" with 9 and is rejected.
-            if (str.Length >= 10)
+            if (correcao.Length >= 10)
             {
                 // The next sequence number is the count of listed letters plus one, so three
                 // stored letters give 4. This relies on lstCCe being reloaded after every write.
                 int nSeqEvento = this.nota.lstCCe.Count + 1;
                 this.nota.Carta_Correcao_Temp = new Carta_Correcao_TO();
                 this.nota.Carta_Correcao_Temp.nSeqEvento = nSeqEvento;
-                this.nota.Carta_Correcao_Temp.xCorrecao = str;
+                this.nota.Carta_Correcao_Temp.xCorrecao = correcao;
                 this.nota.Carta_Correcao_Temp.CCe_Emitida = "N";
                 this.persistencia_Nota.Gravar_CCe(this.nota);
                 Caixa_de_Mensagem.Informacao(this, "A Carta de Correção foi incluída na lista de envio!");
@@ -149,14 +149,14 @@ namespace Projeto_Teste.Telas
             DataGridViewRow row = this.grid_Lista_Carta_Correcao.SelectedRows[0];
             // Cell 0 holds the sequence number and cell 1 the status, following the column order
             // set in InitializeComponent.
-            string str = row.Cells[1].Value.ToString();
-            string str2 = row.Cells[0].Value.ToString();
-            if (str == "NÃO ENVIADA")
+            string situacao = row.Cells[1].Value.ToString();
+            string nSeqEvento = row.Cells[0].Value.ToString();
+            if (situacao == "NÃO ENVIADA")
             {
                 try
                 {
                     // Deletion is keyed by the sequence number carried in Carta_Correcao_Temp.
-                    this.nota.Carta_Correcao_Temp.nSeqEvento = Convert.ToInt32(str2);
+                    this.nota.Carta_Correcao_Temp.nSeqEvento = Convert.ToInt32(nSeqEvento);
                     this.persistencia_Nota.Deletar_Carta_Correcao_nSeqEvento(this.nota);
                     this.Listar_Cartas_Correcao();
                 }
@@ -178,9 +178,9 @@ namespace Projeto_Teste.Telas
                 try
                 {
                     DataGridViewRow row = this.grid_Lista_Carta_Correcao.Rows[e.RowIndex];
-                    string str = row.Cells[1].Value.ToString();
-                    string str2 = row.Cells[0].Value.ToString();
-                    if (str == "NÃO ENVIADA")
+                    string situacao = row.Cells[1].Value.ToString();
+                    string nSeqEvento = row.Cells[0].Value.ToString();
+                    if (situacao == "NÃO ENVIADA")
                     {
                         this.btn_transmitir.Visible = true;
                         this.btn_Remover_carta.Visible = true;
@@ -194,7 +194,7 @@ namespace Projeto_Teste.Telas
                     // number.
                     foreach (Carta_Correcao_TO to in this.nota.lstCCe)
                     {
-                        if (to.nSeqEvento == Convert.ToInt32(str2))
+                        if (to.nSeqEvento == Convert.ToInt32(nSeqEvento))
                         {
                             this.txt_Correcao.Text = to.xCorrecao;
                             return;
@@ -212,13 +212,13 @@ namespace Projeto_Teste.Telas
             try
             {
                 DataGridViewRow row = this.grid_Lista_Carta_Correcao.SelectedRows[0];
-                string str = row.Cells[1].Value.ToString();
-                string str2 = row.Cells[0].Value.ToString();
-                if (str == "NÃO ENVIADA")
+                string situacao = row.Cells[1].Value.ToString();
+                string nSeqEvento = row.Cells[0].Value.ToString();
+                if (situacao == "NÃO ENVIADA")
                 {
                     foreach (Carta_Correcao_TO current in this.nota.lstCCe)
                     {
-                        if (current.nSeqEvento == Convert.ToInt32(str2))
+                        if (current.nSeqEvento == Convert.ToInt32(nSeqEvento))
                         {
                             // The chosen letter is placed on nota before the dialog opens, because
                             // the transmission screen receives only nota.
@@ -289,110 +289,110 @@ namespace Projeto_Teste.Telas
             this.grid_Lista_Carta_Correcao.AllowUserToAddRows = false;
             this.grid_Lista_Carta_Correcao.AllowUserToDeleteRows = false;
             this.grid_Lista_Carta_Correcao.AllowUserToResizeRows = false;
-            this.grid_Lista_Carta_Correcao.BackgroundColor = Color.FromArgb(0xff, 0xff, 0xff);
+            this.grid_Lista_Carta_Correcao.BackgroundColor = Color.FromArgb(255, 255, 255);
             this.grid_Lista_Carta_Correcao.BorderStyle = BorderStyle.None;
             this.grid_Lista_Carta_Correcao.CellBorderStyle = DataGridViewCellBorderStyle.None;
             this.grid_Lista_Carta_Correcao.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style.BackColor = Color.FromArgb(0, 0xae, 0xdb);
+            style.BackColor = Color.FromArgb(0, 174, 219);
             style.Font = new Font("Tahoma", 11f, FontStyle.Regular, GraphicsUnit.Pixel);
-            style.ForeColor = Color.FromArgb(0xff, 0xff, 0xff);
-            style.SelectionBackColor = Color.FromArgb(0, 0xc6, 0xf7);
-            style.SelectionForeColor = Color.FromArgb(0x11, 0x11, 0x11);
+            style.ForeColor = Color.FromArgb(255, 255, 255);
+            style.SelectionBackColor = Color.FromArgb(0, 198, 247);
+            style.SelectionForeColor = Color.FromArgb(17, 17, 17);
             style.WrapMode = DataGridViewTriState.True;
             this.grid_Lista_Carta_Correcao.ColumnHeadersDefaultCellStyle = style;
             this.grid_Lista_Carta_Correcao.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grid_Lista_Carta_Correcao.Columns.AddRange(new DataGridViewColumn[] { this.col_nSeqEvento, this.col_CCe, this.col_xCorrecao, this.col_id_cce, this.col_nProt, this.col_cStat, this.col_xMotivo });
             style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style2.BackColor = Color.FromArgb(0xff, 0xff, 0xff);
+            style2.BackColor = Color.FromArgb(255, 255, 255);
             style2.Font = new Font("Tahoma", 11f, FontStyle.Regular, GraphicsUnit.Pixel);
             style2.ForeColor = Color.Black;
-            style2.SelectionBackColor = Color.FromArgb(0, 0xc6, 0xf7);
+            style2.SelectionBackColor = Color.FromArgb(0, 198, 247);
             style2.SelectionForeColor = Color.Black;
             style2.WrapMode = DataGridViewTriState.False;
             this.grid_Lista_Carta_Correcao.DefaultCellStyle = style2;
             this.grid_Lista_Carta_Correcao.EnableHeadersVisualStyles = false;
             this.grid_Lista_Carta_Correcao.Font = new Font("Tahoma", 11f, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.grid_Lista_Carta_Correcao.GridColor = Color.FromArgb(0xff, 0xff, 0xff);
-            this.grid_Lista_Carta_Correcao.Location = new Point(0x17, 0x3f);
+            this.grid_Lista_Carta_Correcao.GridColor = Color.FromArgb(255, 255, 255);
+            this.grid_Lista_Carta_Correcao.Location = new Point(23, 63);
             this.grid_Lista_Carta_Correcao.Name = "grid_Lista_Carta_Correcao";
             this.grid_Lista_Carta_Correcao.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             style3.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style3.BackColor = Color.FromArgb(0, 0xae, 0xdb);
+            style3.BackColor = Color.FromArgb(0, 174, 219);
             style3.Font = new Font("Tahoma", 11f, FontStyle.Regular, GraphicsUnit.Pixel);
-            style3.ForeColor = Color.FromArgb(0xff, 0xff, 0xff);
-            style3.SelectionBackColor = Color.FromArgb(0, 0xc6, 0xf7);
-            style3.SelectionForeColor = Color.FromArgb(0x11, 0x11, 0x11);
+            style3.ForeColor = Color.FromArgb(255, 255, 255);
+            style3.SelectionBackColor = Color.FromArgb(0, 198, 247);
+            style3.SelectionForeColor = Color.FromArgb(17, 17, 17);
             style3.WrapMode = DataGridViewTriState.True;
             this.grid_Lista_Carta_Correcao.RowHeadersDefaultCellStyle = style3;
             this.grid_Lista_Carta_Correcao.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.grid_Lista_Carta_Correcao.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.grid_Lista_Carta_Correcao.Size = new Size(0x2fb, 0x76);
+            this.grid_Lista_Carta_Correcao.Size = new Size(763, 118);
             this.grid_Lista_Carta_Correcao.TabIndex = 11;
             this.grid_Lista_Carta_Correcao.RowEnter += new DataGridViewCellEventHandler(this.grid_Lista_Carta_Correcao_RowEnter);
-            this.btn_Incluir_Lista.Location = new Point(0x17, 0x135);
+            this.btn_Incluir_Lista.Location = new Point(23, 309);
             this.btn_Incluir_Lista.Name = "btn_Incluir_Lista";
-            this.btn_Incluir_Lista.Size = new Size(0x75, 0x1f);
+            this.btn_Incluir_Lista.Size = new Size(117, 31);
             this.btn_Incluir_Lista.TabIndex = 12;
             this.btn_Incluir_Lista.Text = "Incluir";
             this.btn_Incluir_Lista.UseVisualStyleBackColor = true;
             this.btn_Incluir_Lista.Click += new EventHandler(this.btn_Incluir_Lista_Click);
-            this.btn_Remover_carta.Location = new Point(0x92, 0x135);
+            this.btn_Remover_carta.Location = new Point(146, 309);
             this.btn_Remover_carta.Name = "btn_Remover_carta";
-            this.btn_Remover_carta.Size = new Size(0x75, 0x1f);
+            this.btn_Remover_carta.Size = new Size(117, 31);
             this.btn_Remover_carta.TabIndex = 12;
             this.btn_Remover_carta.Text = "Remover";
             this.btn_Remover_carta.UseVisualStyleBackColor = true;
             this.btn_Remover_carta.Click += new EventHandler(this.btn_Remover_carta_Click);
             this.txt_Correcao.Enabled = false;
-            this.txt_Correcao.Location = new Point(0x17, 0xcc);
-            this.txt_Correcao.MaxLength = 0x226;
+            this.txt_Correcao.Location = new Point(23, 204);
+            this.txt_Correcao.MaxLength = 550;
             this.txt_Correcao.Multiline = true;
             this.txt_Correcao.Name = "txt_Correcao";
-            this.txt_Correcao.Size = new Size(0x2fb, 0x63);
+            this.txt_Correcao.Size = new Size(763, 99);
             this.txt_Correcao.TabIndex = 13;
             this.lbl_Correcao.AutoSize = true;
-            this.lbl_Correcao.Location = new Point(0x14, 0xb8);
+            this.lbl_Correcao.Location = new Point(20, 184);
             this.lbl_Correcao.Name = "lbl_Correcao";
-            this.lbl_Correcao.Size = new Size(0x93, 17);
+            this.lbl_Correcao.Size = new Size(147, 17);
             this.lbl_Correcao.TabIndex = 14;
             this.lbl_Correcao.Text = "Descrição da Correção (Máx. 550):";
             this.btn_transmitir.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.btn_transmitir.Location = new Point(0x232, 0x135);
+            this.btn_transmitir.Location = new Point(562, 309);
             this.btn_transmitir.Name = "btn_transmitir";
-            this.btn_transmitir.Size = new Size(0xe0, 0x1f);
+            this.btn_transmitir.Size = new Size(224, 31);
             this.btn_transmitir.TabIndex = 12;
             this.btn_transmitir.Text = "Transmitir lista selecionada";
             this.btn_transmitir.UseVisualStyleBackColor = true;
             this.btn_transmitir.Click += new EventHandler(this.btn_transmitir_Click);
             this.lbl_msg.AutoSize = true;
-            this.lbl_msg.Location = new Point(20, 0x16e);
+            this.lbl_msg.Location = new Point(20, 366);
             this.lbl_msg.Name = "lbl_msg";
-            this.lbl_msg.Size = new Size(0x7f, 17);
+            this.lbl_msg.Size = new Size(127, 17);
             this.lbl_msg.TabIndex = 14;
             this.lbl_msg.Text = "MENSAGEM DA RECEITA";
             this.lbl_msg_retorno.BackColor = Color.White;
             this.lbl_msg_retorno.ForeColor = Color.Red;
             this.lbl_msg_retorno.Location = new Point(20, 393);
             this.lbl_msg_retorno.Name = "lbl_msg_retorno";
-            this.lbl_msg_retorno.Size = new Size(766, 0x61);
+            this.lbl_msg_retorno.Size = new Size(766, 97);
             this.lbl_msg_retorno.TabIndex = 14;
             this.lbl_msg_retorno.Text = manager.GetString("lbl_msg_retorno.Text");
             this.col_nSeqEvento.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             this.col_nSeqEvento.HeaderText = "Seq. do Evento";
             this.col_nSeqEvento.Name = "col_nSeqEvento";
             this.col_nSeqEvento.ReadOnly = true;
-            this.col_nSeqEvento.Width = 0x41;
+            this.col_nSeqEvento.Width = 65;
             this.col_CCe.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             this.col_CCe.HeaderText = "CCe Emitida";
             this.col_CCe.Name = "col_CCe";
             this.col_CCe.ReadOnly = true;
-            this.col_CCe.Width = 0x62;
+            this.col_CCe.Width = 98;
             this.col_xCorrecao.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             this.col_xCorrecao.HeaderText = "Correção";
             this.col_xCorrecao.Name = "col_xCorrecao";
             this.col_xCorrecao.ReadOnly = true;
-            this.col_xCorrecao.Width = 0x7b;
+            this.col_xCorrecao.Width = 123;
             this.col_id_cce.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             this.col_id_cce.HeaderText = "ID CCe";
             this.col_id_cce.Name = "col_id_cce";
@@ -414,7 +414,7 @@ namespace Projeto_Teste.Telas
             this.col_xMotivo.ReadOnly = true;
             this.col_xMotivo.Width = 71;
             this.AutoScaleMode = AutoScaleMode.None;
-            this.ClientSize = new Size(0x329, 507);
+            this.ClientSize = new Size(809, 507);
             this.Controls.Add(this.lbl_msg_retorno);
             this.Controls.Add(this.lbl_msg);
             this.Controls.Add(this.lbl_Correcao);
