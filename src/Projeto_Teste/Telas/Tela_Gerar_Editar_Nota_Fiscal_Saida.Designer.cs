@@ -2712,7 +2712,7 @@ namespace Projeto_Teste.Telas
             this.cestCodesMenuItem.Click += new System.EventHandler(this.OpenCestCodeScreen);
             this.anpCodesMenuItem.Click += new System.EventHandler(this.OpenAnpCodeScreen);
             this.settingsMenuItem.Click += new System.EventHandler(this.OpenSettingsClick);
-            this.toolsImportXmlMenuItem.Click += new System.EventHandler(this.importNfBot_Click);
+            this.toolsImportXmlMenuItem.Click += new System.EventHandler(this.OnToolsImportXmlClick);
             this.exportMenuItem.Click += new System.EventHandler(this.OnToolsExportClick);
             this.backupMenuItem.Click += new System.EventHandler(this.BackupToZip);
             this.clearComplementMenuItem.Click += new System.EventHandler(this.ClearComplement);

@@ -556,7 +556,7 @@ namespace Projeto_Teste.Telas
             }
         }
 
-        private void importNfBot_Click(object sender, EventArgs e)
+        private void OnToolsImportXmlClick(object sender, EventArgs e)
         {
             ImportXmlInvoice();
         }
