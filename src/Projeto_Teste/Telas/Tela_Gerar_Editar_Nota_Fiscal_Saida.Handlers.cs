@@ -391,7 +391,7 @@ namespace Projeto_Teste.Telas
                 Caixa_de_Mensagem.Atencao(this, AppResources.StringTable.GetString(15732));
             }
 
-            // Indexes other than 0–3 leave the nature and operation fields as they were.
+            // Indexes other than 0–3 leave the nature and payment fields as they were.
             switch (PurposeCombo.SelectedIndex)
             {
                 case 0:
@@ -415,7 +415,7 @@ namespace Projeto_Teste.Telas
                         break;
                     }
 
-                // Purposes 2 and 3 lock PaymentAmountBox to a fixed entry and disable the IBPT lookup.
+                // Purposes 2 and 3 lock PaymentAmountBox to a fixed entry and disable the payment type pick list.
                 case 2:
                     {
                         OperationNatureBox.Text = AppResources.StringTable.GetString(16058);
